@@ -1,0 +1,30 @@
+namespace Advance.ConfidentialData
+{
+    public enum MAP_KEY_E
+    {
+        MAP_A = 0,
+        MAP_B,
+        MAP_X,
+        MAP_Y, //=3
+        MAP_L1, // LB
+        MAP_R1, // RB
+        MAP_L2, // LT
+        MAP_R2, // RT
+        MAP_L3, // LS
+        MAP_R3, // RS
+        MAP_SELECT,
+        MAP_START,
+        MAP_STAR,
+        MAP_HOME, 
+
+        MAP_UP, // Dpad has 4-directions
+        MAP_DN,
+        MAP_LF,
+        MAP_RT,
+
+        /// <summary>
+        /// Values run consecutively from zero; MAP_MAX counts them, so keep it last.
+        /// </summary>
+        MAP_MAX
+    };
+}
