@@ -7,13 +7,7 @@ using System.Windows.Threading;
 using System.Windows;
 using Advance.AdvancesUI;
 using Advance.Properties;
-using Advance.MultiLanguages;
-using Advance.LogData;
-using Advance.DrawLinesUI;
-using Advance.CalibrationsUI;
 using System.Windows.Controls;
-using Advance.JsonDatas;
-using Advance.Xinput;
 using System.Xaml;
 using Advance.AdvancesManage;
 

@@ -7,11 +7,9 @@ using Advance.Advances;
 using Advance.Tools;
 using System.Xml.Serialization;
 using static Advance.Hid.VIDPID;
-using static Advance.Data.S_CONST_DEFINE_KeyMode;
 using static Advance.Data.S_Const;
 
 using System.Windows.Controls;
-using J2i.Net.XInputWrapper;
 
 namespace Advance.AdvancesUI
 {

@@ -2,7 +2,6 @@ using Advance.AdvancesUI;
 using Advance.GamePad;
 using Advance.Hid;
 using Advance.Tools;
-using J2i.Net.XInputWrapper;
 using System;
 using System.Collections.Generic;
 using System.Text;

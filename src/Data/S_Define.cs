@@ -1,4 +1,3 @@
-using Advance.PageManager;
 using Advance.Tools;
 using System.Collections.Generic;
 

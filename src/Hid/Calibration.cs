@@ -10,11 +10,9 @@ using Advance.Advances;
 
 using Advance.ConfidentialData;
 
-using J2i.Net.XInputWrapper;
 
 using System.Windows.Controls;
 using System.Windows.Media;
-using Advance.StructUltimateBinary;
 
 
 namespace Advance.Hid

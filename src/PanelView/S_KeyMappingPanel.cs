@@ -658,6 +658,73 @@ namespace Advance.PanelView
             TipsImageView.Image = S_Image.getImageWithName("settingMappingTips");
         }
 
+        /// <summary>
+        /// Layout runs left to right and each position is derived from the previous one, so
+        /// changing a size or margin shifts everything after it.
+        /// </summary>
+        public S_KeyMappingPanel()
+        {
+            this.BackColor = S_Const.b_ControllerButtonCustomizeDetailesBackground;
+
+            typeImageView = new PictureBox();
+            typeImageView.Size = new Size(S_Const.b_ButtonCustomizeButtonWidth, S_Const.b_ButtonCustomizeButtonHeight);
+            typeImageView.Location = new Point(leftMargin, topMargin);
+
+            mappingImageView = new PictureBox();
+            mappingImageView.Size = new Size(S_Const.b_ButtonCustomizeButtonWidth, S_Const.b_ButtonCustomizeButtonHeight);
+            mappingImageView.Click += MappingImageView_Click;
+            mappingImageView.Cursor = Cursors.Hand;
+
+            this.Controls.Add(typeImageView);
+            this.Controls.Add(mappingImageView);
+
+            // Line 1 starts one margin past the type icon and sits at its vertical centre.
+            // Example: leftMargin 60, icon width 40, margin 10 gives line1X = 110.
+            line1X = typeImageView.Location.X + typeImageView.Width + margin;
+            line1Y = (int)((float)typeImageView.Height * 0.5f) + topMargin;
+
+            // The arrow follows line 1 after a margin: line1X + lineSize + margin, e.g. 110 + 100
+            // + 10 = 220.
+            d = new DirectionView(new Size(S_Const.b_DirectionViewWidth, S_Const.b_DirectionViewHeight), DirectionView.S_ButtonLineButtonDirection.right);
+            d.Location = new Point(line1X + lineSize + margin, topMargin);
+            this.Controls.Add(d);
+
+            // Line 2 mirrors line 1 but starts after the arrow; it reuses the type icon's height
+            // for Y, which assumes both icons are the same height.
+            line2X = d.Location.X + d.Size.Width + margin;
+            line2Y = (int)((float)typeImageView.Height * 0.5f) + topMargin;
+
+            // The mapping icon is placed here rather than when it is created because its X depends
+            // on line 2 and the arrow.
+            mappingImageView.Location = new Point(line2X + lineSize + margin, topMargin);
+            mappingImageView.MouseLeave += TipsImageView_MouseLeave;
+            mappingImageView.MouseEnter += TipsImageView_MouseEnter;
+
+            TipsImageView = new PictureBox();
+            TipsImageView.Image = S_Image.getImageWithName("settingMappingTips");
+            TipsImageView.Size = mappingImageView.Size;
+
+            // Centres the tips icon vertically on the mapping icon. Because the sizes are equal
+            // here, this reduces to the mapping icon's Y.
+            var TopMargin = mappingImageView.Location.Y + (int)((float)(mappingImageView.Height * 0.5f) - TipsImageView.Size.Height * 0.5f);
+
+            TipsImageView.Location = new Point(mappingImageView.Location.X + mappingImageView.Width + 1, TopMargin - 2);
+            TipsImageView.Click += MappingImageView_Click;
+            TipsImageView.Cursor = Cursors.Hand;
+
+            TipsImageView.MouseEnter += TipsImageView_MouseEnter;
+            TipsImageView.MouseLeave += TipsImageView_MouseLeave;
+            // Top padding of half the height pushes the tips image down inside its box, combined
+            // with the 2-pixel upward shift above.
+            TipsImageView.Padding = new Padding(5, (int)(TipsImageView.Size.Height * 0.5f), 0, 0);
+
+            this.Controls.Add(TipsImageView);
+
+            // The connecting lines are painted on the panel itself rather than as child controls,
+            // so they are redrawn on every Paint.
+            this.Paint += S_KeyMappingPanel_Paint;
+        }
+
         public S_KeyMappingPanel(S_KeyMapping m_mKeyMapping)
         {
 

@@ -8,7 +8,6 @@ using Advance.Strings;
 using System.Windows.Media;
 using Advance.PanelView;
 using Advance.Advances;
-using Advance.Windows;
 using Advance.Tools;
 
 using Advance.AdvancesUI;

@@ -13,11 +13,9 @@ using Advance.ConfidentialData;
 using Advance.Data;
 using Advance.Advances;
 using Advance.Hid;
-using Advance.Dialog;
 using System.Timers;
 using Image = System.Drawing.Image;
 using Color = System.Drawing.Color;
-using Advance.Windows;
 using System.Runtime.CompilerServices;
 
 namespace Advance.PanelView

@@ -11,26 +11,6 @@ namespace Advance.Properties {
     internal partial class Resources {
         
         /// <summary>
-        ///   尋找類似  (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap L2_focus_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("L2_focus_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似  (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap L2_focus_Xinput {
-            get {
-                object obj = ResourceManager.GetObject("L2_focus_Xinput", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
         ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
         /// </summary>
         internal static System.Drawing.Bitmap L2_focus_Xinput_PS4 {
@@ -63,89 +43,9 @@ namespace Advance.Properties {
         /// <summary>
         ///   尋找類似  (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
         /// </summary>
-        internal static System.Drawing.Bitmap L2_SN30Pro_xCloud {
-            get {
-                object obj = ResourceManager.GetObject("L2_SN30Pro_xCloud", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似  (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap L2_Switch {
-            get {
-                object obj = ResourceManager.GetObject("L2_Switch", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap L2_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("L2_SwitchPro", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap L2_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("L2_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap L2_Xinput {
-            get {
-                object obj = ResourceManager.GetObject("L2_Xinput", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap L3 {
-            get {
-                object obj = ResourceManager.GetObject("L3", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap L3_focus {
-            get {
-                object obj = ResourceManager.GetObject("L3_focus", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似  (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
         internal static System.Drawing.Bitmap L3_focus_PS4 {
             get {
                 object obj = ResourceManager.GetObject("L3_focus_PS4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap L3_focus_SN30Pro_xCloud {
-            get {
-                object obj = ResourceManager.GetObject("L3_focus_SN30Pro_xCloud", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -183,26 +83,6 @@ namespace Advance.Properties {
         /// <summary>
         ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
         /// </summary>
-        internal static System.Drawing.Bitmap L3_focus_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("L3_focus_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap L3_focus_Xinput {
-            get {
-                object obj = ResourceManager.GetObject("L3_focus_Xinput", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
         internal static System.Drawing.Bitmap L3_focus_Xinput_PS4 {
             get {
                 object obj = ResourceManager.GetObject("L3_focus_Xinput_PS4", resourceCulture);
@@ -226,56 +106,6 @@ namespace Advance.Properties {
         internal static System.Drawing.Bitmap L3_focus_Xinput_XBOX {
             get {
                 object obj = ResourceManager.GetObject("L3_focus_Xinput_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap L3_SN30Pro_xCloud {
-            get {
-                object obj = ResourceManager.GetObject("L3_SN30Pro_xCloud", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap L3_Switch {
-            get {
-                object obj = ResourceManager.GetObject("L3_Switch", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap L3_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("L3_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap L3_Xinput {
-            get {
-                object obj = ResourceManager.GetObject("L3_Xinput", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap Language_Down_Highlight {
-            get {
-                object obj = ResourceManager.GetObject("Language_Down_Highlight", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -323,26 +153,6 @@ namespace Advance.Properties {
         /// <summary>
         ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
         /// </summary>
-        internal static System.Drawing.Bitmap Language_Normal {
-            get {
-                object obj = ResourceManager.GetObject("Language_Normal", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap LEFT {
-            get {
-                object obj = ResourceManager.GetObject("LEFT", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
         internal static System.Drawing.Bitmap left_fifth {
             get {
                 object obj = ResourceManager.GetObject("left_fifth", resourceCulture);
@@ -356,16 +166,6 @@ namespace Advance.Properties {
         internal static System.Drawing.Bitmap left_first {
             get {
                 object obj = ResourceManager.GetObject("left_first", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap LEFT_focus {
-            get {
-                object obj = ResourceManager.GetObject("LEFT_focus", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -453,79 +253,9 @@ namespace Advance.Properties {
         /// <summary>
         ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
         /// </summary>
-        internal static System.Drawing.Bitmap left_Tips {
-            get {
-                object obj = ResourceManager.GetObject("left_Tips", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
         internal static System.Drawing.Bitmap left_Tips_PS4 {
             get {
                 object obj = ResourceManager.GetObject("left_Tips_PS4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap left_Tips_SN30Pro_xCloud {
-            get {
-                object obj = ResourceManager.GetObject("left_Tips_SN30Pro_xCloud", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap left_Tips_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("left_Tips_SwitchPro", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap left_Tips_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("left_Tips_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap Macros_Timer_Highlight {
-            get {
-                object obj = ResourceManager.GetObject("Macros_Timer_Highlight", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap Macros_Timer_Normal {
-            get {
-                object obj = ResourceManager.GetObject("Macros_Timer_Normal", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap Macros_Timer_Selection {
-            get {
-                object obj = ResourceManager.GetObject("Macros_Timer_Selection", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -573,89 +303,9 @@ namespace Advance.Properties {
         /// <summary>
         ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
         /// </summary>
-        internal static System.Drawing.Bitmap MacrosCourse_1 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_1", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosCourse_1_ArcadeStick {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_1_ArcadeStick", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosCourse_1_cn {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_1_cn", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosCourse_1_cn_ArcadeStick {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_1_cn_ArcadeStick", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosCourse_1_cn_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_1_cn_PS4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
         internal static System.Drawing.Bitmap MacrosCourse_1_cn_SN30Pro_xCloud {
             get {
                 object obj = ResourceManager.GetObject("MacrosCourse_1_cn_SN30Pro_xCloud", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosCourse_1_cn_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_1_cn_SwitchPro", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosCourse_1_cn_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_1_cn_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosCourse_1_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_1_PS4", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -673,76 +323,6 @@ namespace Advance.Properties {
         /// <summary>
         ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
         /// </summary>
-        internal static System.Drawing.Bitmap MacrosCourse_1_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_1_SwitchPro", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosCourse_1_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_1_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosCourse_2 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_2", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosCourse_2_ArcadeStick {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_2_ArcadeStick", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosCourse_2_cn {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_2_cn", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosCourse_2_cn_ArcadeStick {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_2_cn_ArcadeStick", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosCourse_2_cn_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_2_cn_PS4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
         internal static System.Drawing.Bitmap MacrosCourse_2_cn_SN30Pro_xCloud {
             get {
                 object obj = ResourceManager.GetObject("MacrosCourse_2_cn_SN30Pro_xCloud", resourceCulture);
@@ -753,89 +333,9 @@ namespace Advance.Properties {
         /// <summary>
         ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
         /// </summary>
-        internal static System.Drawing.Bitmap MacrosCourse_2_cn_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_2_cn_SwitchPro", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosCourse_2_cn_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_2_cn_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosCourse_2_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_2_PS4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
         internal static System.Drawing.Bitmap MacrosCourse_2_SN30Pro_xCloud {
             get {
                 object obj = ResourceManager.GetObject("MacrosCourse_2_SN30Pro_xCloud", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosCourse_2_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_2_SwitchPro", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosCourse_2_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_2_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosCourse_3 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_3", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosCourse_3_ArcadeStick {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_3_ArcadeStick", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   尋找類似 (位元組) 的 System.Drawing.Bitmap 型別的當地語系化資源。
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosCourse_3_cn {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_3_cn", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }

@@ -1,11 +1,5 @@
 namespace Advance.Properties {
     internal partial class Resources {
-        internal static global::System.Drawing.Bitmap MacrosCourse_3_cn_ArcadeStick {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_3_cn_ArcadeStick", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
         internal static global::System.Drawing.Bitmap MacrosCourse_3_cn_Pro2 {
             get {
                 object obj = ResourceManager.GetObject("MacrosCourse_3_cn_Pro2", resourceCulture);
@@ -18,27 +12,9 @@ namespace Advance.Properties {
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
-        internal static global::System.Drawing.Bitmap MacrosCourse_3_cn_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_3_cn_PS4", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
         internal static global::System.Drawing.Bitmap MacrosCourse_3_cn_PS5 {
             get {
                 object obj = ResourceManager.GetObject("MacrosCourse_3_cn_PS5", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        internal static global::System.Drawing.Bitmap MacrosCourse_3_cn_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_3_cn_SwitchPro", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        internal static global::System.Drawing.Bitmap MacrosCourse_3_cn_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_3_cn_XBOX", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -54,39 +30,9 @@ namespace Advance.Properties {
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
-        internal static global::System.Drawing.Bitmap MacrosCourse_3_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_3_PS4", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
         internal static global::System.Drawing.Bitmap MacrosCourse_3_PS5 {
             get {
                 object obj = ResourceManager.GetObject("MacrosCourse_3_PS5", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        internal static global::System.Drawing.Bitmap MacrosCourse_3_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_3_SwitchPro", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        internal static global::System.Drawing.Bitmap MacrosCourse_3_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_3_XBOX", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        internal static global::System.Drawing.Bitmap MacrosCourse_4 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_4", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        internal static global::System.Drawing.Bitmap MacrosCourse_4_cn {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_4_cn", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -102,27 +48,9 @@ namespace Advance.Properties {
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
-        internal static global::System.Drawing.Bitmap MacrosCourse_4_cn_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_4_cn_PS4", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
         internal static global::System.Drawing.Bitmap MacrosCourse_4_cn_PS5 {
             get {
                 object obj = ResourceManager.GetObject("MacrosCourse_4_cn_PS5", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        internal static global::System.Drawing.Bitmap MacrosCourse_4_cn_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_4_cn_SwitchPro", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        internal static global::System.Drawing.Bitmap MacrosCourse_4_cn_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_4_cn_XBOX", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -144,45 +72,15 @@ namespace Advance.Properties {
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
-        internal static global::System.Drawing.Bitmap MacrosCourse_4_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_4_PS4", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
         internal static global::System.Drawing.Bitmap MacrosCourse_4_PS5 {
             get {
                 object obj = ResourceManager.GetObject("MacrosCourse_4_PS5", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
-        internal static global::System.Drawing.Bitmap MacrosCourse_4_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_4_SwitchPro", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        internal static global::System.Drawing.Bitmap MacrosCourse_4_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_4_XBOX", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
         internal static global::System.Drawing.Bitmap MacrosCourse_4_XBOXSERIES {
             get {
                 object obj = ResourceManager.GetObject("MacrosCourse_4_XBOXSERIES", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        internal static global::System.Drawing.Bitmap MacrosCourse_Exit {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_Exit", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        internal static global::System.Drawing.Bitmap MacrosCourse_Exit_focus {
-            get {
-                object obj = ResourceManager.GetObject("MacrosCourse_Exit_focus", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -198,57 +96,15 @@ namespace Advance.Properties {
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
-        internal static global::System.Drawing.Bitmap MacrosDetails_0 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosDetails_0", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        internal static global::System.Drawing.Bitmap MacrosDetails_1 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosDetails_1", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        internal static global::System.Drawing.Bitmap MacrosDetails_10 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosDetails_10", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        internal static global::System.Drawing.Bitmap MacrosDetails_10_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosDetails_10_PS4", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
         internal static global::System.Drawing.Bitmap MacrosDetails_10_PS5 {
             get {
                 object obj = ResourceManager.GetObject("MacrosDetails_10_PS5", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
-        internal static global::System.Drawing.Bitmap MacrosDetails_11 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosDetails_11", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        internal static global::System.Drawing.Bitmap MacrosDetails_11_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosDetails_11_PS4", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
         internal static global::System.Drawing.Bitmap MacrosDetails_11_PS5 {
             get {
                 object obj = ResourceManager.GetObject("MacrosDetails_11_PS5", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        internal static global::System.Drawing.Bitmap MacrosDetails_12 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosDetails_12", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -270,39 +126,15 @@ namespace Advance.Properties {
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
-        internal static global::System.Drawing.Bitmap MacrosDetails_12_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("MacrosDetails_12_SwitchPro", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
         internal static global::System.Drawing.Bitmap MacrosDetails_12_Ultimate_PC {
             get {
                 object obj = ResourceManager.GetObject("MacrosDetails_12_Ultimate_PC", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
-        internal static global::System.Drawing.Bitmap MacrosDetails_12_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("MacrosDetails_12_XBOX", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        internal static global::System.Drawing.Bitmap MacrosDetails_12_XBOX1 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosDetails_12_XBOX1", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
         internal static global::System.Drawing.Bitmap MacrosDetails_12_Xinput_ArcadeStick {
             get {
                 object obj = ResourceManager.GetObject("MacrosDetails_12_Xinput_ArcadeStick", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        internal static global::System.Drawing.Bitmap MacrosDetails_13 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosDetails_13", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -324,27 +156,9 @@ namespace Advance.Properties {
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
-        internal static global::System.Drawing.Bitmap MacrosDetails_13_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("MacrosDetails_13_SwitchPro", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
         internal static global::System.Drawing.Bitmap MacrosDetails_13_Ultimate_PC {
             get {
                 object obj = ResourceManager.GetObject("MacrosDetails_13_Ultimate_PC", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        internal static global::System.Drawing.Bitmap MacrosDetails_13_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("MacrosDetails_13_XBOX", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        internal static global::System.Drawing.Bitmap MacrosDetails_13_XBOX1 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosDetails_13_XBOX1", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -354,21 +168,9 @@ namespace Advance.Properties {
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
-        internal static global::System.Drawing.Bitmap MacrosDetails_14 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosDetails_14", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
         internal static global::System.Drawing.Bitmap MacrosDetails_14_ArcadeStick {
             get {
                 object obj = ResourceManager.GetObject("MacrosDetails_14_ArcadeStick", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        internal static global::System.Drawing.Bitmap MacrosDetails_14_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("MacrosDetails_14_SwitchPro", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -378,27 +180,9 @@ namespace Advance.Properties {
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
-        internal static global::System.Drawing.Bitmap MacrosDetails_14_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("MacrosDetails_14_XBOX", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        internal static global::System.Drawing.Bitmap MacrosDetails_14_XBOX1 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosDetails_14_XBOX1", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
         internal static global::System.Drawing.Bitmap MacrosDetails_14_Xinput_ArcadeStick {
             get {
                 object obj = ResourceManager.GetObject("MacrosDetails_14_Xinput_ArcadeStick", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        internal static global::System.Drawing.Bitmap MacrosDetails_15 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosDetails_15", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -408,57 +192,15 @@ namespace Advance.Properties {
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
-        internal static global::System.Drawing.Bitmap MacrosDetails_15_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("MacrosDetails_15_SwitchPro", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
         internal static global::System.Drawing.Bitmap MacrosDetails_15_Ultimate_PC {
             get {
                 object obj = ResourceManager.GetObject("MacrosDetails_15_Ultimate_PC", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
-        internal static global::System.Drawing.Bitmap MacrosDetails_15_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("MacrosDetails_15_XBOX", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        internal static global::System.Drawing.Bitmap MacrosDetails_15_XBOX1 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosDetails_15_XBOX1", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
         internal static global::System.Drawing.Bitmap MacrosDetails_15_Xinput_ArcadeStick {
             get {
                 object obj = ResourceManager.GetObject("MacrosDetails_15_Xinput_ArcadeStick", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        internal static global::System.Drawing.Bitmap MacrosDetails_16 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosDetails_16", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        internal static global::System.Drawing.Bitmap MacrosDetails_16_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("MacrosDetails_16_XBOX", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        internal static global::System.Drawing.Bitmap MacrosDetails_17 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosDetails_17", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        internal static global::System.Drawing.Bitmap MacrosDetails_17_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("MacrosDetails_17_XBOX", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -471,12 +213,6 @@ namespace Advance.Properties {
         internal static global::System.Drawing.Bitmap MacrosDetails_19 {
             get {
                 object obj = ResourceManager.GetObject("MacrosDetails_19", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        internal static global::System.Drawing.Bitmap MacrosDetails_2 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosDetails_2", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }

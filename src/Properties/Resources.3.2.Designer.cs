@@ -1,20 +1,6 @@
 namespace Advance.Properties {
     internal partial class Resources {
         
-        internal static System.Drawing.Bitmap MacrosEditCenter_15_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("MacrosEditCenter_15_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosEditCenter_16 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosEditCenter_16", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
         internal static System.Drawing.Bitmap MacrosEditCenter_16_SN30Pro_xCloud {
             get {
                 object obj = ResourceManager.GetObject("MacrosEditCenter_16_SN30Pro_xCloud", resourceCulture);
@@ -22,107 +8,9 @@ namespace Advance.Properties {
             }
         }
         
-        internal static System.Drawing.Bitmap MacrosEditCenter_16_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("MacrosEditCenter_16_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosEditCenter_17 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosEditCenter_17", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
         internal static System.Drawing.Bitmap MacrosEditCenter_17_SN30Pro_xCloud {
             get {
                 object obj = ResourceManager.GetObject("MacrosEditCenter_17_SN30Pro_xCloud", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosEditCenter_17_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("MacrosEditCenter_17_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosEditCenter_2 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosEditCenter_2", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosEditCenter_3 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosEditCenter_3", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosEditCenter_4 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosEditCenter_4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosEditCenter_5 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosEditCenter_5", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosEditCenter_6 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosEditCenter_6", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosEditCenter_7 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosEditCenter_7", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosEditCenter_8 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosEditCenter_8", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosEditCenter_8_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosEditCenter_8_PS4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosEditCenter_9 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosEditCenter_9", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosEditCenter_9_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosEditCenter_9_PS4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosEditCenter_Cursor {
-            get {
-                object obj = ResourceManager.GetObject("MacrosEditCenter_Cursor", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -309,79 +197,9 @@ namespace Advance.Properties {
             }
         }
         
-        internal static System.Drawing.Bitmap MacrosList_Highlight_0 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_0", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_Highlight_1 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_1", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_Highlight_10 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_10", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_Highlight_10_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_10_PS4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_Highlight_11 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_11", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_Highlight_11_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_11_PS4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_Highlight_12 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_12", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
         internal static System.Drawing.Bitmap MacrosList_Highlight_12_SN30Pro_xCloud {
             get {
                 object obj = ResourceManager.GetObject("MacrosList_Highlight_12_SN30Pro_xCloud", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_Highlight_12_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_12_SwitchPro", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_Highlight_12_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_12_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_Highlight_13 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_13", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -393,51 +211,9 @@ namespace Advance.Properties {
             }
         }
         
-        internal static System.Drawing.Bitmap MacrosList_Highlight_13_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_13_SwitchPro", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_Highlight_13_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_13_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_Highlight_14 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_14", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
         internal static System.Drawing.Bitmap MacrosList_Highlight_14_SN30Pro_xCloud {
             get {
                 object obj = ResourceManager.GetObject("MacrosList_Highlight_14_SN30Pro_xCloud", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_Highlight_14_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_14_SwitchPro", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_Highlight_14_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_14_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_Highlight_15 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_15", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -449,27 +225,6 @@ namespace Advance.Properties {
             }
         }
         
-        internal static System.Drawing.Bitmap MacrosList_Highlight_15_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_15_SwitchPro", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_Highlight_15_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_15_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_Highlight_16 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_16", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
         internal static System.Drawing.Bitmap MacrosList_Highlight_16_SN30Pro_xCloud {
             get {
                 object obj = ResourceManager.GetObject("MacrosList_Highlight_16_SN30Pro_xCloud", resourceCulture);
@@ -477,114 +232,9 @@ namespace Advance.Properties {
             }
         }
         
-        internal static System.Drawing.Bitmap MacrosList_Highlight_16_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_16_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_Highlight_17 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_17", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
         internal static System.Drawing.Bitmap MacrosList_Highlight_17_SN30Pro_xCloud {
             get {
                 object obj = ResourceManager.GetObject("MacrosList_Highlight_17_SN30Pro_xCloud", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_Highlight_17_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_17_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_Highlight_2 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_2", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_Highlight_3 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_3", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_Highlight_4 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_Highlight_5 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_5", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_Highlight_6 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_6", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_Highlight_7 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_7", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_Highlight_8 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_8", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_Highlight_8_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_8_PS4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_Highlight_9 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_9", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_Highlight_9_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_9_PS4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_Highlight_Add {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_Add", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_Highlight_Add_cn {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Highlight_Add_cn", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -613,69 +263,6 @@ namespace Advance.Properties {
         internal static System.Drawing.Bitmap MacrosList_Highlight_Add_XBOX {
             get {
                 object obj = ResourceManager.GetObject("MacrosList_Highlight_Add_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_0 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_0", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_1 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_1", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_10 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_10", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_10_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_10_PS4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_11 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_11", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_11_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_11_PS4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_12 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_12", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_12_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_12_SwitchPro", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_12_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_12_XBOX", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }

@@ -2,27 +2,6 @@ namespace Advance.Properties {
     
     
     internal partial class Resources {
-
-        internal static global::System.Drawing.Bitmap Menu_Back_new_Normal {
-            get {
-                object obj = ResourceManager.GetObject("Menu_Back_new_Normal", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap Menu_close_profile {
-            get {
-                object obj = ResourceManager.GetObject("Menu_close_profile", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap Menu_close_profile_Highlight {
-            get {
-                object obj = ResourceManager.GetObject("Menu_close_profile_Highlight", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
         
         internal static global::System.Drawing.Bitmap Menu_close_profile_PS4 {
             get {
@@ -52,20 +31,6 @@ namespace Advance.Properties {
             }
         }
         
-        internal static global::System.Drawing.Bitmap Menu_Color_new {
-            get {
-                object obj = ResourceManager.GetObject("Menu_Color_new", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap Menu_Color_new_Normal {
-            get {
-                object obj = ResourceManager.GetObject("Menu_Color_new_Normal", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
         internal static global::System.Drawing.Bitmap Menu_macros {
             get {
                 object obj = ResourceManager.GetObject("Menu_macros", resourceCulture);
@@ -73,51 +38,9 @@ namespace Advance.Properties {
             }
         }
         
-        internal static global::System.Drawing.Bitmap Menu_macros_new {
-            get {
-                object obj = ResourceManager.GetObject("Menu_macros_new", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap Menu_macros_new_Normal {
-            get {
-                object obj = ResourceManager.GetObject("Menu_macros_new_Normal", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
         internal static global::System.Drawing.Bitmap Menu_mapping {
             get {
                 object obj = ResourceManager.GetObject("Menu_mapping", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap Menu_mapping_new {
-            get {
-                object obj = ResourceManager.GetObject("Menu_mapping_new", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap Menu_mapping_new_Normal {
-            get {
-                object obj = ResourceManager.GetObject("Menu_mapping_new_Normal", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap Menu_open_profile {
-            get {
-                object obj = ResourceManager.GetObject("Menu_open_profile", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap Menu_open_profile_Highlight {
-            get {
-                object obj = ResourceManager.GetObject("Menu_open_profile_Highlight", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -150,37 +73,9 @@ namespace Advance.Properties {
             }
         }
         
-        internal static global::System.Drawing.Bitmap Menu_reset {
-            get {
-                object obj = ResourceManager.GetObject("Menu_reset", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap Menu_reset_focus {
-            get {
-                object obj = ResourceManager.GetObject("Menu_reset_focus", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
         internal static global::System.Drawing.Bitmap Menu_reset_Highlight_SN30Pro_xCloud {
             get {
                 object obj = ResourceManager.GetObject("Menu_reset_Highlight_SN30Pro_xCloud", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap Menu_set {
-            get {
-                object obj = ResourceManager.GetObject("Menu_set", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap Menu_set_Normal {
-            get {
-                object obj = ResourceManager.GetObject("Menu_set_Normal", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -192,34 +87,6 @@ namespace Advance.Properties {
             }
         }
         
-        internal static global::System.Drawing.Bitmap Menu_sticks_new {
-            get {
-                object obj = ResourceManager.GetObject("Menu_sticks_new", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap Menu_sticks_new_Normal {
-            get {
-                object obj = ResourceManager.GetObject("Menu_sticks_new_Normal", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap Menu_sync_to_controller {
-            get {
-                object obj = ResourceManager.GetObject("Menu_sync_to_controller", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap Menu_sync_to_controller_focus {
-            get {
-                object obj = ResourceManager.GetObject("Menu_sync_to_controller_focus", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
         internal static global::System.Drawing.Bitmap Menu_triggers {
             get {
                 object obj = ResourceManager.GetObject("Menu_triggers", resourceCulture);
@@ -227,37 +94,9 @@ namespace Advance.Properties {
             }
         }
         
-        internal static global::System.Drawing.Bitmap Menu_triggers_new {
-            get {
-                object obj = ResourceManager.GetObject("Menu_triggers_new", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap Menu_triggers_new_Normal {
-            get {
-                object obj = ResourceManager.GetObject("Menu_triggers_new_Normal", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
         internal static global::System.Drawing.Bitmap Menu_vibration {
             get {
                 object obj = ResourceManager.GetObject("Menu_vibration", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap Menu_vibration_new {
-            get {
-                object obj = ResourceManager.GetObject("Menu_vibration_new", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap Menu_vibration_new_Normal {
-            get {
-                object obj = ResourceManager.GetObject("Menu_vibration_new_Normal", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -272,34 +111,6 @@ namespace Advance.Properties {
         internal static global::System.Drawing.Bitmap min_focus {
             get {
                 object obj = ResourceManager.GetObject("min_focus", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap moreSetting {
-            get {
-                object obj = ResourceManager.GetObject("moreSetting", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap moreSetting_highlight {
-            get {
-                object obj = ResourceManager.GetObject("moreSetting_highlight", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap NULL {
-            get {
-                object obj = ResourceManager.GetObject("NULL", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap NULL_focus {
-            get {
-                object obj = ResourceManager.GetObject("NULL_focus", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -328,97 +139,6 @@ namespace Advance.Properties {
         internal static global::System.Drawing.Bitmap NULL_SN30Pro_xCloud {
             get {
                 object obj = ResourceManager.GetObject("NULL_SN30Pro_xCloud", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap P1_ArcadeStick {
-            get {
-                object obj = ResourceManager.GetObject("P1_ArcadeStick", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap P1_focus_ArcadeStick {
-            get {
-                object obj = ResourceManager.GetObject("P1_focus_ArcadeStick", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap P2_ArcadeStick {
-            get {
-                object obj = ResourceManager.GetObject("P2_ArcadeStick", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-
-        internal static global::System.Drawing.Bitmap P2_focus_ArcadeStick {
-            get {
-                object obj = ResourceManager.GetObject("P2_focus_ArcadeStick", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap PairCoursePS4 {
-            get {
-                object obj = ResourceManager.GetObject("PairCoursePS4", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap PairCoursePS4_cn {
-            get {
-                object obj = ResourceManager.GetObject("PairCoursePS4_cn", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap PairCourseSwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("PairCourseSwitchPro", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-
-        internal static global::System.Drawing.Bitmap PairCourseSwitchPro_cn {
-            get {
-                object obj = ResourceManager.GetObject("PairCourseSwitchPro_cn", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap PairCourseXBOX {
-            get {
-                object obj = ResourceManager.GetObject("PairCourseXBOX", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap PairCourseXBOX_cn {
-            get {
-                object obj = ResourceManager.GetObject("PairCourseXBOX_cn", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap Palette_BG {
-            get {
-                object obj = ResourceManager.GetObject("Palette_BG", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap Palette_LED {
-            get {
-                object obj = ResourceManager.GetObject("Palette_LED", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap Palette_Tips {
-            get {
-                object obj = ResourceManager.GetObject("Palette_Tips", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }

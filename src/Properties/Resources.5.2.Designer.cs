@@ -11,49 +11,9 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap R2 {
-            get {
-                object obj = ResourceManager.GetObject("R2", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap R2_focus {
-            get {
-                object obj = ResourceManager.GetObject("R2_focus", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap R2_focus_PS4 {
             get {
                 object obj = ResourceManager.GetObject("R2_focus_PS4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap R2_focus_SN30Pro_xCloud {
-            get {
-                object obj = ResourceManager.GetObject("R2_focus_SN30Pro_xCloud", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap R2_focus_Switch {
-            get {
-                object obj = ResourceManager.GetObject("R2_focus_Switch", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -91,36 +51,6 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap R2_focus_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("R2_focus_SwitchPro", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap R2_focus_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("R2_focus_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap R2_focus_Xinput {
-            get {
-                object obj = ResourceManager.GetObject("R2_focus_Xinput", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap R2_focus_Xinput_PS4 {
             get {
                 object obj = ResourceManager.GetObject("R2_focus_Xinput_PS4", resourceCulture);
@@ -151,89 +81,9 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap R2_SN30Pro_xCloud {
-            get {
-                object obj = ResourceManager.GetObject("R2_SN30Pro_xCloud", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap R2_Switch {
-            get {
-                object obj = ResourceManager.GetObject("R2_Switch", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap R2_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("R2_SwitchPro", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap R2_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("R2_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap R2_Xinput {
-            get {
-                object obj = ResourceManager.GetObject("R2_Xinput", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap R3 {
-            get {
-                object obj = ResourceManager.GetObject("R3", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap R3_focus {
-            get {
-                object obj = ResourceManager.GetObject("R3_focus", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap R3_focus_PS4 {
             get {
                 object obj = ResourceManager.GetObject("R3_focus_PS4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap R3_focus_SN30Pro_xCloud {
-            get {
-                object obj = ResourceManager.GetObject("R3_focus_SN30Pro_xCloud", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -271,26 +121,6 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap R3_focus_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("R3_focus_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap R3_focus_Xinput {
-            get {
-                object obj = ResourceManager.GetObject("R3_focus_Xinput", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap R3_focus_Xinput_PS4 {
             get {
                 object obj = ResourceManager.GetObject("R3_focus_Xinput_PS4", resourceCulture);
@@ -321,56 +151,6 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap R3_SN30Pro_xCloud {
-            get {
-                object obj = ResourceManager.GetObject("R3_SN30Pro_xCloud", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap R3_Switch {
-            get {
-                object obj = ResourceManager.GetObject("R3_Switch", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap R3_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("R3_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap R3_Xinput {
-            get {
-                object obj = ResourceManager.GetObject("R3_Xinput", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap RIGHT {
-            get {
-                object obj = ResourceManager.GetObject("RIGHT", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap right_fifth {
             get {
                 object obj = ResourceManager.GetObject("right_fifth", resourceCulture);
@@ -384,16 +164,6 @@ namespace Advance.Properties {
         internal static System.Drawing.Bitmap right_first {
             get {
                 object obj = ResourceManager.GetObject("right_first", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap RIGHT_focus {
-            get {
-                object obj = ResourceManager.GetObject("RIGHT_focus", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -481,49 +251,9 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap right_Tips {
-            get {
-                object obj = ResourceManager.GetObject("right_Tips", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap right_Tips_PS4 {
             get {
                 object obj = ResourceManager.GetObject("right_Tips_PS4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap right_Tips_SN30Pro_xCloud {
-            get {
-                object obj = ResourceManager.GetObject("right_Tips_SN30Pro_xCloud", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap right_Tips_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("right_Tips_SwitchPro", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap right_Tips_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("right_Tips_XBOX", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -541,16 +271,6 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap SelectGamepad_PS4_normal {
-            get {
-                object obj = ResourceManager.GetObject("SelectGamepad_PS4_normal", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap SelectGamepad_SwitchPro_focus1 {
             get {
                 object obj = ResourceManager.GetObject("SelectGamepad_SwitchPro_focus1", resourceCulture);
@@ -561,69 +281,9 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap SelectGamepad_SwitchPro_normal {
-            get {
-                object obj = ResourceManager.GetObject("SelectGamepad_SwitchPro_normal", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap SelectGamepad_XBOX_focus1 {
             get {
                 object obj = ResourceManager.GetObject("SelectGamepad_XBOX_focus1", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap SelectGamepad_XBOX_normal {
-            get {
-                object obj = ResourceManager.GetObject("SelectGamepad_XBOX_normal", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap SelectPlatform_Android {
-            get {
-                object obj = ResourceManager.GetObject("SelectPlatform_Android", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap SelectPlatform_Android_focus {
-            get {
-                object obj = ResourceManager.GetObject("SelectPlatform_Android_focus", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap SelectPlatform_Switch {
-            get {
-                object obj = ResourceManager.GetObject("SelectPlatform_Switch", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap SelectPlatform_Switch_focus {
-            get {
-                object obj = ResourceManager.GetObject("SelectPlatform_Switch_focus", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -661,26 +321,6 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap SelectPlatform_Windows {
-            get {
-                object obj = ResourceManager.GetObject("SelectPlatform_Windows", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap SelectPlatform_Windows_focus {
-            get {
-                object obj = ResourceManager.GetObject("SelectPlatform_Windows_focus", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap SelectPlatform_Windows_focus_PS4 {
             get {
                 object obj = ResourceManager.GetObject("SelectPlatform_Windows_focus_PS4", resourceCulture);
@@ -704,76 +344,6 @@ namespace Advance.Properties {
         internal static System.Drawing.Bitmap SelectPlatform_Windows_focus_XBOX {
             get {
                 object obj = ResourceManager.GetObject("SelectPlatform_Windows_focus_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap SelectPlatformDots {
-            get {
-                object obj = ResourceManager.GetObject("SelectPlatformDots", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap Setting_Update_Highlight {
-            get {
-                object obj = ResourceManager.GetObject("Setting_Update_Highlight", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap Setting_Update_Highlight_cn {
-            get {
-                object obj = ResourceManager.GetObject("Setting_Update_Highlight_cn", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap Setting_Update_Normal {
-            get {
-                object obj = ResourceManager.GetObject("Setting_Update_Normal", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap Setting_Update_Normal_cn {
-            get {
-                object obj = ResourceManager.GetObject("Setting_Update_Normal_cn", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap Setting_Update_Selection {
-            get {
-                object obj = ResourceManager.GetObject("Setting_Update_Selection", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap Setting_Update_Selection_cn {
-            get {
-                object obj = ResourceManager.GetObject("Setting_Update_Selection_cn", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -901,36 +471,6 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap settingMapping_AutoTurbe {
-            get {
-                object obj = ResourceManager.GetObject("settingMapping_AutoTurbe", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap settingMapping_AutoTurbe_cn {
-            get {
-                object obj = ResourceManager.GetObject("settingMapping_AutoTurbe_cn", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap settingMapping_AutoTurbe_cn_focus {
-            get {
-                object obj = ResourceManager.GetObject("settingMapping_AutoTurbe_cn_focus", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap settingMapping_AutoTurbe_cn_focus_PS4 {
             get {
                 object obj = ResourceManager.GetObject("settingMapping_AutoTurbe_cn_focus_PS4", resourceCulture);
@@ -954,16 +494,6 @@ namespace Advance.Properties {
         internal static System.Drawing.Bitmap settingMapping_AutoTurbe_cn_focus_XBOX {
             get {
                 object obj = ResourceManager.GetObject("settingMapping_AutoTurbe_cn_focus_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap settingMapping_AutoTurbe_focus {
-            get {
-                object obj = ResourceManager.GetObject("settingMapping_AutoTurbe_focus", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1041,36 +571,6 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap settingMapping_burst {
-            get {
-                object obj = ResourceManager.GetObject("settingMapping_burst", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap settingMapping_burst_cn {
-            get {
-                object obj = ResourceManager.GetObject("settingMapping_burst_cn", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap settingMapping_burst_cn_focus {
-            get {
-                object obj = ResourceManager.GetObject("settingMapping_burst_cn_focus", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap settingMapping_burst_cn_focus_PS4 {
             get {
                 object obj = ResourceManager.GetObject("settingMapping_burst_cn_focus_PS4", resourceCulture);
@@ -1094,16 +594,6 @@ namespace Advance.Properties {
         internal static System.Drawing.Bitmap settingMapping_burst_cn_focus_XBOX {
             get {
                 object obj = ResourceManager.GetObject("settingMapping_burst_cn_focus_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap settingMapping_burst_focus {
-            get {
-                object obj = ResourceManager.GetObject("settingMapping_burst_focus", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -1174,26 +664,6 @@ namespace Advance.Properties {
         internal static System.Drawing.Bitmap settingMapping_L1_SN30Pro_xCloud {
             get {
                 object obj = ResourceManager.GetObject("settingMapping_L1_SN30Pro_xCloud", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap settingMapping_L1_Swtich {
-            get {
-                object obj = ResourceManager.GetObject("settingMapping_L1_Swtich", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap settingMapping_L1_Swtich_focus {
-            get {
-                object obj = ResourceManager.GetObject("settingMapping_L1_Swtich_focus", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }

@@ -3,16 +3,6 @@ namespace Advance.Properties {
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>
     internal partial class Resources {
-
-       /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_13 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_13", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
         
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
@@ -43,16 +33,6 @@ namespace Advance.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
-
-	        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_13_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_13_SwitchPro", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
         
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
@@ -60,16 +40,6 @@ namespace Advance.Properties {
         internal static System.Drawing.Bitmap MacrosList_LoseSelection_13_Ultimate_PC {
             get {
                 object obj = ResourceManager.GetObject("MacrosList_LoseSelection_13_Ultimate_PC", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_13_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_13_XBOX", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -87,29 +57,9 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_14 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_14", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap MacrosList_LoseSelection_14_ArcadeStick {
             get {
                 object obj = ResourceManager.GetObject("MacrosList_LoseSelection_14_ArcadeStick", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-
-	        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_14_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_14_SwitchPro", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -127,16 +77,6 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_14_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_14_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap MacrosList_LoseSelection_14_Xinput_ArcadeStick {
             get {
                 object obj = ResourceManager.GetObject("MacrosList_LoseSelection_14_Xinput_ArcadeStick", resourceCulture);
@@ -147,29 +87,9 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_15 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_15", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap MacrosList_LoseSelection_15_ArcadeStick {
             get {
                 object obj = ResourceManager.GetObject("MacrosList_LoseSelection_15_ArcadeStick", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-
-	        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_15_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_15_SwitchPro", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -187,16 +107,6 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_15_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_15_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap MacrosList_LoseSelection_15_Xinput_ArcadeStick {
             get {
                 object obj = ResourceManager.GetObject("MacrosList_LoseSelection_15_Xinput_ArcadeStick", resourceCulture);
@@ -204,126 +114,6 @@ namespace Advance.Properties {
             }
         }
         
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_16 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_16", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_16_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_16_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_17 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_17", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_17_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_17_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_2 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_2", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_3 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_3", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_4 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_5 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_5", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_6 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_6", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_7 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_7", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_8 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_8", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_8_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_8_PS4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
         
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
@@ -331,26 +121,6 @@ namespace Advance.Properties {
         internal static System.Drawing.Bitmap MacrosList_LoseSelection_8_PS5 {
             get {
                 object obj = ResourceManager.GetObject("MacrosList_LoseSelection_8_PS5", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_9 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_9", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_LoseSelection_9_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_LoseSelection_9_PS4", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -378,46 +148,6 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_Normal_0 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Normal_0", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_Normal_1 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Normal_1", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_Normal_10 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Normal_10", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_Normal_10_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Normal_10_PS4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap MacrosList_Normal_10_PS5 {
             get {
                 object obj = ResourceManager.GetObject("MacrosList_Normal_10_PS5", resourceCulture);
@@ -428,39 +158,9 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_Normal_11 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Normal_11", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_Normal_11_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Normal_11_PS4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap MacrosList_Normal_11_PS5 {
             get {
                 object obj = ResourceManager.GetObject("MacrosList_Normal_11_PS5", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_Normal_12 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Normal_12", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -498,16 +198,6 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_Normal_12_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Normal_12_SwitchPro", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap MacrosList_Normal_12_Ultimate_PC {
             get {
                 object obj = ResourceManager.GetObject("MacrosList_Normal_12_Ultimate_PC", resourceCulture);
@@ -518,29 +208,9 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_Normal_12_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Normal_12_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap MacrosList_Normal_12_Xinput_ArcadeStick {
             get {
                 object obj = ResourceManager.GetObject("MacrosList_Normal_12_Xinput_ArcadeStick", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_Normal_13 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Normal_13", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -578,16 +248,6 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_Normal_13_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Normal_13_SwitchPro", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap MacrosList_Normal_13_Ultimate_PC {
             get {
                 object obj = ResourceManager.GetObject("MacrosList_Normal_13_Ultimate_PC", resourceCulture);
@@ -598,29 +258,9 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_Normal_13_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Normal_13_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap MacrosList_Normal_13_Xinput_ArcadeStick {
             get {
                 object obj = ResourceManager.GetObject("MacrosList_Normal_13_Xinput_ArcadeStick", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap MacrosList_Normal_14 {
-            get {
-                object obj = ResourceManager.GetObject("MacrosList_Normal_14", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }

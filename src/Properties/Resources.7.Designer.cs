@@ -74,146 +74,6 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap Profile_Create {
-            get {
-                object obj = ResourceManager.GetObject("Profile_Create", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap Profile_Create_focus {
-            get {
-                object obj = ResourceManager.GetObject("Profile_Create_focus", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap Profile_Delete {
-            get {
-                object obj = ResourceManager.GetObject("Profile_Delete", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap Profile_Delete_focus {
-            get {
-                object obj = ResourceManager.GetObject("Profile_Delete_focus", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap Profile_Loading {
-            get {
-                object obj = ResourceManager.GetObject("Profile_Loading", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap Profile_Loading_focus {
-            get {
-                object obj = ResourceManager.GetObject("Profile_Loading_focus", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap Profile_OpenFile {
-            get {
-                object obj = ResourceManager.GetObject("Profile_OpenFile", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap Profile_OpenFile_focus {
-            get {
-                object obj = ResourceManager.GetObject("Profile_OpenFile_focus", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap Profile_Rename {
-            get {
-                object obj = ResourceManager.GetObject("Profile_Rename", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap Profile_Rename_focus {
-            get {
-                object obj = ResourceManager.GetObject("Profile_Rename_focus", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap Profile_Share {
-            get {
-                object obj = ResourceManager.GetObject("Profile_Share", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap Profile_Share_focus {
-            get {
-                object obj = ResourceManager.GetObject("Profile_Share_focus", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap PromptOpenProfile {
-            get {
-                object obj = ResourceManager.GetObject("PromptOpenProfile", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap PromptOpenProfile_cn {
-            get {
-                object obj = ResourceManager.GetObject("PromptOpenProfile_cn", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap PromptOpenProfile_Plus {
             get {
                 object obj = ResourceManager.GetObject("PromptOpenProfile_Plus", resourceCulture);
@@ -294,59 +154,9 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap R1 {
-            get {
-                object obj = ResourceManager.GetObject("R1", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap R1_focus {
-            get {
-                object obj = ResourceManager.GetObject("R1_focus", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap R1_focus_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("R1_focus_PS4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap R1_focus_PS5 {
             get {
                 object obj = ResourceManager.GetObject("R1_focus_PS5", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap R1_focus_SN30Pro_xCloud {
-            get {
-                object obj = ResourceManager.GetObject("R1_focus_SN30Pro_xCloud", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap R1_focus_Switch {
-            get {
-                object obj = ResourceManager.GetObject("R1_focus_Switch", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -394,26 +204,6 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap R1_focus_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("R1_focus_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap R1_focus_Xinput {
-            get {
-                object obj = ResourceManager.GetObject("R1_focus_Xinput", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap R1_PS4 {
             get {
                 object obj = ResourceManager.GetObject("R1_PS4", resourceCulture);
@@ -427,26 +217,6 @@ namespace Advance.Properties {
         internal static System.Drawing.Bitmap R1_PS5 {
             get {
                 object obj = ResourceManager.GetObject("R1_PS5", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap R1_SN30Pro_xCloud {
-            get {
-                object obj = ResourceManager.GetObject("R1_SN30Pro_xCloud", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap R1_Switch {
-            get {
-                object obj = ResourceManager.GetObject("R1_Switch", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -487,26 +257,6 @@ namespace Advance.Properties {
         internal static System.Drawing.Bitmap R1_UltimateBT1 {
             get {
                 object obj = ResourceManager.GetObject("R1_UltimateBT1", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap R1_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("R1_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap R1_Xinput {
-            get {
-                object obj = ResourceManager.GetObject("R1_Xinput", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }

@@ -4,48 +4,6 @@ namespace Advance.Properties {
     /// </summary>
     internal partial class Resources {
 
-        internal static global::System.Drawing.Bitmap settingMapping_L1_Xinput {
-            get {
-                object obj = ResourceManager.GetObject("settingMapping_L1_Xinput", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-
-        internal static global::System.Drawing.Bitmap settingMapping_L1_Xinput_focus {
-            get {
-                object obj = ResourceManager.GetObject("settingMapping_L1_Xinput_focus", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-
-        internal static global::System.Drawing.Bitmap settingMapping_L2_Swtich {
-            get {
-                object obj = ResourceManager.GetObject("settingMapping_L2_Swtich", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-
-        internal static global::System.Drawing.Bitmap settingMapping_L2_Swtich_focus {
-            get {
-                object obj = ResourceManager.GetObject("settingMapping_L2_Swtich_focus", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-
-        internal static global::System.Drawing.Bitmap settingMapping_L2_Xinput {
-            get {
-                object obj = ResourceManager.GetObject("settingMapping_L2_Xinput", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-
-        internal static global::System.Drawing.Bitmap settingMapping_L2_Xinput_focus {
-            get {
-                object obj = ResourceManager.GetObject("settingMapping_L2_Xinput_focus", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-
         internal static global::System.Drawing.Bitmap settingMapping_L3_Swtich {
             get {
                 object obj = ResourceManager.GetObject("settingMapping_L3_Swtich", resourceCulture);

@@ -6,87 +6,7 @@ namespace Advance.Properties {
     // class via a tool like ResGen or Visual Studio.
     // To add or remove a member, edit your .ResX file then rerun ResGen
     // with the /str option, or rebuild your VS project.
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     internal partial class Resources {
-        
-        private static global::System.Resources.ResourceManager resourceMan;
-        
-        private static global::System.Globalization.CultureInfo resourceCulture;
-        
-        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
-        internal Resources() {
-        }
-        
-        /// <summary>
-        ///   Returns the cached ResourceManager instance used by this class.
-        /// </summary>
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        internal static global::System.Resources.ResourceManager ResourceManager {
-            get {
-                if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Advance.Properties.Resources", typeof(Resources).Assembly);
-                    resourceMan = temp;
-                }
-                return resourceMan;
-            }
-        }
-        
-        /// <summary>
-        ///   Overrides the current thread's CurrentUICulture property for all
-        ///   resource lookups using this strongly typed resource class.
-        /// </summary>
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        internal static global::System.Globalization.CultureInfo Culture {
-            get {
-                return resourceCulture;
-            }
-            set {
-                resourceCulture = value;
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap A {
-            get {
-                object obj = ResourceManager.GetObject("A", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap A_focus {
-            get {
-                object obj = ResourceManager.GetObject("A_focus", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap A_focus_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("A_focus_PS4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap A_focus_PS4_A {
-            get {
-                object obj = ResourceManager.GetObject("A_focus_PS4_A", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
@@ -120,69 +40,9 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap A_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("A_PS4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap A_SN30Pro_xCloud {
             get {
                 object obj = ResourceManager.GetObject("A_SN30Pro_xCloud", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AdapterBackConnectPS4 {
-            get {
-                object obj = ResourceManager.GetObject("AdapterBackConnectPS4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AdapterBackConnectSwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("AdapterBackConnectSwitchPro", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AdapterBackConnectXbox {
-            get {
-                object obj = ResourceManager.GetObject("AdapterBackConnectXbox", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AdapterManualBack {
-            get {
-                object obj = ResourceManager.GetObject("AdapterManualBack", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AdapterPairHand {
-            get {
-                object obj = ResourceManager.GetObject("AdapterPairHand", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -220,56 +80,6 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap AdapterSuccessPS4 {
-            get {
-                object obj = ResourceManager.GetObject("AdapterSuccessPS4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AdapterSuccessSwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("AdapterSuccessSwitchPro", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AdapterSuccessXbox {
-            get {
-                object obj = ResourceManager.GetObject("AdapterSuccessXbox", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Add {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Add", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Add_Highlight {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Add_Highlight", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap AddMacros_Add_PS4 {
             get {
                 object obj = ResourceManager.GetObject("AddMacros_Add_PS4", resourceCulture);
@@ -300,49 +110,9 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Add_UnClick {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Add_UnClick", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap AddMacros_Add_XBOX {
             get {
                 object obj = ResourceManager.GetObject("AddMacros_Add_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_A {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_A", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_A_Focus {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_A_Focus", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_A_Focus_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_A_Focus_PS4", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -370,46 +140,6 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_A_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_A_PS4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_B {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_B", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_B_Focus {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_B_Focus", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_B_Focus_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_B_Focus_PS4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap AddMacros_Mapping_B_Focus_SwitchPro {
             get {
                 object obj = ResourceManager.GetObject("AddMacros_Mapping_B_Focus_SwitchPro", resourceCulture);
@@ -430,159 +160,9 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_B_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_B_PS4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_Home {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_Home", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_Home_Focus {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_Home_Focus", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_Home_Focus_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_Home_Focus_PS4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_Home_Focus_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_Home_Focus_SwitchPro", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_Home_Focus_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_Home_Focus_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_Home_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_Home_PS4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap AddMacros_Mapping_Home_SN30Pro_xCloud {
             get {
                 object obj = ResourceManager.GetObject("AddMacros_Mapping_Home_SN30Pro_xCloud", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_Home_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_Home_SwitchPro", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_Home_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_Home_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_L1 {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_L1", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_L1_Focus {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_L1_Focus", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_L1_Focus_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_L1_Focus_PS4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_L1_Focus_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_L1_Focus_SwitchPro", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_L1_Focus_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_L1_Focus_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_L1_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_L1_PS4", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -600,46 +180,6 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_L1_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_L1_SwitchPro", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_L1_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_L1_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_L2 {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_L2", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_L2_Focus {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_L2_Focus", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap AddMacros_Mapping_L2_Focus_PS4 {
             get {
                 object obj = ResourceManager.GetObject("AddMacros_Mapping_L2_Focus_PS4", resourceCulture);
@@ -650,69 +190,9 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_L2_Focus_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_L2_Focus_SwitchPro", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_L2_Focus_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_L2_Focus_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap AddMacros_Mapping_L2_SN30Pro_xCloud {
             get {
                 object obj = ResourceManager.GetObject("AddMacros_Mapping_L2_SN30Pro_xCloud", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_L2_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_L2_SwitchPro", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_L2_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_L2_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_L3 {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_L3", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_L3_Focus {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_L3_Focus", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -740,129 +220,9 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_L3_Focus_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_L3_Focus_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap AddMacros_Mapping_L3_SN30Pro_xCloud {
             get {
                 object obj = ResourceManager.GetObject("AddMacros_Mapping_L3_SN30Pro_xCloud", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_L3_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_L3_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_P1_ArcadeStick {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_P1_ArcadeStick", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_P1_Focus_ArcadeStick {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_P1_Focus_ArcadeStick", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_P2_ArcadeStick {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_P2_ArcadeStick", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_P2_Focus_ArcadeStick {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_P2_Focus_ArcadeStick", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_R1 {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_R1", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_R1_Focus {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_R1_Focus", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_R1_Focus_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_R1_Focus_PS4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_R1_Focus_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_R1_Focus_SwitchPro", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_R1_Focus_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_R1_Focus_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_R1_PS4 {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_R1_PS4", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -880,46 +240,6 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_R1_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_R1_SwitchPro", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_R1_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_R1_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_R2 {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_R2", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_R2_Focus {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_R2_Focus", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap AddMacros_Mapping_R2_Focus_PS4 {
             get {
                 object obj = ResourceManager.GetObject("AddMacros_Mapping_R2_Focus_PS4", resourceCulture);
@@ -930,39 +250,9 @@ namespace Advance.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_R2_Focus_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_R2_Focus_SwitchPro", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_R2_Focus_XBOX {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_R2_Focus_XBOX", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static System.Drawing.Bitmap AddMacros_Mapping_R2_SN30Pro_xCloud {
             get {
                 object obj = ResourceManager.GetObject("AddMacros_Mapping_R2_SN30Pro_xCloud", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap AddMacros_Mapping_R2_SwitchPro {
-            get {
-                object obj = ResourceManager.GetObject("AddMacros_Mapping_R2_SwitchPro", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }

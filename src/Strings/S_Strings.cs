@@ -1254,5 +1254,18 @@ namespace Advance.Strings
                 mapping = "Do you want to change to a different Platform? ";
             return mapping;
         }
+        public static string getDisconnect()
+        {
+            var s = "Do you want to disconnect the current controller for a new one?";
+            if (isChinese)
+            {
+                s = "你已连接手柄，是否要断开更换手柄连接？";
+            }
+            else
+            {
+                s = "Do you want to disconnect the current controller for a new one?";
+            }
+            return s;
+        }
     }
 }
