@@ -1,4 +1,5 @@
 using Advance.Advances;
+using Advance.ConfidentialData;
 using Advance.Data;
 using Advance.Hid;
 using System;

@@ -26,7 +26,9 @@ namespace Advance.AdvancesUI
             USB_GAMEPAD_MODE_WINDOWS = 1,
             USB_GAMEPAD_MODE_MAC_PLATFORM = 2,
             USB_GAMEPAD_MODE_ANDROID_PLATFORM = 3,
-            USB_GAMEPAD_MODE_NONE
+            USB_GAMEPAD_MODE_NONE,
+            USB_GAMEPAD_MODE_DEFAULT = 0xFE,
+            USB_GAMEPAD_MODE_UNSET = 0xFF
         };
 
     

@@ -637,6 +637,7 @@ namespace Advance.ConfidentialData
         public static byte GAMEPAD_PS4 = 11;
         public static byte GAMEPAD_XBOX_WIRELESS_CONTROLLER = 16;
         public static byte GAMEPAD_SWITCH_PRO = 15;
+        public static byte GAMEPAD_XBOX_series_CONTROLLER = 24;
 
         public static void setRumab(int left, int right)
         {
@@ -1073,6 +1074,14 @@ namespace Advance.ConfidentialData
             keyMaps.Type = type;
             keyMaps.Mapping =  dataWithMapKey(mapkey, true);
             return keyMaps;
+        }
+
+        /// <summary>
+        /// Decodes a macro's hot key, so the menu bit comes back as Share.
+        /// </summary>
+        public static S_Const.S_ButtonKeyType dataWithMapKey(uint mapkey)
+        {
+            return dataWithMapKey(mapkey, false);
         }
 
         public static S_Const.S_ButtonKeyType dataWithMapKey(uint mapkey, bool isTURBO)

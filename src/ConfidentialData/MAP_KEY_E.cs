@@ -23,8 +23,10 @@ namespace Advance.ConfidentialData
         MAP_RT,
 
         /// <summary>
-        /// Values run consecutively from zero; MAP_MAX counts them, so keep it last.
+        /// Values run consecutively from zero; MAP_MAX counts the slots above. It and MAP_KEY2
+        /// also name slots 18 and 19, the two back buttons of the Pro2 family.
         /// </summary>
-        MAP_MAX
+        MAP_MAX,
+        MAP_KEY2
     };
 }

@@ -54,6 +54,52 @@ namespace Advance.Data
         public static int b_DirectionViewHeight = 20;
 
         public static int marginLinecolorA = 40;
+        /// <summary>
+        /// Grey level of the frame lines; marginLinecolorA is their alpha.
+        /// </summary>
+        public static int marginLinecolor = 0;
+
+        public static Color C_BG_CustomizeBackground = Color.FromArgb(255, 0xFE, 0xFE, 0xFE);
+        public static Color C_Menu_Title_Focus_Color = Color.FromArgb(255, 0x6e, 0x6e, 0xbe);
+        public static Color C_Menu_Title_Normal_Color = Color.FromArgb(255, 0x70, 0x70, 0x70);
+        public static Color C_Menu_UnEnable_Title_Color = Color.FromArgb(255, 230, 230, 230);
+        public static Color C_SettingMapping_BG_Color = Color.FromArgb(255, 0xFE, 0xFE, 0xFE);
+        public static Color C_SettingMapping_imageView_BG_Color = Color.FromArgb(255, 0xFE, 0xFE, 0xFE);
+
+        /// <summary>
+        /// Non-zero while a calibration runs; the live stick preview pauses meanwhile.
+        /// </summary>
+        public static int Calibration = 0;
+        /// <summary>
+        /// m_isIDLE is the IDLE bit of the last version reply. While m_IDLE is non-zero,
+        /// HIDManage.fineDevice reports a missing device on every call.
+        /// </summary>
+        public static int m_IDLE = 0;
+        public static int m_isIDLE = 0;
+
+        /// <summary>
+        /// Bits of the layout value S_SettingMappingPanel.update takes: which tiles of the mapping
+        /// popup are hidden. Extend_Left and Extend_Right show only the turbo group.
+        /// </summary>
+        public enum E_LayoutHide
+        {
+            HideScreenshot = 0x01,
+            HideTurbo = 0x02,
+            HideR2 = 0x04,
+            HideL2 = 0x08,
+            HideAutoTurbo = 0x10,
+            Extend_Left = 0x20,
+            Extend_Right = 0x40,
+        }
+
+        /// <summary>
+        /// Bits of the same layout value that swap the A/B and X/Y icons of the popup.
+        /// </summary>
+        public enum E_layoutStyle
+        {
+            RedToBlue = 0x80,
+            XtoY = 0x100,
+        }
 
         /// <summary>
         /// Version with two implied decimals, e.g. "130" shown as "1.30".
@@ -149,7 +195,10 @@ namespace Advance.Data
             AutoTurbo,
             loadIniError,
             P1,
-            P2
+            P2,
+            AS_P1,
+            AS_P2,
+            Swap
         }
         public static string loadVersionAddress = "http://dl.vendor-downloads.example:8080";
         public static bool isLoadBetaFirmware = true;

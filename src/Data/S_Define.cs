@@ -109,9 +109,32 @@ namespace Advance.Data
             R2,
             L3,
             R3,
+            // Stick directions of the Pro2 macros, 18 to 33, in the D-pad order above.
+            LS_Left_Up,
+            LS_Up,
+            LS_Right_Up,
+            LS_Left,
+            LS_Right,
+            LS_Left_Down,
+            LS_Down,
+            LS_Right_Down,
+            RS_Left_Up,
+            RS_Up,
+            RS_Right_Up,
+            RS_Left,
+            RS_Right,
+            RS_Left_Down,
+            RS_Down,
+            RS_Right_Down,
+            AS_P1,
             Timer,
             End,
-            N
+            N,
+            // Group starts: the D-pad and keys lie below DPAD_RIGHT, the left stick from
+            // LStick_Up and the right stick from RStick_Up.
+            DPAD_RIGHT = LS_Left_Up,
+            LStick_Up = LS_Left_Up,
+            RStick_Up = RS_Left_Up
         }
         public S_Const.S_ButtonKeyType defineKey;
         public string defineName;

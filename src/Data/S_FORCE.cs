@@ -8,6 +8,8 @@ namespace Advance.Data
     /// </summary>
     public class S_SHAKE
     {
+        public static bool isMotion_Enhance;
+
         static S_SHAKE instance = null;
 
         static readonly object padlock = new object();
@@ -81,6 +83,9 @@ namespace Advance.Data
         public static bool isRightY_Flip;
         public static bool isLR_Filp;
         public static bool isDpad;
+        public static bool isRS_Triggers;
+        public static bool isDEADZORE;
+        public static bool isFour;
 
         static S_STICKS instance = null;
 
@@ -155,6 +160,7 @@ namespace Advance.Data
     public class S_TRIGGER
     {
         public static bool isLR_Filp;
+        public static bool isAndroid_File;
         static S_TRIGGER instance = null;
 
         static readonly object padlock = new object();

@@ -17,6 +17,7 @@ using static Advance.Tools.AdvanceConfigureUI;
 using static Advance.Tools.S_INI;
 using static Advance.Tools.S_KeyMappingsTools;
 using static Advance.Tools.Tools;
+using macro_key_record_t = Advance.ConfidentialData.ConfidentialData.macro_key_record_t;
 namespace Advance.GamePad
 {
     public static class USBUltmate

@@ -384,6 +384,7 @@ namespace Advance.View
 
             }
 
+            settingMappingPanel.KeyMapping = KeyMapping;
             settingMappingPanel.update(allow);
 
             // Places the popup just under the clicked row. For tag 3: 30 * 3 + mappingsView.Y +

@@ -65,10 +65,10 @@ namespace Advance.View
             current_index -= 1;
             // ps4bar holds red in bits 0-7, green in 8-15, blue in 16-23 and a marker in 24-31.
             // For example, 0x55FF8000 gives red 0, green 128, blue 255.
-            byte led_template = (byte)((UltmateAdvance.Instance.read_info_record_t.record[current_index].ps4bar & 0xff000000) >> 24);
-            byte redV = (byte)((UltmateAdvance.Instance.read_info_record_t.record[current_index].ps4bar) & 0xff);
-            byte greedV = (byte)((UltmateAdvance.Instance.read_info_record_t.record[current_index].ps4bar >> 8) & 0xff);
-            byte blueV = (byte)((UltmateAdvance.Instance.read_info_record_t.record[current_index].ps4bar >> 16) & 0xff);
+            byte led_template = (byte)((UltmateAdvance.Instance.read_info_record_t.record.ps4bar & 0xff000000) >> 24);
+            byte redV = (byte)((UltmateAdvance.Instance.read_info_record_t.record.ps4bar) & 0xff);
+            byte greedV = (byte)((UltmateAdvance.Instance.read_info_record_t.record.ps4bar >> 8) & 0xff);
+            byte blueV = (byte)((UltmateAdvance.Instance.read_info_record_t.record.ps4bar >> 16) & 0xff);
             // Any marker other than 0x55 falls back to pure blue (0, 0, 255).
             if (led_template != 0x55)
             {

@@ -68,15 +68,15 @@ namespace Advance.View
             {
                 return;
             }
-            if (UltmateAdvance.Instance.read_info_record_t.record == null)
+            if (UltmateAdvance.Instance.read_info_record_t.record.file_name == null)
             {
                 return;
             }
             cur_record_index--;
-            byte b = (byte)((UltmateAdvance.Instance.read_info_record_t.record[cur_record_index].ps4bar & 4278190080u) >> 24);
-            byte b2 = (byte)(UltmateAdvance.Instance.read_info_record_t.record[cur_record_index].ps4bar & 255u);
-            byte b3 = (byte)(UltmateAdvance.Instance.read_info_record_t.record[cur_record_index].ps4bar >> 8);
-            byte b4 = (byte)(UltmateAdvance.Instance.read_info_record_t.record[cur_record_index].ps4bar >> 16);
+            byte b = (byte)((UltmateAdvance.Instance.read_info_record_t.record.ps4bar & 4278190080u) >> 24);
+            byte b2 = (byte)(UltmateAdvance.Instance.read_info_record_t.record.ps4bar & 255u);
+            byte b3 = (byte)(UltmateAdvance.Instance.read_info_record_t.record.ps4bar >> 8);
+            byte b4 = (byte)(UltmateAdvance.Instance.read_info_record_t.record.ps4bar >> 16);
             if (b != 85)
             {
                 b2 = (byte)(UltmateAdvanceUI.Instance.ps4Color & 255u);
@@ -189,7 +189,7 @@ namespace Advance.View
             cur_record_index--;
             // The in-memory record is updated before the write so that readRGB returns the colour
             // just sent.
-            UltmateAdvance.Instance.read_info_record_t.record[cur_record_index].ps4bar = num;
+            UltmateAdvance.Instance.read_info_record_t.record.ps4bar = num;
             USBUltmate.writePS4Color(num);
         }
         /// <summary>

@@ -627,7 +627,7 @@ namespace Advance.View
         /// <summary>
         /// Same hide-refresh-reshow sequence as ProfileName_Click, without loading a file.
         /// </summary>
-        private void RefreshAllUI()
+        public void RefreshAllUI()
         {
             MainFunctionView mainFunctionView = (MainFunctionView)Parent;
             bool isShowSticks = false;
