@@ -62,7 +62,6 @@ namespace Advance.AdapterSources
             this.SetStyle(ControlStyles.UserPaint, true);
             this.SetStyle(ControlStyles.AllPaintingInWmPaint, true);
             this.SetStyle(ControlStyles.DoubleBuffer, true);
-            this.BackColor = S_Const.b_MainBackground;
             m_normalImage = normal as Bitmap;
             m_highlightImage = highlight as Bitmap;
             m_title = title;

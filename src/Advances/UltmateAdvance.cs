@@ -167,6 +167,9 @@ namespace Advance.Advances
                     read_info_record_t.cur_record_index = 1;
                     UltmateAdvanceUI.Instance.changeUSBUltimateindex(1);
                 }
+                // The undo and sync baseline, taken after a successful read as the other device
+                // classes do.
+                read_info_record_t_undo = Tools.Tools.DeepCopyByXml(read_info_record_t);
             }
             return ret;
         }

@@ -28,8 +28,9 @@ namespace Advance.ConfidentialData
         }
 
         /// <summary>
-        /// Fills buffer with one input report (0x02 0x21, then the stick bytes 4 to 7 and the
-        /// trigger bytes 8 and 9). False when no report came.
+        /// Fills buffer with one input report: the D-pad bytes 0 and 1, the stick bytes 4 to 7 and
+        /// the trigger bytes 8 and 9. The reply carries the D-pad in bytes 2 and 3, after its
+        /// 0x02 0x21 header, and the previews read it from bytes 0 and 1. False when no report came.
         /// </summary>
         public static bool readKey(byte[] buffer)
         {
@@ -41,7 +42,13 @@ namespace Advance.ConfidentialData
             {
                 return false;
             }
-            return SHid.sendCommand(new byte[] { 0x81, 0x05, 0x00, 0x20 }, 0x21, buffer);
+            if (!SHid.sendCommand(new byte[] { 0x81, 0x05, 0x00, 0x20 }, 0x21, buffer))
+            {
+                return false;
+            }
+            buffer[0] = buffer[2];
+            buffer[1] = buffer[3];
+            return true;
         }
     }
 }

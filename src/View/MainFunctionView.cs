@@ -113,7 +113,10 @@ namespace Advance.View
 
         /// <summary>
         /// Makes the pair of a tab the first time it is shown. The views build their controls
-        /// when they first appear, so they are added visible and only hidden after that.
+        /// when they first appear and start their live readers when they become visible. A pair
+        /// made while the screen is on view is therefore added hidden and then shown by
+        /// changeFunctionView; the first pair, made before the screen shows, is added visible and
+        /// sees the screen appear.
         /// </summary>
         private void initFunctionView(BasicAdvanceUIData.UNDOType type)
         {
@@ -177,6 +180,11 @@ namespace Advance.View
             picture.Size = leftRect.Size;
             details.Location = rightRect.Location;
             details.Size = rightRect.Size;
+            if (IsHandleCreated)
+            {
+                picture.Visible = false;
+                details.Visible = false;
+            }
             Controls.Add(picture);
             Controls.Add(details);
             // The profile list stays over the views.

@@ -18,6 +18,7 @@ namespace Advance.View
         public Label profileNameLabel;
         private PictureBox profilePicture;
         private List<PictureBox> tabs = new List<PictureBox>();
+        private List<string> tabImages = new List<string>();
         private bool isOpenProfile = false;
         private int color = 10;
         private int colorA = S_Const.marginLinecolorA;
@@ -62,7 +63,6 @@ namespace Advance.View
             PictureBox tab = new PictureBox();
             tab.Name = "tab" + type.ToString();
             tab.Tag = type;
-            tab.AccessibleName = image;
             tab.SizeMode = PictureBoxSizeMode.CenterImage;
             tab.Size = new Size(90, 88);
             tab.Location = new Point(330 + tabs.Count * 90, 0);
@@ -70,6 +70,7 @@ namespace Advance.View
             tab.Image = S_Image.getImageWithName(image + "_Normal");
             tab.Click += Tab_Click;
             tabs.Add(tab);
+            tabImages.Add(image);
             Controls.Add(tab);
         }
 
@@ -81,7 +82,7 @@ namespace Advance.View
             for (int i = 0; i < tabs.Count; i++)
             {
                 bool selected = (BasicAdvanceUIData.UNDOType)tabs[i].Tag == type;
-                tabs[i].Image = S_Image.getImageWithName(tabs[i].AccessibleName + (selected ? "" : "_Normal"));
+                tabs[i].Image = S_Image.getImageWithName(tabImages[i] + (selected ? "" : "_Normal"));
                 tabs[i].BackColor = selected ? S_Const.b_ControllerButtonCustomizeBackground : Color.Transparent;
             }
         }

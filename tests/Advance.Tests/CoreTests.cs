@@ -3,6 +3,7 @@ using Advance.AdvancesUI;
 using Advance.Data;
 using Advance.Hid;
 using Advance.Tools;
+using System;
 using System.Collections.Generic;
 using System.IO;
 using Xunit;
@@ -209,6 +210,36 @@ namespace Advance.Tests
                 VIDPID.PID_Current = pid;
                 Directory.SetCurrentDirectory(dir);
                 Directory.Delete(tmp, true);
+            }
+        }
+
+        [Fact]
+        public void PadFoundInAnotherModeIsKeptAsTheModeToRestore()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string description = Path.Combine(dir, "device.txt");
+            int mode = S_ChangeModeTools.changeModeType;
+            try
+            {
+                Directory.CreateDirectory(dir);
+                Environment.SetEnvironmentVariable("DRAVATIX_DEVICE", description);
+                S_ChangeModeTools.changeModeType = 1;
+                File.WriteAllText(description, "vid = 057e\npid = 2009\n");
+                Xinput.start(null);
+                DS4.AutoDinput();
+                Assert.Equal(1, S_ChangeModeTools.changeModeType);
+                Switch.AutoDinput();
+                Assert.Equal(4, S_ChangeModeTools.changeModeType);
+
+                File.WriteAllText(description, "vid = 045e\npid = 028e\n");
+                Xinput.start(null);
+                Assert.Equal(2, S_ChangeModeTools.changeModeType);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("DRAVATIX_DEVICE", null);
+                S_ChangeModeTools.changeModeType = mode;
+                Directory.Delete(dir, true);
             }
         }
     }

@@ -49,7 +49,7 @@ namespace Advance.Tests
             info.RedirectStandardError = true;
             server = Process.Start(info);
             // The server logs each answered request on stderr.
-            server.ErrorDataReceived += (sender, e) => { Interlocked.Increment(ref requests); File.AppendAllText("/tmp/upd-srv.log", DateTime.Now.ToString("mm:ss.fff ") + e.Data + "\n"); };
+            server.ErrorDataReceived += (sender, e) => Interlocked.Increment(ref requests);
             server.BeginErrorReadLine();
             string line = server.StandardOutput.ReadLine();
             proxy = "http://" + line.Substring(line.LastIndexOf(' ') + 1);
@@ -83,6 +83,9 @@ namespace Advance.Tests
             this.server = server;
             home = new HomeController();
             IntPtr handle = home.Handle;
+            // The Home screen's animation waits for a window that a main window never shown
+            // doesn't give it; as on closing, it is stopped.
+            ((HomeView)typeof(HomeController).GetField("homeView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(home)).t.Stop();
             HIDManage.gamePadVersion = 4.0f;
             HIDManage.beta = 0;
             VIDPID.PID_Current = VIDPID.PID_SN30Plus;
@@ -142,9 +145,13 @@ namespace Advance.Tests
         [Fact]
         public void NewerProgramStartsTheUpdater()
         {
+            int before = server.requests;
             checkToolUpdate();
 
             Assert.False(home.isAppLastVersion);
+            // The updater stand-in asked the server too; it is done once the server answered it.
+            Assert.True(pump(() => server.requests == before + 2));
+            Thread.Sleep(500);
             // The program told the updater which version it runs.
             Assert.Equal(130, BitConverter.ToInt32(File.ReadAllBytes(Path.Combine(Application.StartupPath, "data", "versions.txt")), 0));
         }

@@ -21,8 +21,14 @@ namespace Advance.Tests
     /// The settings screens' jobs, each driven through the screen's own controls as a user
     /// drives them, in a shown window on the test display.
     /// </summary>
-    public class ViewTests
+    public class ViewTests : IDisposable
     {
+        public void Dispose()
+        {
+            VIDPID.PID_Current = VIDPID.PID_None;
+            HIDManage.gamePadVersion = 0;
+        }
+
         static Form host(Control view)
         {
             Form form = new Form();
@@ -38,12 +44,12 @@ namespace Advance.Tests
             typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new Type[] { e.GetType() }, null).Invoke(control, new object[] { e });
         }
 
-        static void click(Control control)
+        internal static void click(Control control)
         {
             raise(control, "OnClick", EventArgs.Empty);
         }
 
-        static IEnumerable<T> all<T>(Control root) where T : Control
+        internal static IEnumerable<T> all<T>(Control root) where T : Control
         {
             foreach (Control child in root.Controls)
             {
@@ -287,6 +293,109 @@ namespace Advance.Tests
                 click(named(dialog, "createButton"));
                 return dialog.DialogResult;
             }
+        }
+    }
+
+    /// <summary>
+    /// The main window's screens with the controller stand-in: a controller is found as the poll
+    /// finds it (HIDManage.fineDevice handing the result to HomeController), the rest is clicked.
+    /// </summary>
+    public class MainWindowTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "advance-view-" + Guid.NewGuid().ToString("N"));
+        readonly string description;
+        readonly HomeController home;
+
+        public MainWindowTests()
+        {
+            Directory.CreateDirectory(dir);
+            description = Path.Combine(dir, "device.txt");
+            Environment.SetEnvironmentVariable("DRAVATIX_DEVICE", description);
+            home = new HomeController();
+            home.Show();
+            // The Home screen's animation is stopped, as on closing; the update checks count as
+            // done, so the firmware check does not wait for them.
+            ((HomeView)typeof(HomeController).GetField("homeView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(home)).t.Stop();
+            home.isCheckforUpdate = true;
+        }
+
+        public void Dispose()
+        {
+            home.Dispose();
+            Environment.SetEnvironmentVariable("DRAVATIX_DEVICE", null);
+            VIDPID.PID_Current = VIDPID.PID_None;
+            HIDManage.isFindDevice = false;
+            HIDManage.gamePadVersion = 0;
+            Directory.Delete(dir, true);
+        }
+
+        static bool pump(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(15);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return done();
+        }
+
+        /// <summary>
+        /// One round of the poll: the version read and the look-up, whose result goes to the
+        /// main window.
+        /// </summary>
+        void poll()
+        {
+            HIDManage.readGamePadVersion();
+            HIDManage.fineDevice(home.HIDManageDelegate);
+        }
+
+        static T find<T>(Control root) where T : Control
+        {
+            return ViewTests.all<T>(root).FirstOrDefault();
+        }
+
+        [Fact]
+        public void PlatformPickedOpensTheSettingsAndSyncWritesTheRemap()
+        {
+            File.WriteAllText(description, "pid = 6002\nversion = 5.00\n");
+            poll();
+            poll();
+            SelectPlatformForSN30Plus picker = find<SelectPlatformForSN30Plus>(home);
+            Assert.True(picker.Visible);
+
+            ViewTests.click(picker.Controls.Find("platformXINPUT_M", true)[0]);
+            MainFunctionView mainView = find<MainFunctionView>(home);
+            Assert.True(mainView.Visible);
+            Assert.False(picker.Visible);
+            Assert.Equal(GAMEPAD_MODE.XINPUT_M, SN30PlusAdvanceUI.Instance.platform);
+
+            S_KeyMappings.Instance.Keymappings.First(k => k.Type == S_Const.S_ButtonKeyType.A).Mapping = S_Const.S_ButtonKeyType.Y;
+            Control sync = mainView.Controls.Find("syncButton", true)[0];
+            ViewTests.click(sync);
+            Assert.True(pump(() => sync.Controls.OfType<Label>().First().Text == Strings.S_Strings.getSynced()));
+
+            // A new read returns the remap.
+            S_KeyMappings.Instance.Keymappings.First(k => k.Type == S_Const.S_ButtonKeyType.A).Mapping = S_Const.S_ButtonKeyType.A;
+            Assert.True(AdvancesManage.AdvanceManage.Instance.readReadconfigure(null));
+            Assert.Equal(S_Const.S_ButtonKeyType.Y, S_KeyMappings.Instance.Keymappings.First(k => k.Type == S_Const.S_ButtonKeyType.A).Mapping);
+        }
+
+        [Fact]
+        public void UnpluggingBringsHomeBack()
+        {
+            File.WriteAllText(description, "pid = 6002\nversion = 5.00\n");
+            poll();
+            poll();
+            ViewTests.click(find<SelectPlatformForSN30Plus>(home).Controls.Find("platformSWITCH_PRO_M", true)[0]);
+            Assert.True(find<MainFunctionView>(home).Visible);
+
+            File.Delete(description);
+            poll();
+
+            Assert.Null(find<MainFunctionView>(home));
+            Assert.True(find<HomeView>(home).Visible);
+            Assert.False(find<SelectPlatformForSN30Plus>(home).Visible);
         }
     }
 }
