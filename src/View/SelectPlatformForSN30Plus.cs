@@ -14,7 +14,9 @@ namespace Advance.View
     /// <summary>
     /// The SN30 Pro+ (new firmware) platform picker: Switch, X-input, DInput or macOS. A choice
     /// loads that platform's settings from the record read at connection
-    /// (SN30PlusAdvanceUI.changePlatform) and opens the settings screen in place of the picker.
+    /// (SN30PlusAdvanceUI.changePlatform), makes it the record's mode, which a sync writes and
+    /// the read after it takes the platform from, and opens the settings screen in place of the
+    /// picker.
     /// HomeController adds it to itself, which is how it is found.
     /// </summary>
     public class SelectPlatformForSN30Plus : UserControl
@@ -47,7 +49,7 @@ namespace Advance.View
         private void addPlatform(string title, Bitmap normal, Bitmap highlight, GAMEPAD_MODE platform, int x)
         {
             SHButton button = new SHButton(1, 1, 1, 1);
-            button.Name = "platform" + platform.ToString();
+            button.Name = "platform" + title;
             button.Location = new Point(x, 209);
             button.Size = new Size(250, 320);
             button.imageView.Image = normal;
@@ -71,6 +73,8 @@ namespace Advance.View
         {
             GAMEPAD_MODE platform = (GAMEPAD_MODE)((Control)sender).Tag;
             SN30PlusAdvanceUI.Instance.changePlatform(platform);
+            // The record carries the mode too: a read after a sync takes the platform from it.
+            SN30PlusAdvance.Instance.read_info_record_t.gamepad_mode = (uint)platform;
             HomeController home = (HomeController)FindForm();
             home.initMainView();
             home.settMainViewVisible(true);

@@ -16,8 +16,9 @@
  * HID exchanges are 64-byte reports: a write of 0x81 0x05 0x00 <command> queues the reply that the
  * next ReadHidData/ReadHidAdvance returns (0 when a report arrived, 1 when none is waiting):
  * 0x01 version {02 01 verLo verHi beta flags}, 0x10 report switch {02 11 01}, 0x20 input report
- * {02 21 dpadX dpadY LX LY RX RY RT LT}, 0x30 mode switch {02 31 01}, 0x36 calibration start
- * {02 37 01}, 0x38 calibration done {02 39 01, or 00 when none was started}.
+ * {02 21 dpadX dpadY LX LY RX RY RT LT}, 0x30 mode switch {02 31 01; the SN30 Pro+ keeps the
+ * mode in its record}, 0x36 calibration start {02 37 01}, 0x38 calibration done {02 39 01, or 00
+ * when none was started}.
  *
  * The records are the C# structs (src/Advances) in sequential layout with default packing; their
  * sizes are checked below against Marshal.SizeOf. Records passed by value arrive as by-value
@@ -432,7 +433,19 @@ uint32_t WriteHidData(const uint8_t *data, uint32_t length)
     else if (command == 0x20)
         memcpy(reply + 2, d.input, sizeof d.input);
     else if (command == 0x30)
+    {
+        /* The SN30 Pro+ keeps the mode it runs in in its record: type 1 D-input, 2 X-input, 3 Mac
+           and 4 Switch are GAMEPAD_MODE 1, 3, 2 and 0. */
+        static const uint32_t modes[] = { 0, 1, 3, 2, 0 };
+        new_user_custom_info_record_t r;
         state_set(&d, "mode", argument);
+        if (d.pid == 0x6002 && argument >= 1 && argument <= 4)
+        {
+            load(&d, "sn30plus", &r, sizeof r);
+            r.gamepad_mode = modes[argument];
+            save(&d, "sn30plus", &r, sizeof r);
+        }
+    }
     else if (command == 0x36)
         calibrating = argument != 0x01; /* Ultimate PC ends calibration with 0x36 0x01 */
     else if (command == 0x38)
@@ -502,22 +515,7 @@ static int record(const unsigned *pids, const char *what, void *rec, size_t size
     return ok;
 }
 
-/* The SN30 Pro+ reports the mode it runs in: the last mode switch (0x30 type 1 D-input, 2 X-input,
-   3 Mac, 4 Switch) as GAMEPAD_MODE, else the mode last written. */
-int readNewSN30Plus(new_user_custom_info_record_t *r)
-{
-    static const uint32_t modes[] = { 0, 1, 3, 2, 0 };
-    device_t d;
-    if (!record(SN30PLUS, "sn30plus", r, sizeof *r, 0))
-        return 0;
-    pthread_mutex_lock(&lock);
-    unsigned long long mode = describe(&d) ? state_get(&d, "mode", 0) : 0;
-    pthread_mutex_unlock(&lock);
-    if (mode >= 1 && mode <= 4)
-        r->gamepad_mode = modes[mode];
-    return 1;
-}
-
+int readNewSN30Plus(new_user_custom_info_record_t *r) { return record(SN30PLUS, "sn30plus", r, sizeof *r, 0); }
 int writeNewSN30Plus(new_user_custom_info_record_t r) { return record(SN30PLUS, "sn30plus", &r, sizeof r, 1); }
 int readXcloud(xcloud_custom_info_record_t *r) { return record(XCLOUD, "xcloud", r, sizeof *r, 0); }
 int writeXcloud(xcloud_custom_info_record_t r) { return record(XCLOUD, "xcloud", &r, sizeof r, 1); }

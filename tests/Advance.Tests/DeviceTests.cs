@@ -98,6 +98,8 @@ namespace Advance.Tests
             AdvanceManage.Instance.setBasicAdvance(advances[VIDPID.PID_Current]);
             AdvanceManage.Instance.setBasicAdvanceUIData(uis[VIDPID.PID_Current]);
             UltmateAdvance.Instance.RefreshConnectStatus();
+            // No main window here to show the adapter's settings after its read.
+            UltmateAdvance.Instance.reloadMainDelegate = null;
 
             // A remap of the empty device is written, undone here, and read back.
             Assert.True(AdvanceManage.Instance.readReadconfigure(null));
@@ -214,14 +216,6 @@ namespace Advance.Tests
             ConfidentialData.ConfidentialData.open(states.Add);
             Assert.Equal(new[] { AdvanceCallbackDelegateState.AdvanceCallbackDelegateState_Error }, states.ToArray());
             Assert.False(Calibration.sendcalibration());
-        }
-
-        [Fact]
-        public void CalibrationStartsAndEnds()
-        {
-            plug("pid = 6002\nversion = 4.05\n");
-            Assert.True(Calibration.sendcalibration());
-            Assert.True(Calibration.donecalibration());
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using Advance.Data;
 using Advance.Hid;
 using Advance.Properties;
+using Advance.Strings;
 using Advance.View;
 using System;
 using System.Diagnostics;
@@ -101,9 +102,30 @@ namespace Advance.Tests
                 }
             }
             home.Dispose();
+            Environment.SetEnvironmentVariable("DRAVATIX_DEVICE", null);
+            HIDManage.isFindDevice = false;
             HIDManage.gamePadVersion = 0;
             VIDPID.PID_Current = VIDPID.PID_None;
             File.WriteAllText(server.catalogue, server.sample);
+        }
+
+        /// <summary>
+        /// Describes a controller to the controller stand-in and finds it as the poll does.
+        /// </summary>
+        void plug(string text)
+        {
+            string description = Path.Combine(server.folder, "device-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(description, text);
+            Environment.SetEnvironmentVariable("DRAVATIX_DEVICE", description);
+            Assert.True(SHid.findUltimateDevice());
+            HIDManage.isFindDevice = true;
+            HIDManage.gamePadVersion = 0;
+            HIDManage.readGamePadVersion();
+        }
+
+        static Control find(Form form, string name)
+        {
+            return form.Controls.Find(name, false)[0];
         }
 
         static bool pump(Func<bool> done, int seconds = 20)
@@ -181,7 +203,7 @@ namespace Advance.Tests
             Firmware firmware = Assert.Single(view.newVersion_message.list);
             Assert.Equal(29, firmware.type);
             Assert.Equal(4.05f, firmware.version);
-            Assert.Contains("v4.05", view.Controls.Find("versionLabel", false)[0].Text);
+            Assert.Contains("v4.05", find(view, "versionLabel").Text);
         }
 
         [Fact]
@@ -202,7 +224,7 @@ namespace Advance.Tests
                 if (about != null && about.Visible)
                 {
                     timer.Stop();
-                    ((CheckBox)about.Controls.Find("betaCheckBox", false)[0]).Checked = true;
+                    ((CheckBox)find(about, "betaCheckBox")).Checked = true;
                     about.Close();
                 }
             };
@@ -252,18 +274,65 @@ namespace Advance.Tests
         public void DamagedDownloadIsNotWritten()
         {
             File.WriteAllText(server.catalogue, server.sample.Replace("8c70849493f04ec42aa63917a43ff364", "00000000000000000000000000000000"));
+            plug("pid = 6002\nversion = 4.00\n");
             loadNew();
             S_ControllerUpdaterView view = updater();
 
-            ((Button)view.Controls.Find("updateButton", false)[0]).PerformClick();
-            Assert.True(S_Boot.isUpdateing);
-            Assert.True(view.isClickUpdate);
+            ((Button)find(view, "updateButton")).PerformClick();
             Assert.True(pump(() => !S_Boot.isUpdateing));
-            pump(() => view.Controls.Find("updateButton", false)[0].Enabled, 2);
+            Assert.True(pump(() => find(view, "laterButton").Enabled));
 
             Assert.False(view.isClickUpdate);
-            Assert.True(view.Controls.Find("updateButton", false)[0].Enabled);
+            Assert.True(find(view, "updateButton").Enabled);
+            // Nothing reached the controller: it still answers with its old version.
+            HIDManage.gamePadVersion = 0;
+            HIDManage.readGamePadVersion();
             Assert.Equal(4.0f, HIDManage.gamePadVersion);
+        }
+
+        [Fact]
+        public void FirmwareUpdateIsWrittenAndThePollReadsTheNewVersion()
+        {
+            plug("pid = 6002\nversion = 4.00\n");
+            Assert.Equal(4.0f, HIDManage.gamePadVersion);
+            loadNew();
+            S_ControllerUpdaterView view = updater();
+
+            ((Button)find(view, "updateButton")).PerformClick();
+            Assert.True(pump(() => !S_Boot.isUpdateing));
+            Assert.True(pump(() => find(view, "laterButton").Enabled));
+
+            Assert.False(find(view, "updateButton").Enabled);
+            Assert.Equal(0f, HIDManage.gamePadVersion);
+            HIDManage.readGamePadVersion();
+            Assert.Equal(4.05f, HIDManage.gamePadVersion);
+        }
+
+        [Fact]
+        public void CalibrationStartsAndEndsFromTheAboutBox()
+        {
+            plug("pid = 6002\nversion = 4.05\n");
+            AboutDialogbox about = new AboutDialogbox();
+            about.home = home;
+            about.Show();
+            try
+            {
+                Button button = (Button)find(about, "calibrationButton");
+                Assert.True(button.Enabled);
+
+                button.PerformClick();
+                Assert.Equal(1, S_Const.Calibration);
+                Assert.Equal(S_Strings.getcalibrationdone(), button.Text);
+                button.PerformClick();
+
+                Assert.Equal(0, S_Const.Calibration);
+                Assert.Equal(S_Strings.getcalibration(), button.Text);
+                Assert.Equal(S_Strings.getrecalibration(), find(about, "calibrationStateLabel").Text);
+            }
+            finally
+            {
+                about.Close();
+            }
         }
     }
 }

@@ -322,6 +322,7 @@ namespace Advance.Tests
         public void Dispose()
         {
             home.Dispose();
+            UltmateAdvance.Instance.reloadMainDelegate = null;
             Environment.SetEnvironmentVariable("DRAVATIX_DEVICE", null);
             VIDPID.PID_Current = VIDPID.PID_None;
             HIDManage.isFindDevice = false;
@@ -364,7 +365,7 @@ namespace Advance.Tests
             SelectPlatformForSN30Plus picker = find<SelectPlatformForSN30Plus>(home);
             Assert.True(picker.Visible);
 
-            ViewTests.click(picker.Controls.Find("platformXINPUT_M", true)[0]);
+            ViewTests.click(picker.Controls.Find("platformX-input", true)[0]);
             MainFunctionView mainView = find<MainFunctionView>(home);
             Assert.True(mainView.Visible);
             Assert.False(picker.Visible);
@@ -387,7 +388,7 @@ namespace Advance.Tests
             File.WriteAllText(description, "pid = 6002\nversion = 5.00\n");
             poll();
             poll();
-            ViewTests.click(find<SelectPlatformForSN30Plus>(home).Controls.Find("platformSWITCH_PRO_M", true)[0]);
+            ViewTests.click(find<SelectPlatformForSN30Plus>(home).Controls.Find("platformSwitch", true)[0]);
             Assert.True(find<MainFunctionView>(home).Visible);
 
             File.Delete(description);
