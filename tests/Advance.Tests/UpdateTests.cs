@@ -34,6 +34,8 @@ namespace Advance.Tests
 
         private Process server;
 
+        private IWebProxy systemProxy = WebRequest.DefaultWebProxy;
+
         public UpdateServer()
         {
             string stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/update-server"));
@@ -65,6 +67,8 @@ namespace Advance.Tests
             server.Kill();
             server.WaitForExit();
             Directory.Delete(folder, true);
+            Environment.SetEnvironmentVariable("http_proxy", null);
+            WebRequest.DefaultWebProxy = systemProxy;
         }
     }
 
