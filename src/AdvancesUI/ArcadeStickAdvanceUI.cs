@@ -73,6 +73,11 @@ namespace Advance.AdvancesUI
            saveCurrentConfig();
        }
 
+       public override void OverlayINI()
+       {
+           AdvanceConfigure.setAdvanceConfigureININew();
+       }
+
        public override bool isSync()
        {
            return my_isSync();

@@ -7,13 +7,16 @@ namespace Advance.Tools
     /// <summary>
     /// Profile files: one folder per controller type under ./Config, beside the program when it
     /// runs from its own folder. The path keeps "." only as its leading relative marker, as
-    /// ProFileDetailsView expects when it builds the full path.
+    /// ProFileDetailsView expects when it builds the full path. The folder is made when first
+    /// asked for, as its callers write, copy and delete in it.
     /// </summary>
     public static class S_File
     {
         public static string getGamePadTypePath()
         {
-            return "./Config/" + getGamePadType();
+            string path = "./Config/" + getGamePadType();
+            Directory.CreateDirectory(path);
+            return path;
         }
 
         /// <summary>

@@ -1741,9 +1741,9 @@ namespace Advance.Tools
 
 
 
-            // With both flags set, mm is 7|512 = 519.
+            // With both flags set, mm is 128|512 = 640.
             int mm = 0;
-            mm |= (TRIGGER_isLR_Filp > 0 ? 7 : 0);
+            mm |= (TRIGGER_isLR_Filp > 0 ? 128 : 0);
             mm |= (TRIGGER_andoird > 0 ? 512 : 0);
             // This ORs into the word readSticksNew just assigned. Triggers must therefore be read
             // after sticks; in the other order, the sticks assignment would wipe these bits.

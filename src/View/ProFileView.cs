@@ -554,9 +554,9 @@ namespace Advance.View
                                 }
                             }
 
-                            // Xcloud only reads the file here; the UI refresh comes from
-                            // AdvanceConfigureUIRefresh below.
-                            if (pid == VIDPID.PID_Xcloud)
+                            // Xcloud and the arcade stick only read the file here; the UI
+                            // refresh comes from AdvanceConfigureUIRefresh below.
+                            if (pid == VIDPID.PID_Xcloud || pid == VIDPID.PID_ArcadeStick)
                             {
                                 File.Copy(path, tempPath);
                                 S_INI.readConfig(tempPath);

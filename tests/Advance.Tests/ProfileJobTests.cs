@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -28,11 +27,14 @@ namespace Advance.Tests
         readonly string dir = Path.Combine(Path.GetTempPath(), "advance-profile-" + Guid.NewGuid().ToString("N"));
         readonly string cwd = Directory.GetCurrentDirectory();
         readonly string description;
+        readonly S_Const.E_ControllerMode mode = S_KeyMappings.Instance.ControllerMode;
+        readonly List<S_KeyMapping> mappings = S_KeyMappings.Instance.Keymappings;
         Form window;
         MainFunctionView mainView;
 
         public ProfileJobTests()
         {
+            forgetEmptyMappings();
             Directory.CreateDirectory(dir);
             Directory.SetCurrentDirectory(dir);
             description = Path.Combine(dir, "device.txt");
@@ -49,11 +51,24 @@ namespace Advance.Tests
             Environment.SetEnvironmentVariable("DRAVATIX_DEVICE", null);
             UltmateAdvance.Instance.reloadMainDelegate = null;
             AdvanceConfigure.setEmptyConfigureNOUI();
+            forgetEmptyMappings();
+            S_KeyMappings.Instance.ControllerMode = mode;
+            S_KeyMappings.Instance.Keymappings = mappings;
             S_AdvanceName.Desc = "";
             VIDPID.PID_Current = VIDPID.PID_None;
             HIDManage.isFindDevice = false;
             HIDManage.gamePadVersion = 0;
             Directory.Delete(dir, true);
+        }
+
+        /// <summary>
+        /// AdvanceConfigure builds the empty mapping lists once, for the model connected then
+        /// (the old SN30 Pro+ firmware has no Select and Start); each test starts without them.
+        /// </summary>
+        static void forgetEmptyMappings()
+        {
+            typeof(AdvanceConfigure).GetField("m_Emptyswitch_KeyMapping", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(AdvanceConfigure).GetField("m_Emptyxinput_KeyMapping", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }
 
         /// <summary>
@@ -108,24 +123,25 @@ namespace Advance.Tests
         }
 
         /// <summary>
-        /// Answers the next modal window the program opens, from inside its modal loop.
+        /// Answers the next modal window of the named type the program opens: a poll asks the
+        /// window's thread, inside the modal loop, to look for it. Disposing the poll drops an
+        /// answer no longer wanted.
         /// </summary>
-        static void answer(Action<Form> handle)
+        System.Threading.Timer answer(string type, Action<Form> handle)
         {
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += (s, e) =>
+            bool answered = false;
+            System.Threading.Timer poll = null;
+            poll = new System.Threading.Timer(state => window.BeginInvoke((MethodInvoker)delegate
             {
-                Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-                if (modal == null)
+                Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f.GetType().Name == type);
+                if (modal != null && !answered)
                 {
-                    return;
+                    answered = true;
+                    poll.Dispose();
+                    handle(modal);
                 }
-                timer.Stop();
-                timer.Dispose();
-                handle(modal);
-            };
-            timer.Start();
+            }), null, 50, 50);
+            return poll;
         }
 
         /// <summary>
@@ -133,8 +149,11 @@ namespace Advance.Tests
         /// </summary>
         ProFileDetailsView[] openList()
         {
-            ViewTests.click(mainView.m_MenuBar.profileNameLabel);
             ProFileView list = ViewTests.all<ProFileView>(mainView).Single();
+            if (!list.Visible)
+            {
+                ViewTests.click(mainView.m_MenuBar.profileNameLabel);
+            }
             Assert.True(list.Visible);
             return ViewTests.all<ProFileDetailsView>(list).ToArray();
         }
@@ -146,17 +165,25 @@ namespace Advance.Tests
 
         void createProfile(string name)
         {
-            answer(f => { ((S_ProFileFileDialogbox)f).profileNmae.Text = name; ViewTests.click(f.Controls.Find("createButton", true)[0]); });
+            answer("S_ProFileFileDialogbox", f => { ((S_ProFileFileDialogbox)f).profileNmae.Text = name; ViewTests.click(f.Controls.Find("createButton", true)[0]); });
             ViewTests.click(openList()[0]);
         }
 
         void sync()
         {
-            Control button = mainView.Controls.Find("syncButton", true)[0];
-            ViewTests.click(button);
-            bool ok = pump(() => button.Controls.OfType<Label>().First().Text == Strings.S_Strings.getSynced());
-            Console.WriteLine("SYNC " + button.Controls.OfType<Label>().First().Text);
-            Assert.True(ok);
+            ViewTests.click(mainView.Controls.Find("syncButton", true)[0]);
+            Assert.True(synced());
+        }
+
+        /// <summary>
+        /// Waits for the end of a sync and tells whether it did not fail. The bar's watcher may
+        /// already have turned "Synced" back into "Sync to device".
+        /// </summary>
+        bool synced()
+        {
+            Label label = mainView.Controls.Find("syncButton", true)[0].Controls.OfType<Label>().First();
+            return pump(() => label.Text != Strings.S_Strings.getSyncing())
+                && (label.Text == Strings.S_Strings.getSynced() || label.Text == Strings.S_Strings.getSyncToController());
         }
 
         /// <summary>
@@ -199,20 +226,172 @@ namespace Advance.Tests
         [InlineData("pid = 901a\nversion = 1.01\n", "AS_P1")]
         public void ProfileSavedAndSyncedLoadsBackTheSameSettings(string device, string hotKey)
         {
+            // A pad in use: synced once, so the device holds the settings shown.
             connect(device);
+            sync();
             createProfile("Race");
             Assert.Equal("Race", mainView.m_MenuBar.profileNameLabel.Text);
+            Assert.Single(openList(), r => r.profileName.Text == "Race");
 
+            // The sync writes the profile file too.
             change((S_Const.S_ButtonKeyType)Enum.Parse(typeof(S_Const.S_ButtonKeyType), hotKey));
-            sync();
             string saved = settings();
-            Console.WriteLine(saved);
+            sync();
 
             AdvanceConfigure.setEmptyConfigure();
             Assert.NotEqual(saved, settings());
             ViewTests.click(row("Race"));
-            Console.WriteLine(File.ReadAllText(Directory.GetFiles("Config", "Race.ini", SearchOption.AllDirectories)[0]));
             Assert.Equal(saved, settings());
+        }
+
+        [Fact]
+        public void AdapterSlotWithANameIsKeptAsAProfileAndReadBack()
+        {
+            // The adapter's list holds its slots, not files: a slot that carries a name is
+            // written to its file at each sync, and read back as ProFileView reads a file.
+            connect("pid = 3100\nversion = 2.05\npad = ds4\nlastpad = ds4\nplatform = windows\nlastplatform = windows\n");
+            S_AdvanceName.unicodeFileName("Race");
+            change(S_Const.S_ButtonKeyType.L3);
+            sync();
+            string saved = settings();
+            Assert.Contains("A=Y", saved);
+
+            AdvanceConfigure.setEmptyConfigure();
+            S_INI.readConfigANDRefreshUI(S_File.getGamePadTypePath() + "/Race.ini");
+            Assert.Equal(saved, settings());
+        }
+
+        [Theory]
+        [InlineData("pid = 6002\nversion = 4.05\n")]
+        [InlineData("pid = 6002\nversion = 3.02\n")]
+        [InlineData("pid = 2100\nversion = 1.02\nflag = 0x20191230\n")]
+        public void DefaultProfilePutsTheFactorySettingsBack(string device)
+        {
+            connect(device);
+            change(S_Const.S_ButtonKeyType.L3);
+            sync();
+
+            ViewTests.click(row(S_AdvanceName.S_AdvanceDefaultNameNOINI));
+            Assert.Contains(" A=A ", settings());
+            Assert.EndsWith(" 0 128 0 128 False False 0 255 0 255 False 5 5", settings());
+        }
+
+        [Theory]
+        [InlineData("pid = 6002\nversion = 4.05\n")]
+        [InlineData("pid = 901a\nversion = 1.01\n")]
+        public void ProfileOfThisModelIsImportedAndLoaded(string device)
+        {
+            connect(device);
+            sync();
+            change(S_Const.S_ButtonKeyType.L3);
+            createProfile("Race");
+            string saved = settings();
+            string shared = Path.Combine(dir, "Shared.ini");
+            File.Copy(S_File.getGamePadTypePath() + "/Race.ini", shared);
+
+            AdvanceConfigure.setEmptyConfigure();
+            Assert.Empty(importFile(shared));
+            Assert.Equal(saved, settings());
+            Assert.Equal("Shared", mainView.m_MenuBar.profileNameLabel.Text);
+            Assert.Single(openList(), r => r.profileName.Text == "Shared");
+        }
+
+        [Fact]
+        public void ProfileOfAnotherModelOrPlatformIsRefused()
+        {
+            connect("pid = 6002\nversion = 4.05\n");
+            string other = Path.Combine(dir, "Xcloud.ini");
+            File.WriteAllText(other, "[Config]\nVersion=1\nPID=" + VIDPID.PID_Xcloud + "\n");
+            string platform = Path.Combine(dir, "Mac.ini");
+            File.WriteAllText(platform, "[Config]\nVersion=1\nPlatform=" + (int)GAMEPAD_MODE.MAC_M + "\nPID=" + VIDPID.PID_SN30Plus + "\n");
+
+            Assert.Equal(new[] { Strings.S_Strings.getLoadedfiledoesnotmatchusage() }, importFile(other));
+            Assert.Equal(new[] { Strings.S_Strings.getLoadedfiledoesnotmatchusage() }, importFile(platform));
+            // Nothing was copied: after the create and load rows, only the default one.
+            Assert.Equal(new[] { S_AdvanceName.S_AdvanceDefaultNameNOINI }, openList().Skip(2).Select(r => r.profileName.Text));
+        }
+
+        /// <summary>
+        /// Imports a file through the list's load row and its file dialog, and gives the messages
+        /// shown.
+        /// </summary>
+        List<string> importFile(string path)
+        {
+            List<string> messages = new List<string>();
+            // Mono's file dialog opens in the folder it last showed, or on a Desktop this machine
+            // lacks, which it reports in a message box of its own.
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", dir });
+            answer("DialogForm", f =>
+            {
+                object dialog = field(f, "owner");
+                ((ComboBox)field(dialog, "fileNameComboBox")).Text = path;
+                dialog.GetType().BaseType.GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                f.DialogResult = DialogResult.OK;
+            });
+            System.Threading.Timer message = answer("MessageBoxForm", m => { messages.Add((string)field(m, "msgbox_text")); m.DialogResult = DialogResult.OK; });
+            ViewTests.click(row(Strings.S_Strings.getLoadProfile()));
+            message.Dispose();
+            return messages;
+        }
+
+        static object field(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                if (f != null)
+                {
+                    return f.GetValue(o);
+                }
+            }
+            throw new MissingFieldException(name);
+        }
+
+        [Fact]
+        public void RenamedProfileKeepsItsSettingsAndDeletedOneIsGone()
+        {
+            connect("pid = 6002\nversion = 4.05\n");
+            sync();
+            change(S_Const.S_ButtonKeyType.L3);
+            createProfile("Race");
+            string saved = settings();
+
+            answer("S_ProFileRenameDialogbox", f => { ((S_ProFileRenameDialogbox)f).profileNmae.Text = "Rally"; ViewTests.click(f.Controls.Find("okButton", true)[0]); });
+            ViewTests.click(row("Race").renameProFilePictureBox);
+            Assert.Equal("Rally", mainView.m_MenuBar.profileNameLabel.Text);
+            Assert.False(File.Exists("Config/SN30Plus/Race.ini"));
+            AdvanceConfigure.setEmptyConfigure();
+            ViewTests.click(row("Rally"));
+            Assert.Equal(saved, settings());
+
+            // The profile in use is deleted: its file goes, and the emptied settings are synced.
+            answer("S_Dialogbox", f => ViewTests.click(f.Controls.Find("okButton", true)[0]));
+            ViewTests.click(row("Rally").deleteProFilePictureBox);
+            Assert.False(File.Exists("Config/SN30Plus/Rally.ini"));
+            Assert.DoesNotContain(openList(), r => r.profileName.Text == "Rally");
+            Assert.True(synced());
+            Assert.Equal(S_AdvanceName.S_AdvanceDefaultNameNOINI, mainView.m_MenuBar.profileNameLabel.Text);
+            Assert.EndsWith(" 0 128 0 128 False False 0 255 0 255 False 5 5", settings());
+        }
+
+        [Fact]
+        public void AdapterSlotChosenInTheListIsTheDevicesSlotAndADeletedSlotIsCleared()
+        {
+            connect("pid = 3100\nversion = 2.05\npad = ds4\nlastpad = ds4\nplatform = windows\nlastplatform = windows\n");
+            ProFileDetailsView[] slots = openList();
+            Assert.Equal(4, slots.Length);
+            ViewTests.click(slots[2]);
+            Assert.Equal(2, UltmateAdvance.Instance.read_info_record_t.cur_record_index);
+            Assert.True(UltmateAdvance.Instance.readAdvance(null));
+            Assert.Equal(2, UltmateAdvance.Instance.read_info_record_t.cur_record_index);
+
+            change(S_Const.S_ButtonKeyType.L3);
+            sync();
+            answer("S_Dialogbox", f => ViewTests.click(f.Controls.Find("okButton", true)[0]));
+            ViewTests.click(openList()[2].deleteProFilePictureBox);
+            Assert.True(synced());
+            Assert.True(AdvanceManage.Instance.readReadconfigure(null));
+            Assert.DoesNotContain("A=Y", settings());
         }
     }
 }
