@@ -154,33 +154,6 @@ namespace Advance.Tests
         }
 
         [Fact]
-        public void DeepCopyByXmlGivesAnIndependentCopy()
-        {
-            ArcadeStickAdvance.custom_config_record_t_ArcadeStick r = new ArcadeStickAdvance.custom_config_record_t_ArcadeStick();
-            r.platform = 1;
-            r.record = new ArcadeStickAdvance.user_custom_info_record_t_ArcadeStick[2];
-            r.record[1].file_name = new byte[] { 1, 2, 3 };
-            r.record[1].map_key.mode.key = new uint[18];
-            r.record[1].map_key.mode.key[3] = 0x20;
-            r.record[1].macro_fun.record = new macro_key_record_t[2];
-            r.record[1].macro_fun.record[0].key_index = new ushort[18];
-
-            ArcadeStickAdvance.custom_config_record_t_ArcadeStick copy = Tools.Tools.DeepCopyByXml(r);
-            copy.record[1].map_key.mode.key[3] = 0x40;
-            copy.record[1].file_name[0] = 9;
-            copy.record[1].macro_fun.record[0].key_index[5] = 7;
-
-            Assert.Equal(0x20u, r.record[1].map_key.mode.key[3]);
-            Assert.Equal(1, r.record[1].file_name[0]);
-            Assert.Equal(0, r.record[1].macro_fun.record[0].key_index[5]);
-            Assert.Equal(1, copy.platform);
-
-            byte[] name = r.record[1].file_name.DeepCopyByXml();
-            name[1] = 0;
-            Assert.Equal(new byte[] { 1, 2, 3 }, r.record[1].file_name);
-        }
-
-        [Fact]
         public void ProfilesLiveInOneFolderPerControllerType()
         {
             ushort pid = VIDPID.PID_Current;

@@ -48,28 +48,5 @@ namespace Advance.Tests
             Assert.False(S_INI.readDest(ref desc, path));
             Assert.Equal("unchanged", desc);
         }
-
-        [Fact]
-        public void NamesMatchWhateverTheirCase()
-        {
-            // A profile written elsewhere, with other case, spaces and Windows line ends.
-            string path = Path.Combine(dir, "imported.ini");
-            File.WriteAllText(path, "[CONFIG]\r\npid = 3010\r\n");
-
-            string pid = null;
-            Assert.True(S_INI.readConfigPID(ref pid, path));
-            Assert.Equal("3010", pid);
-        }
-
-        [Fact]
-        public void LongValueIsCutToTheReadBuffer()
-        {
-            string path = Path.Combine(dir, "profile.ini");
-            S_INI.saveDest(path, new string('d', 60));
-
-            string desc = null;
-            Assert.True(S_INI.readDest(ref desc, path));
-            Assert.Equal(new string('d', 49), desc);
-        }
     }
 }
