@@ -104,6 +104,7 @@ namespace Advance.AdvancesManage
         public bool isSync()
         {
             if (this.advance_data == null) return false;
+            this.advance_data.saveConfig();
             return this.advance_data.isSync();
         }
         public void saveConfig()
@@ -119,11 +120,13 @@ namespace Advance.AdvancesManage
         public bool isundo(int compareType)
         {
             if (this.advance_data == null) return false;
+            this.advance_data.saveConfig();
             return this.advance_data.isUndo((BasicAdvanceUIData.UNDOType)compareType);
         }
         public void setUndo(int compareType)
         {
             if (this.advance_data == null) return;
+            this.advance_data.saveConfig();
             this.advance_data.setUndo((BasicAdvanceUIData.UNDOType)compareType);
         }
     }
