@@ -244,6 +244,27 @@ namespace Advance.Tests
             Assert.Equal(saved, settings());
         }
 
+        [Theory]
+        [InlineData("pid = 6002\nversion = 4.05\n")]
+        [InlineData("pid = 2100\nversion = 1.02\nflag = 0x20191230\n")]
+        [InlineData("pid = 3100\nversion = 2.05\npad = ds4\nlastpad = ds4\nplatform = windows\nlastplatform = windows\n")]
+        public void EditIsUnsyncedAndResetPutsBackOnlyItsSection(string device)
+        {
+            connect(device);
+            sync();
+            Assert.False(AdvanceConfigure.ConfigureCompare());
+            S_SHAKE.Left_lv_value = 2;
+            S_STICKS.LeftStart_value = 10;
+            Assert.True(AdvanceConfigure.ConfigureCompare());
+
+            Assert.True(AdvanceConfigure.UNDOCompare((int)BasicAdvanceUIData.UNDOType.UNDOTypeShake));
+            AdvanceConfigure.SETUNDO((int)BasicAdvanceUIData.UNDOType.UNDOTypeShake);
+            Assert.Equal(5, S_SHAKE.Left_lv_value);
+            Assert.False(AdvanceConfigure.UNDOCompare((int)BasicAdvanceUIData.UNDOType.UNDOTypeShake));
+            Assert.Equal(10, S_STICKS.LeftStart_value);
+            Assert.True(AdvanceConfigure.ConfigureCompare());
+        }
+
         [Fact]
         public void AdapterSlotWithANameIsKeptAsAProfileAndReadBack()
         {
