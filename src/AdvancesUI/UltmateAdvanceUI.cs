@@ -88,8 +88,9 @@ namespace Advance.AdvancesUI
                 index--;
             }
             // The record is shown as stored only when its flag equals the marker chosen above. Any
-            // other flag value resets it to platform defaults first. The marker is then stamped,
-            // so the next refresh reads the record as it stands.
+            // other flag value resets it to platform defaults first, and the undo snapshot is taken
+            // from the reset record, so nothing shows as changed. The marker is then stamped, so
+            // the next refresh reads the record as it stands.
             uint flag = UltmateAdvance.Instance.read_info_record_t.record.flag;
             if (flag == NEW_ENABLE_MODIFY_FLAG_USB)
             {
@@ -98,6 +99,7 @@ namespace Advance.AdvancesUI
             else
             {
                 readDefaultData();
+                UltmateAdvance.Instance.read_info_record_t_undo = Tools.Tools.DeepCopyByXml(UltmateAdvance.Instance.read_info_record_t);
             }
             UltmateAdvance.Instance.read_info_record_t.record.flag = NEW_ENABLE_MODIFY_FLAG_USB;
         }
