@@ -603,19 +603,21 @@ namespace Advance.View
         }
 
         /// <summary>
-        /// Order matters: the current slot's config is saved before the index changes. The new
-        /// index is then stored before PrepareRefreshUI runs with isChangeProfileing raised.
+        /// Order matters: the current slot's config is saved before the adapter switches. The new
+        /// slot's record is then read and its index stored before PrepareRefreshUI runs with
+        /// isChangeProfileing raised.
         /// </summary>
         private void USBUltimate_Click(object sender, EventArgs e)
         {
             int index = (int)((System.Windows.Forms.Control)sender).Tag;
             UltmateAdvanceUI.Instance.saveCurrentPlatformConfig();
             UltmateAdvanceUI.Instance.isChangeProfileing = true;
+            UltmateAdvanceUI.Instance.changeUSBUltimateindex((byte)index);
+            UltmateAdvance.Instance.readAdvance(null);
             // Tag is 0–3, so the byte cast is lossless.
             UltmateAdvance.Instance.read_info_record_t.cur_record_index = (byte)index;
             UltmateAdvanceUI.Instance.PrepareRefreshUI();
             UltmateAdvanceUI.Instance.isChangeProfileing = false;
-            UltmateAdvanceUI.Instance.changeUSBUltimateindex((byte)index);
             VisibleFalse();
 
             RefreshAllUI();

@@ -393,5 +393,20 @@ namespace Advance.Tests
             Assert.True(AdvanceManage.Instance.readReadconfigure(null));
             Assert.DoesNotContain("A=Y", settings());
         }
+
+        [Fact]
+        public void AdapterSlotChosenInTheListShowsThatSlotsOwnSettings()
+        {
+            connect("pid = 3100\nversion = 2.05\npad = ds4\nlastpad = ds4\nplatform = windows\nlastplatform = windows\n");
+            ViewTests.click(openList()[2]);
+            change(S_Const.S_ButtonKeyType.L3);
+            sync();
+            string saved = settings();
+
+            ViewTests.click(openList()[1]);
+            Assert.DoesNotContain("A=Y", settings());
+            ViewTests.click(openList()[2]);
+            Assert.Equal(saved, settings());
+        }
     }
 }
