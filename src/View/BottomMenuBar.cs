@@ -46,9 +46,8 @@ namespace Advance.View
             rePairLabel.Name = "rePairLabel";
             rePairLabel.Font = Tools.Tools.getEnglishFont(12f);
             rePairLabel.UseCompatibleTextRendering = !Tools.Tools.IsChineseSimple();
-            rePairLabel.TextAlign = ContentAlignment.MiddleLeft;
-            rePairLabel.Location = new Point(640, 1);
-            rePairLabel.Size = new Size(420, 53);
+            rePairLabel.Location = new Point(640, 17);
+            rePairLabel.Size = new Size(420, 22);
             rePairLabel.Text = S_Strings.getAllRePair();
             rePairLabel.LinkClicked += RePairLabel_LinkClicked;
             rePairLabel.Visible = false;
