@@ -64,8 +64,8 @@ namespace Advance.View
             tab.Name = "tab" + type.ToString();
             tab.Tag = type;
             tab.SizeMode = PictureBoxSizeMode.CenterImage;
-            tab.Size = new Size(90, 88);
-            tab.Location = new Point(330 + tabs.Count * 90, 0);
+            tab.Size = new Size(80, 88);
+            tab.Location = new Point(330 + tabs.Count * 80, 0);
             tab.Cursor = Cursors.Hand;
             tab.Image = S_Image.getImageWithName(image + "_Normal");
             tab.Click += Tab_Click;
