@@ -212,7 +212,7 @@ namespace Advance.AdvancesUI
 
             uint flag = SN30PlusAdvance.Instance.read_info_record_t.map_key[index].flag;
 
-            // A mode whose key-map flag was never stamped by a write is restored to defaults in
+            // A mode whose key-map flag was never stamped by a save is restored to defaults in
             // the shared record before display. Reading can therefore change the record.
             if (flag != ENABLE_MODIFY_FLAG)
             {
@@ -312,6 +312,8 @@ namespace Advance.AdvancesUI
             // No record has been read yet, so there is nothing to save into.
             if (SN30PlusAdvance.Instance.read_info_record_t.map_key == null)
                 return;
+            // The filled slot is stamped, so readInfo_recordData keeps it rather than resetting it.
+            writeFlagEnable();
 
             //Mappings
             SN30PlusAdvance.Instance.read_info_record_t.map_key[platform_int].mode.key = Tools.Tools.DeepCopyByXml(readkey_map(S_KeyMappings.Instance.Keymappings));

@@ -245,6 +245,21 @@ namespace Advance.Tests
         }
 
         [Fact]
+        public void ProfileReadIntoAPlatformNeverWrittenKeepsItsValues()
+        {
+            // A new SN30 Pro+: nothing was ever written to the platform's slot.
+            connect("pid = 6002\nversion = 4.05\n");
+            change(S_Const.S_ButtonKeyType.L3);
+            createProfile("Race");
+            string saved = settings();
+
+            AdvanceConfigure.setEmptyConfigure();
+            ViewTests.click(row("Race"));
+            Assert.Equal(saved, settings());
+            Assert.Equal("Race", mainView.m_MenuBar.profileNameLabel.Text);
+        }
+
+        [Fact]
         public void AdapterSlotWithANameIsKeptAsAProfileAndReadBack()
         {
             // The adapter's list holds its slots, not files: a slot that carries a name is
