@@ -480,6 +480,7 @@ namespace Advance.View
             }
 
             S_INI.readConfigANDRefreshUI(path);
+            AdvanceConfigureUI.AdvanceConfigureUIRefresh();
 
             if (isShowSticks)
             {
@@ -494,8 +495,6 @@ namespace Advance.View
             {
                 mainFunctionView.defineDetailsView.ResetUI();
             }
-
-            AdvanceConfigureUI.AdvanceConfigureUIRefresh();
 
             VisibleFalse();
         }
@@ -561,7 +560,7 @@ namespace Advance.View
                                 File.Copy(path, tempPath);
                                 S_INI.readConfig(tempPath);
                             }
-                            AdvanceConfigureUI.AdvanceConfigureUIRefresh();
+                            RefreshAllUI();
                         }
                         else
                         {
