@@ -1513,8 +1513,10 @@ namespace Advance.Tools
             // The loaded file's name becomes the name of this slot.
             read_info_record_t_ini.file_name[index].name = Tools.DeepCopyByXml(S_AdvanceName.file_name);
 
-            // Written back only after every section has read.
+            // Written back only after every section has read, and stamped as filled, so
+            // readInfo_recordData keeps it.
             SN30PlusAdvance.Instance.read_info_record_t = Tools.DeepCopyByXml(read_info_record_t_ini);
+            SN30PlusAdvanceUI.Instance.writeFlagEnable();
 
 
             return isOK;
