@@ -42,7 +42,7 @@ namespace Advance.AdvancesUI
        public override void PrepareRefreshUI()
        {
            // The marker is set before the comparison below. A record whose flag lacks it has not
-           // been stamped by writeFlagEnable, so it is not loaded and the UI keeps what it showed.
+           // been stamped by writeFlagEnable, so the platform's defaults are loaded instead.
            NEW_ENABLE_MODIFY_FLAG_USB = 0x20191212;
            byte index = ArcadeStickAdvance.Instance.read_info_record_t.platform;
            //大于1不能识别的平台都按PC——PS处理
@@ -53,6 +53,11 @@ namespace Advance.AdvancesUI
            {
                //读取设备中的设置到界面所需数据结构
                readInfo_recordData();
+           }
+           else
+           {
+               clearMapping(index);
+               clearMacro(index);
            }
        }
        //写入记录参数

@@ -245,6 +245,17 @@ namespace Advance.Tests
         }
 
         [Fact]
+        public void SyncOfANeverWrittenArcadeStickKeepsHomeAndTheDpad()
+        {
+            // As at the program's start: no key list yet, and a stick never written to.
+            S_KeyMappings.Instance.Keymappings = new List<S_KeyMapping>();
+            connect("pid = 901a\nversion = 1.01\n");
+            sync();
+            Assert.Superset(new HashSet<string> { "Home=switchHome", "Up=Up", "Down=Down", "Left=Left", "Right=Right" },
+                new HashSet<string>(S_KeyMappings.Instance.Keymappings.Select(k => k.Type + "=" + k.Mapping)));
+        }
+
+        [Fact]
         public void AdapterSlotWithANameIsKeptAsAProfileAndReadBack()
         {
             // The adapter's list holds its slots, not files: a slot that carries a name is
