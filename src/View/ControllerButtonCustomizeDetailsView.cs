@@ -252,6 +252,7 @@ namespace Advance.View
                     if (s_KeyMappingPanel.m_KeyMapping.Type == mapping.Type)
                     {
                         s_KeyMappingPanel.m_KeyMapping = mapping;
+                        s_KeyMappingPanel.Tag = j;
                         break;
                     }
                 }
