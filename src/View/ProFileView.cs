@@ -419,8 +419,8 @@ namespace Advance.View
         }
 
         /// <summary>
-        /// Resets to the default mapping. Only SN30Plus and Xcloud have their config cleared; every
-        /// device gets its define view reset and the panel closed.
+        /// Resets to the default mapping. Only SN30Plus, Xcloud and the arcade stick have their
+        /// config cleared; every device gets its define view reset and the panel closed.
         /// </summary>
         private void loadDefaultProfile(object sender, EventArgs e)
         {
@@ -444,6 +444,12 @@ namespace Advance.View
             {
                 XcloudAdvanceUI.Instance.clearConfig();
                 XcloudAdvanceUI.Instance.PrepareRefreshUI();
+                RefreshAllUI();
+            }
+            if (VIDPID.PID_Current == VIDPID.PID_ArcadeStick)
+            {
+                ArcadeStickAdvanceUI.Instance.clearAllConfig();
+                ArcadeStickAdvanceUI.Instance.PrepareRefreshUI();
                 RefreshAllUI();
             }
 
