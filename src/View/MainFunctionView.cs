@@ -72,9 +72,12 @@ namespace Advance.View
             s_SettingBarView1.BringToFront();
 
             m_MenuBar.addTab("Menu_mapping_new", BasicAdvanceUIData.UNDOType.UNDOTypeMappings);
-            m_MenuBar.addTab("Menu_sticks_new", BasicAdvanceUIData.UNDOType.UNDOTypeSticks);
-            m_MenuBar.addTab("Menu_triggers_new", BasicAdvanceUIData.UNDOType.UNDOTypeTrigger);
-            m_MenuBar.addTab("Menu_vibration_new", BasicAdvanceUIData.UNDOType.UNDOTypeShake);
+            if (VIDPID.PID_Current != VIDPID.PID_ArcadeStick)
+            {
+                m_MenuBar.addTab("Menu_sticks_new", BasicAdvanceUIData.UNDOType.UNDOTypeSticks);
+                m_MenuBar.addTab("Menu_triggers_new", BasicAdvanceUIData.UNDOType.UNDOTypeTrigger);
+                m_MenuBar.addTab("Menu_vibration_new", BasicAdvanceUIData.UNDOType.UNDOTypeShake);
+            }
             m_MenuBar.addTab("Menu_macros_new", BasicAdvanceUIData.UNDOType.UNDOTypeDefine);
             if (UltmateAdvanceUI.Instance.isUltmateAndCurrentGamepad(UltmateAdvanceUI.Instance.GAMEPAD_PS4))
             {
