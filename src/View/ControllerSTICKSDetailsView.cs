@@ -135,7 +135,7 @@ namespace Advance.View
                 return;
             }
 
-            List<S_KeyMapping> lists = Tools.S_KeyMappingsTools.getXinputModeS_KeyMappings();
+            List<S_KeyMapping> lists = HIDManage.isSN30PlusOldHid() ? Tools.S_KeyMappingsTools.getXinputModeS_KeyMappings() : S_KeyMappings.Instance.Keymappings;
 
             // Both start true. A trigger counts as analog unless some entry of its Type maps to
             // another key, so a missing entry leaves it true.

@@ -115,6 +115,24 @@ namespace Advance.Tests
         }
 
         [Fact]
+        public void TriggersRemappedToButtonsShowTheTip()
+        {
+            // The Xcloud has one mapping list, the one in use: here the factory one with L2 on A.
+            VIDPID.PID_Current = VIDPID.PID_Xcloud;
+            S_KeyMappings.Instance.Keymappings = S_KeyMappingsTools.empty(null, false);
+            S_KeyMappings.Instance.Keymappings.First(k => k.Type == S_Const.S_ButtonKeyType.L2).Mapping = S_Const.S_ButtonKeyType.A;
+            ControllerSTICKSDetailsView details = new ControllerSTICKSDetailsView();
+            details.m_isSTICKS = false;
+            details.Size = new Size(423, 665);
+            using (Form form = host(details))
+            {
+                Label tip = (Label)typeof(ControllerSTICKSDetailsView).GetField("triggers_Tips", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(details);
+                Assert.True(tip.Visible);
+                Assert.Equal(Strings.S_Strings.getMapped("* L2"), tip.Text);
+            }
+        }
+
+        [Fact]
         public void VibrationLevelClickSetsTheLevel()
         {
             VIDPID.PID_Current = VIDPID.PID_SN30Plus;
