@@ -151,6 +151,18 @@ namespace Advance.Tests
         }
 
         [Fact]
+        public void OldSN30PlusFirmwareKeepsTheUntouchedSwitchShareAsScreenshot()
+        {
+            plug("pid = 6002\nversion = 3.02\n");
+            S_KeyMappings.Instance.ControllerMode = S_Const.E_ControllerMode.Switch;
+            Assert.True(ConfidentialData.ConfidentialData.Readconfigure());
+
+            // Written and read back untouched: the Switch mode's factory Share is screenshot.
+            ConfidentialData.ConfidentialData.open(state => { });
+            Assert.Equal(S_Const.S_ButtonKeyType.screenshot, mappingOf(S_Const.S_ButtonKeyType.Share));
+        }
+
+        [Fact]
         public void AdapterPadDropsAndComesBackAndPlatformAndSlotChange()
         {
             plug("pid = 3100\nversion = 2.05\npad = ds4\n");
