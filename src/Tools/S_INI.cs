@@ -136,6 +136,8 @@ namespace Advance.Tools
             writeFile(iniFileName, "\n");
             saveMacros(iniFileName);
             saveDest(iniFileName, Description);
+            saveConfigPlatform(fileName, (int)SN30PlusAdvanceUI.Instance.platform);
+            saveConfigGamepad(fileName, VIDPID.PID_Current);
         }
 
         /// <summary>
