@@ -247,6 +247,8 @@ namespace Advance.AdvancesUI
             // Resets every section of the record to its defaults, then builds the mapping list
             // from the default keys.
             clearConfig();
+            AdvanceConfigure.setEmptyConfigureNOUI();
+            switchSpecial_feature(0);
             //map_key
             List<S_KeyMapping> my_keymappings = swtichData(Advance.Advances.XcloudAdvance.Instance.read_info_record_t.map_key.mode.key);
             S_KeyMappings.Instance.ControllerMode = S_Const.E_ControllerMode.OnlyOneMode;
