@@ -657,9 +657,9 @@ namespace Advance.View
             if (tag == 1007)
             {
                 S_STICKS.isDpad = s_switch.current_State;
-                ((MainFunctionView)this.Parent).sticksView.Swap();
-
                 changeStickSwap(true);
+
+                ((MainFunctionView)this.Parent).sticksView.Swap();
             }
         }
 
