@@ -416,8 +416,8 @@ namespace Advance.View
                 }
                 y = (KeyMappings_Height + KeyMappings_Margin) * newTag + mappingsView.Location.Y + KeyMappings_Height;
             }
-            // Each block recomputes y from scratch, so for Xcloud this block overrides the one
-            // above it.
+            // For Xcloud this block moves the row of the block above (Home skipped) up by one more
+            // row for the skipped Share.
             if (VIDPID.PID_Current == VIDPID.PID_Xcloud)
             {
                 var newTag = tag;
@@ -427,7 +427,7 @@ namespace Advance.View
                     newTag = tag;
                     tag++;
                 }
-                y = (KeyMappings_Height + KeyMappings_Margin) * newTag + mappingsView.Location.Y + KeyMappings_Height;
+                y += (KeyMappings_Height + KeyMappings_Margin) * (newTag - tag);
             }
             // Arcade stick shows only the Share row, so the popup always sits under row 0.
             if (VIDPID.PID_Current == VIDPID.PID_ArcadeStick)
@@ -441,7 +441,7 @@ namespace Advance.View
             // instead.
             if (y + settingMappingPanel.Height + 20 > this.Height)
             {
-                y = (KeyMappings_Height + KeyMappings_Margin) * tag + mappingsView.Location.Y - settingMappingPanel.Height;
+                y = y - KeyMappings_Height - settingMappingPanel.Height;
             }
 
             settingMappingPanel.Location = new Point(SettingMappingPanelLeftMargin, y);
