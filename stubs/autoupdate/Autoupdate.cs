@@ -1,4 +1,4 @@
-// Stand-in for the maker's updater data\Autoupdate.exe (DESIGN.md, stand-ins item 4); not the real
+// Stand-in for the maker's updater data\Autoupdate.exe (README, "Stand-ins"); not the real
 // updater. HomeController.checkToolUpdate starts it in the data folder when the update server lists
 // a newer program. It reads the installed version the program wrote to versions.txt, asks the
 // update server (its first argument, else the program's release server; http_proxy is honoured)

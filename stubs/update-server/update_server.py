@@ -1,5 +1,5 @@
 #!/usr/bin/env python3
-"""Stand-in for the maker's update server (DESIGN.md, stand-ins item 3); not the real server.
+"""Stand-in for the maker's update server (README, "Stand-ins"); not the real server.
 
 Answers the two form-encoded POSTs the program sends (HomeController.checkToolUpdate and
 loadNewVersion):
