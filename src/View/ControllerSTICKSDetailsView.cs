@@ -135,7 +135,7 @@ namespace Advance.View
                 return;
             }
 
-            List<S_KeyMapping> lists = Tools.S_KeyMappingsTools.getXinputModeS_KeyMappings();
+            List<S_KeyMapping> lists = HIDManage.isSN30PlusOldHid() ? Tools.S_KeyMappingsTools.getXinputModeS_KeyMappings() : S_KeyMappings.Instance.Keymappings;
 
             // Both start true. A trigger counts as analog unless some entry of its Type maps to
             // another key, so a missing entry leaves it true.
@@ -657,9 +657,9 @@ namespace Advance.View
             if (tag == 1007)
             {
                 S_STICKS.isDpad = s_switch.current_State;
-                ((MainFunctionView)this.Parent).sticksView.Swap();
-
                 changeStickSwap(true);
+
+                ((MainFunctionView)this.Parent).sticksView.Swap();
             }
         }
 
