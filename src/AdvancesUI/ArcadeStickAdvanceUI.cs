@@ -42,7 +42,8 @@ namespace Advance.AdvancesUI
        public override void PrepareRefreshUI()
        {
            // The marker is set before the comparison below. A record whose flag lacks it has not
-           // been stamped by writeFlagEnable, so the platform's defaults are loaded instead.
+           // been stamped by writeFlagEnable, so the platform's defaults are loaded instead, and the
+           // undo snapshot is taken from them, so nothing shows as changed.
            NEW_ENABLE_MODIFY_FLAG_USB = 0x20191212;
            byte index = ArcadeStickAdvance.Instance.read_info_record_t.platform;
            //大于1不能识别的平台都按PC——PS处理
@@ -58,6 +59,7 @@ namespace Advance.AdvancesUI
            {
                clearMapping(index);
                clearMacro(index);
+               ArcadeStickAdvance.Instance.read_info_record_t_undo = Tools.Tools.DeepCopyByXml(ArcadeStickAdvance.Instance.read_info_record_t);
            }
        }
        //写入记录参数

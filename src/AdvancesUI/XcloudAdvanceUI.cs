@@ -277,9 +277,10 @@ namespace Advance.AdvancesUI
         /// </summary>
         public void saveCurrentConfig()
         {
-            // With no key array the method returns before copying anything. Flags already set by
-            // writeFlagEnable stay set.
+            // With no key array the method returns before copying anything. The filled record is
+            // stamped, so readInfo_recordData keeps it rather than resetting it.
             if (Advance.Advances.XcloudAdvance.Instance.read_info_record_t.map_key.mode.key == null) return;
+            writeFlagEnable();
             Advance.Advances.XcloudAdvance.Instance.read_info_record_t.map_key.mode.key = Tools.Tools.DeepCopyByXml<uint[]>(readkey_map(S_KeyMappings.Instance.Keymappings));
 
 

@@ -250,8 +250,8 @@ namespace Advance.Tests
         [InlineData("pid = 3100\nversion = 2.05\npad = ds4\nlastpad = ds4\nplatform = windows\nlastplatform = windows\n")]
         public void EditIsUnsyncedAndResetPutsBackOnlyItsSection(string device)
         {
+            // A new pad: nothing was ever written to it.
             connect(device);
-            sync();
             Assert.False(AdvanceConfigure.ConfigureCompare());
             S_SHAKE.Left_lv_value = 2;
             S_STICKS.LeftStart_value = 10;
