@@ -805,7 +805,7 @@ namespace Advance
         {
             try
             {
-                Process[] processes = Process.GetProcesses();
+                Process[] processes = Process.GetProcessesByName("Autoupdate");
                 foreach (Process process in processes)
                 {
                     if (process.ProcessName.Equals("Autoupdate"))
@@ -955,7 +955,7 @@ namespace Advance
                 {
                     if (msg2.msgState == 1 && msg2.list.Count >= 1)
                     {
-                        Process[] processes = Process.GetProcesses();
+                        Process[] processes = Process.GetProcessesByName("Autoupdate");
                         foreach (Process process in processes)
                         {
                             if (process.ProcessName.Contains("Autoupdate"))
