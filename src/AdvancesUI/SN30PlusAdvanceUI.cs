@@ -73,6 +73,13 @@ namespace Advance.AdvancesUI
                   SN30PlusAdvance.Instance.read_info_record_t.map_key[3].flag = 0xffffffff;
             }
 
+            // Every mode never stored is given its defaults before the snapshot below, so a mode
+            // chosen later has them as its baseline too.
+            for (int i = 0; i < 4; i++)
+            {
+                if (SN30PlusAdvance.Instance.read_info_record_t.map_key[i].flag != ENABLE_MODIFY_FLAG)
+                    clearConfigWithPlatform((GAMEPAD_MODE)i);
+            }
             readInfo_recordData();
 
             // Lets the next write stamp flags again after an earlier clear.
