@@ -75,8 +75,9 @@ namespace Advance.AdvancesUI
        //保存按钮可以单独进行，保存当前ui界面设置，不进入配置状态
        public override void saveConfig()
        {
-           // Unlike PrepareWriteConfig, this does not stamp the marker flags. A record saved here
-           // with an unstamped flag is still skipped by PrepareRefreshUI.
+           // The filled record is stamped, as PrepareWriteConfig does, so PrepareRefreshUI and
+           // readInfo_recordData load it rather than resetting it.
+           writeFlagEnable();
            saveCurrentConfig();
        }
 
