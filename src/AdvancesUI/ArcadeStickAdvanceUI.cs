@@ -75,10 +75,9 @@ namespace Advance.AdvancesUI
        //保存按钮可以单独进行，保存当前ui界面设置，不进入配置状态
        public override void saveConfig()
        {
-           // The filled record is stamped, as PrepareWriteConfig does, so PrepareRefreshUI and
-           // readInfo_recordData load it rather than resetting it.
-           writeFlagEnable();
-           saveCurrentConfig();
+           // Stamped as for a write, so PrepareRefreshUI and readInfo_recordData load the filled
+           // record rather than resetting it.
+           PrepareWriteConfig();
        }
 
        public override void OverlayINI()

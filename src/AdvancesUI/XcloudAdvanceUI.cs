@@ -92,7 +92,9 @@ namespace Advance.AdvancesUI
         }
         public override void saveConfig()
         {
-            saveCurrentConfig();
+            // Stamped as for a write, so readInfo_recordData keeps the filled record rather than
+            // resetting it.
+            PrepareWriteConfig();
         }
         public override bool isUndo(UNDOType type)
         {
@@ -277,10 +279,9 @@ namespace Advance.AdvancesUI
         /// </summary>
         public void saveCurrentConfig()
         {
-            // With no key array the method returns before copying anything. The filled record is
-            // stamped, so readInfo_recordData keeps it rather than resetting it.
+            // With no key array the method returns before copying anything. Flags already set by
+            // writeFlagEnable stay set.
             if (Advance.Advances.XcloudAdvance.Instance.read_info_record_t.map_key.mode.key == null) return;
-            writeFlagEnable();
             Advance.Advances.XcloudAdvance.Instance.read_info_record_t.map_key.mode.key = Tools.Tools.DeepCopyByXml<uint[]>(readkey_map(S_KeyMappings.Instance.Keymappings));
 
 
