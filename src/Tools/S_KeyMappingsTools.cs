@@ -45,8 +45,8 @@ namespace Advance.Tools
         }
 
         /// <summary>
-        /// A new factory list: every key mapped to itself, Home as the mode's Home and the Switch
-        /// set's Share as screenshot, in the order
+        /// A new factory list: every key mapped to itself, Home as the mode's Home and Share as what
+        /// the device reads back for it (screenshot in the Switch set, turbo in the X-input set), in the order
         /// swtichData builds. The old firmware (ConfidentialData) has no Select and Start entries;
         /// its profiles hold none, and every entry of the list must be found when one is read.
         /// list is not used; callers take the returned list.
@@ -71,9 +71,9 @@ namespace Advance.Tools
                 {
                     keyMapping.Mapping = isXinputModeS_KeyMapping ? S_Const.S_ButtonKeyType.XinputHome : S_Const.S_ButtonKeyType.switchHome;
                 }
-                if (types[i] == S_Const.S_ButtonKeyType.Share && !isXinputModeS_KeyMapping)
+                if (types[i] == S_Const.S_ButtonKeyType.Share)
                 {
-                    keyMapping.Mapping = S_Const.S_ButtonKeyType.screenshot;
+                    keyMapping.Mapping = isXinputModeS_KeyMapping ? S_Const.S_ButtonKeyType.turbo : S_Const.S_ButtonKeyType.screenshot;
                 }
                 keyMappings.Add(keyMapping);
             }

@@ -151,15 +151,21 @@ namespace Advance.Tests
         }
 
         [Fact]
-        public void OldSN30PlusFirmwareKeepsTheUntouchedSwitchShareAsScreenshot()
+        public void OldSN30PlusFirmwareKeepsTheUntouchedShareOfBothSetsAsItsFactoryValue()
         {
             plug("pid = 6002\nversion = 3.02\n");
             S_KeyMappings.Instance.ControllerMode = S_Const.E_ControllerMode.Switch;
             Assert.True(ConfidentialData.ConfidentialData.Readconfigure());
 
-            // Written and read back untouched: the Switch mode's factory Share is screenshot.
+            // Written and read back untouched: the Switch set's factory Share is screenshot.
             ConfidentialData.ConfidentialData.open(state => { });
             Assert.Equal(S_Const.S_ButtonKeyType.screenshot, mappingOf(S_Const.S_ButtonKeyType.Share));
+
+            // The X-input set's Share, written and read back untouched, equals its factory value.
+            S_KeyMappings.Instance.ControllerMode = S_Const.E_ControllerMode.Xinput;
+            Assert.True(ConfidentialData.ConfidentialData.Readconfigure());
+            ConfidentialData.ConfidentialData.open(state => { });
+            Assert.Equal(Advance.Tools.AdvanceConfigure.getEmptyxinputKeyMapping().First(k => k.Type == S_Const.S_ButtonKeyType.Share).Mapping, mappingOf(S_Const.S_ButtonKeyType.Share));
         }
 
         [Fact]
