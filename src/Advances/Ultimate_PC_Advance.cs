@@ -145,7 +145,7 @@ namespace Advance.Advances
 
             // Only the selected slot is converted; the other two keep device order. The slot index
             // must be 0 to 2 because each array holds three entries.
-            for (int i = 0; i < read_info_record_t.macro_fun[Ultimate_PC_AdvanceUI.Instance.getUltimate_PC_Index()].total_cnt; i++)
+            for (int i = 0; ret && i < read_info_record_t.macro_fun[Ultimate_PC_AdvanceUI.Instance.getUltimate_PC_Index()].total_cnt; i++)
             {
                 // A slot whose flag differs from the enable flag is left untouched: the break
                 // fires on the first pass, so no record changes.
@@ -219,8 +219,10 @@ namespace Advance.Advances
             // the device throughout.
             ConfidentialData.ConfidentialData.EnableHidWirteRead();
 
-            // The swap is made in place on read_info_record_t. After this call the in-memory
-            // record is in device order, not the order the UI showed.
+            custom_config_record_t ui_record_t = Tools.Tools.DeepCopyByXml<custom_config_record_t>(read_info_record_t);
+
+            // The swap is made in place on read_info_record_t. After the write the in-memory
+            // record is restored to the order the UI showed.
             for (int i = 0; i < read_info_record_t.macro_fun[Ultimate_PC_AdvanceUI.Instance.getUltimate_PC_Index()].total_cnt; i++)
             {
                 if (read_info_record_t.macro_fun[Ultimate_PC_AdvanceUI.Instance.getUltimate_PC_Index()].flag != Pro2AdvanceUI.Instance.enableFlag)
@@ -267,6 +269,7 @@ namespace Advance.Advances
             }
 
             bool ret = writeUltimate_PC(read_info_record_t);
+            read_info_record_t = ui_record_t;
 
             ConfidentialData.ConfidentialData.unEnableHidWirteRead();
 
