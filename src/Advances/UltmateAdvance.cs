@@ -319,8 +319,7 @@ namespace Advance.Advances
                     return false;
                 }
                 else {
-                    setPlatform(status.lastPlatform);
-                    return true;
+                    return setPlatform(status.lastPlatform);
                 }
             }
             else {
