@@ -398,7 +398,7 @@ namespace Advance.AdvancesUI
                KEY_NULL_MAP,
                KEY_SELECT_MAP,
                KEY_START_MAP,
-               KEY_SCREENSHOT_MAP,
+               KEY_MENU_MAP,
                KEY_HOME_MAP,
                DIR_UP_MAP,
                DIR_DOWN_MAP,
