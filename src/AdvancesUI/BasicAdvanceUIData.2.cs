@@ -606,6 +606,10 @@ namespace Advance.AdvancesUI
         public List<int> defineTimer(int MARCRO_KEY1_max_index, ushort[] interval_time_index)
         {
             List<int> times = new List<int>();
+            if (MARCRO_KEY1_max_index > 18)
+            {
+                return times;
+            }
             //每次间隔时间
             for (int i = 0; i < MARCRO_KEY1_max_index; i++)
             {
@@ -1156,6 +1160,7 @@ namespace Advance.AdvancesUI
                         // Steps beyond 18 are dropped, and max_index stops at 18.
                         if (index >= 18)
                         {
+                            Keys = 0x00;
                             break;
                         }
                         // Only the low 16 bits of the accumulated mask fit in key_index. Higher
@@ -1252,6 +1257,7 @@ namespace Advance.AdvancesUI
                     {
                         if (index >= 18)
                         {
+                            Keys = 0x00;
                             break;
                         }
                         macro.key_index[index] = (ushort)Keys;
