@@ -516,19 +516,16 @@ namespace Advance.AdvancesUI
             {
                 readInfo.joystick.range[0] = Tools.Tools.DeepCopyByXml<action_range_t>(undoInfo.joystick.range[0]);
                 readInfo.joystick.range[1] = Tools.Tools.DeepCopyByXml<action_range_t>(undoInfo.joystick.range[1]);
-                // The whole feature word is set to 0 rather than the snapshot value. Undoing
-                // sticks therefore also clears the trigger's bit 0x80, and undoing trigger clears
-                // the other bits.
-                UInt32 featrue = 0;
-                readInfo.special_feature.featrue = Tools.Tools.DeepCopyByXml<UInt32>(featrue);
+                // Feature bits other than 0x80 come from the snapshot, and the trigger's bit 0x80
+                // keeps its current value. Undoing trigger restores only bit 0x80.
+                readInfo.special_feature.featrue = undoInfo.special_feature.featrue ^ ((undoInfo.special_feature.featrue ^ readInfo.special_feature.featrue) & 0x00000080);
             }
 
             if (type == BasicAdvanceUIData.UNDOType.UNDOTypeTrigger)
             {
                 readInfo.trigger.range[0] = Tools.Tools.DeepCopyByXml<action_range_t>(undoInfo.trigger.range[0]);
                 readInfo.trigger.range[1] = Tools.Tools.DeepCopyByXml<action_range_t>(undoInfo.trigger.range[1]);
-                UInt32 featrue = 0;
-                readInfo.special_feature.featrue = Tools.Tools.DeepCopyByXml<UInt32>(featrue);
+                readInfo.special_feature.featrue = readInfo.special_feature.featrue ^ ((readInfo.special_feature.featrue ^ undoInfo.special_feature.featrue) & 0x00000080);
             }
 
             if (type == BasicAdvanceUIData.UNDOType.UNDOTypeShake)
