@@ -1330,7 +1330,7 @@ namespace Advance.AdvancesUI
                 return key_records;
             }
 
-            int count = S_Define.DefineDatas.Count > 4 ? 4 : S_Define.DefineDatas.Count;
+            int count = S_Define.DefineDatas.Count > m_max ? m_max : S_Define.DefineDatas.Count;
             macro_key_record_t record = default(macro_key_record_t);
             for (int i = 0; i < count; i++)
             {
@@ -1356,6 +1356,7 @@ namespace Advance.AdvancesUI
                         // Steps beyond the 18th are dropped, and the rest of the list is not read.
                         if (uc_i >= 18)
                         {
+                            Keys = 0;
                             break;
                         }
                         // key_index is 16 bits wide, and the cast keeps only bits 0 to 15 of Keys.
@@ -1431,6 +1432,7 @@ namespace Advance.AdvancesUI
                     {
                         if (uc_i >= 18)
                         {
+                            Keys = 0;
                             break;
                         }
                         record.key_index[uc_i] = (UInt16)Keys;
@@ -1672,6 +1674,7 @@ namespace Advance.AdvancesUI
                     {
                         if (uc_i >= 18)
                         {
+                            Keys = 0;
                             break;
                         }
                         record.key_index[uc_i] = (UInt16)Keys;
