@@ -96,9 +96,9 @@ namespace Advance.AdvancesUI
 
         override public void PrepareWriteConfig()
         {
-            writeFlagEnable(getPro2Index());
-
             saveCurrentConfig();
+
+            writeFlagEnable(getPro2Index());
 
         }
 
@@ -1083,10 +1083,10 @@ namespace Advance.AdvancesUI
                     macro_key_record_t_Pro2 macro_key_record = Pro2_touhou.macro_fun[index].record[i];
                     macro_key_record_t_Pro2 macro_key_record_undo = Pro2_touhou_undo.macro_fun[index].record[i];
 
-                    // Same 0xFF end rule as in my_isUndo.
+                    // Same 0xFF end rule as in my_isUndo, but it ends only the macro scan.
                     if (macro_key_record_undo.max_index == 0xFF)
                     {
-                        return false;
+                        break;
                     }
 
                     if (macro_key_record.max_index != macro_key_record_undo.max_index)
