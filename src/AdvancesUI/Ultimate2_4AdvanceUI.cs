@@ -952,8 +952,8 @@ namespace Advance.AdvancesUI
 
         public void clearConfigWith(int index)
         {
-            // Returns without change for a negative index or one above 3.
-            if (index < 0 || index > 3) return;
+            // Returns without change for a negative index or one above 2.
+            if (index < 0 || index > 2) return;
 
 
             // isClearing blocks saveCurrentConfig while the slot is reset. Unlike clearConfig,
