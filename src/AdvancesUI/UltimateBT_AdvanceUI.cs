@@ -78,12 +78,12 @@ namespace Advance.AdvancesUI
         }
 
         /// <summary>
-        /// Flags and CRC are stamped before the UI state is copied into the record.
+        /// Flags and CRC are stamped after the UI state is copied into the record.
         /// </summary>
         public override void PrepareWriteConfig()
         {
-            writeFlagEnable(getUltimateBTIndex());
             saveCurrentConfig();
+            writeFlagEnable(getUltimateBTIndex());
         }
 
         public override bool isUndo(UNDOType type)
@@ -557,7 +557,7 @@ namespace Advance.AdvancesUI
 
             if (type == UNDOType.UNDOTypeShake)
             {
-                read_info_record_temp.rumble[getUltimateBTIndex()].zoom_out = undo.rumble[getUltimateBTIndex()].zoom_out;
+                read_info_record_temp.rumble[getUltimateBTIndex()].zoom_out = (float[])undo.rumble[getUltimateBTIndex()].zoom_out.Clone();
                 // Truncates to 0xFFFFF7FF, the complement of 0x800. Only bit 0x800 is restored
                 // from undo.
                 UInt32 temp = (UInt32)(read_info_record_temp.special_feature[getUltimateBTIndex()].featrue & (0xfffffffffffff7ff));
