@@ -648,10 +648,10 @@ namespace Advance.AdvancesUI
             {
                 record.joystick.range[0] = Tools.Tools.DeepCopyByXml(record_undo.joystick.range[0]);
                 record.joystick.range[1] = Tools.Tools.DeepCopyByXml(record_undo.joystick.range[1]);
-                // Restoring sticks or triggers sets every feature bit to 0. It does not copy the
-                // undo value, so bits owned by the other screen are cleared too.
+                // Restoring sticks takes the feature bits other than 0x80 from the undo copy, and
+                // restoring triggers takes bit 0x80, so each keeps the other screen's bits.
                 uint old = record_undo.special_feature.featrue;
-                uint flag = 0;
+                uint flag = (record.special_feature.featrue & 0x80u) | (old & ~0x80u);
 
                 record.special_feature.featrue = Tools.Tools.DeepCopyByXml(flag);
             }
@@ -661,7 +661,7 @@ namespace Advance.AdvancesUI
                 record.trigger.range[1] = Tools.Tools.DeepCopyByXml( record_undo.trigger.range[1]);
 
                 uint oldFlag = record_undo.special_feature.featrue;
-                uint flag = 0;
+                uint flag = (record.special_feature.featrue & ~0x80u) | (oldFlag & 0x80u);
 
                 record.special_feature.featrue = Tools.Tools.DeepCopyByXml(flag);
             }
