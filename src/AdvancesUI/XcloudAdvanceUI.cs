@@ -567,8 +567,10 @@ namespace Advance.AdvancesUI
             }
             Advance.Advances.XcloudAdvance.Instance.read_info_record_t = now;
             // The refresh covers every section. Any section whose flag is not ENABLE_MODIFY_FLAG
-            // is reset to defaults here too.
+            // is reset to defaults here too. The snapshot is kept, so the other sections' unsaved
+            // edits still show.
             readInfo_recordData();
+            Advance.Advances.XcloudAdvance.Instance.read_info_record_t_undo = froundo;
         }
 
         /// <summary>
