@@ -195,6 +195,7 @@ namespace Advance.ConfidentialData
                     S_ReadKey.isSendData = false;
                     return;
                 }
+                S_ReadKey.s_swichReport(1);
                 S_ReadKey.isSendData = false;
             }
             deletgate(AdvanceCallbackDelegateState.AdvanceCallbackDelegateState_Error);
@@ -828,6 +829,7 @@ namespace Advance.ConfidentialData
                     // When the read fails, the UI is reset to an empty configuration and false is
                     // returned.
                     AdvanceConfigure.setEmptyConfigureNOUI();
+                    S_ReadKey.s_swichReport(1);
                     unEnableHidWirteRead();
                     return false;
                 }
@@ -838,6 +840,7 @@ namespace Advance.ConfidentialData
                 if (macro_fun_total_cnt == 255)
                 {
                     AdvanceConfigure.setEmptyConfigureNOUI();
+                    S_ReadKey.s_swichReport(1);
                     unEnableHidWirteRead();
                     return true;
                 }
