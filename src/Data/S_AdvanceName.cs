@@ -173,8 +173,8 @@ namespace Advance.Data
             lengthBytes = file_nametmp.Length;
 
             found = false;
-            // The name ends at the second byte of the first two consecutive zero bytes. That pair
-            // does not have to line up with a character boundary.
+            // The name ends at the first zero UTF-16 code unit, i.e. two zero bytes starting at an
+            // even offset.
             for (int i = 0; i < file_nametmp.Length; i++)
             {
                 uint d = file_nametmp[i];
@@ -188,7 +188,7 @@ namespace Advance.Data
                     }
                 }
 
-                if (d == 0)
+                if (d == 0 && i % 2 == 0)
                 {
                     found = true;
                 }
