@@ -64,16 +64,16 @@ namespace Advance.GamePad
                 // the profile the user was editing.
                 byte tmp = ultimate_adator_info.cur_record_index;
                 readUltimate_adatorWithindexUI(0, false);
-                Tools.S_INI.saveUSBConfig(Data.S_AdvanceName.getFile_name_StringWithFileName(Data.S_AdvanceName.file_name_Empty, 0), USBUltimate_FileName[0]);
+                Tools.S_INI.saveUSBConfig(Data.S_AdvanceName.getFile_name_StringWithFileName(ultimate_adator_info.macro_fun[0].file_name, 0), USBUltimate_FileName[0]);
 
                 readUltimate_adatorWithindexUI(1, false);
-                Tools.S_INI.saveUSBConfig(Data.S_AdvanceName.getFile_name_StringWithFileName(Data.S_AdvanceName.file_name_Empty, 1), USBUltimate_FileName[1]);
+                Tools.S_INI.saveUSBConfig(Data.S_AdvanceName.getFile_name_StringWithFileName(ultimate_adator_info.macro_fun[1].file_name, 1), USBUltimate_FileName[1]);
 
                 readUltimate_adatorWithindexUI(2, false);
-                Tools.S_INI.saveUSBConfig(Data.S_AdvanceName.getFile_name_StringWithFileName(Data.S_AdvanceName.file_name_Empty, 2), USBUltimate_FileName[2]);
+                Tools.S_INI.saveUSBConfig(Data.S_AdvanceName.getFile_name_StringWithFileName(ultimate_adator_info.macro_fun[2].file_name, 2), USBUltimate_FileName[2]);
 
                 readUltimate_adatorWithindexUI(3, false);
-                Tools.S_INI.saveUSBConfig(Data.S_AdvanceName.getFile_name_StringWithFileName(Data.S_AdvanceName.file_name_Empty, 3), USBUltimate_FileName[3]);
+                Tools.S_INI.saveUSBConfig(Data.S_AdvanceName.getFile_name_StringWithFileName(ultimate_adator_info.macro_fun[3].file_name, 3), USBUltimate_FileName[3]);
 
                 readUltimate_adatorWithindexUI(tmp, false);
             }
@@ -115,6 +115,12 @@ namespace Advance.GamePad
                 ConfidentialData.ConfidentialData.EnableHidWirteRead();
                 ConfidentialData.ConfidentialData.ultimate_adator_info_record_t adator_record_t = new ConfidentialData.ConfidentialData.ultimate_adator_info_record_t();
                 Boolean isSUCCESS = readUSBAdapter(ref adator_record_t);
+                if (!isSUCCESS)
+                {
+                    ConfidentialData.S_ReadKey.s_swichReport(1);
+                    ConfidentialData.ConfidentialData.unEnableHidWirteRead();
+                    return false;
+                }
                 // Each copy is a separate XML deep copy, so later edits to ultimate_adator_info
                 // cannot leak into the reset or baseline records through shared arrays.
                 ultimate_adator_info = Tools.Tools.DeepCopyByXml(adator_record_t);
