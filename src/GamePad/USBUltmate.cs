@@ -113,13 +113,13 @@ namespace Advance.GamePad
                 // then saved under that profile's name and INI description. Each load must come
                 // right before its save.
                 readUltimate_adatorWithindexUI(0, false);
-                saveUSBConfig(S_AdvanceName.getFile_name_StringWithFileName(S_AdvanceName.file_name_Empty, 0), USBUltmate.USBUltimate_FileName[0]);
+                saveUSBConfig(S_AdvanceName.getFile_name_StringWithFileName(ultimate_adator_info.macro_fun[0].file_name, 0), USBUltmate.USBUltimate_FileName[0]);
                 readUltimate_adatorWithindexUI(1, false);
-                saveUSBConfig(S_AdvanceName.getFile_name_StringWithFileName(S_AdvanceName.file_name_Empty, 1), USBUltmate.USBUltimate_FileName[1]);
+                saveUSBConfig(S_AdvanceName.getFile_name_StringWithFileName(ultimate_adator_info.macro_fun[1].file_name, 1), USBUltmate.USBUltimate_FileName[1]);
                 readUltimate_adatorWithindexUI(2, false);
-                saveUSBConfig(S_AdvanceName.getFile_name_StringWithFileName(S_AdvanceName.file_name_Empty, 2), USBUltmate.USBUltimate_FileName[2]);
+                saveUSBConfig(S_AdvanceName.getFile_name_StringWithFileName(ultimate_adator_info.macro_fun[2].file_name, 2), USBUltmate.USBUltimate_FileName[2]);
                 readUltimate_adatorWithindexUI(3, false);
-                saveUSBConfig(S_AdvanceName.getFile_name_StringWithFileName(S_AdvanceName.file_name_Empty, 3), USBUltmate.USBUltimate_FileName[3]);
+                saveUSBConfig(S_AdvanceName.getFile_name_StringWithFileName(ultimate_adator_info.macro_fun[3].file_name, 3), USBUltmate.USBUltimate_FileName[3]);
                 readUltimate_adatorWithindexUI(writeBackIndex, false);
             }
 
@@ -169,6 +169,13 @@ namespace Advance.GamePad
             ultimate_adator_info_record_t u = new ultimate_adator_info_record_t();
 
             bool isTrue = readUSBAdapter(ref u);
+
+            if (!isTrue)
+            {
+                S_ReadKey.s_swichReport(1);
+                unEnableHidWirteRead();
+                return false;
+            }
 
             // Each of the four copies is deep, so no arrays are shared. Editing the working copy
             // must not change the undo baseline (_reset), the snapshot restored when the device's
@@ -384,7 +391,7 @@ namespace Advance.GamePad
             if (last_useGamePad != useGamePad)
             {
                 goBackDefaultUltimate_adator_info_Data(ultimate_adator_info);
-                ultimate_adator_info_reset_tmp = DeepCopyByXml(ultimate_adator_info_reset);
+                ultimate_adator_info_reset_tmp = DeepCopyByXml(ultimate_adator_info_useGamePad);
                 ultimate_adator_info_reset = DeepCopyByXml(ultimate_adator_info);
             }
             else
@@ -913,6 +920,7 @@ namespace Advance.GamePad
             int cur_index = ultimate_adator_info.cur_record_index;
             if (compareType == 1)
             {
+                ultimate_adator_info.macro_fun[cur_index].file_name = DeepCopyByXml(ultimate_adator_info_reset.macro_fun[cur_index].file_name);
                 ultimate_adator_info.macro_fun[cur_index].map_key.mode[0] = DeepCopyByXml(ultimate_adator_info_reset.macro_fun[cur_index].map_key.mode[0]);
                 ultimate_adator_info.macro_fun[cur_index].map_key.mode[1] = DeepCopyByXml(ultimate_adator_info_reset.macro_fun[cur_index].map_key.mode[1]);
             }
