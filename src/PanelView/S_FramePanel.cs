@@ -38,6 +38,7 @@ namespace Advance.PanelView
         {
             this.SuspendLayout();
             this.Paint += S_FramePanel_Paint;
+            this.ResizeRedraw = true;
             this.ResumeLayout(false);
 
         }
