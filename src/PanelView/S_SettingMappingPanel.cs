@@ -270,7 +270,7 @@ namespace Advance.PanelView
                 {
                     continue;
                 }
-                if (((typelayou & (int)S_Const.E_LayoutHide.HideAutoTurbo) > 0 && key.Type == S_Const.S_ButtonKeyType.screenshot))
+                if (((typelayou & (int)S_Const.E_LayoutHide.HideAutoTurbo) > 0 && key.Type == S_Const.S_ButtonKeyType.AutoTurbo))
                 {
                     continue;
                 }
