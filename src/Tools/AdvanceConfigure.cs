@@ -161,7 +161,8 @@ namespace Advance.Tools
                 STICKS_Right_Start == S_STICKS.RightStart_value && STICKS_Right_End == S_STICKS.RightEnd_value &&
                 STICKS_isLeftX_Flip == S_STICKS.isLeftX_Flip && STICKS_isLeftY_Flip == S_STICKS.isLeftY_Flip
                 && STICKS_isRightX_Flip == S_STICKS.isRightX_Flip && STICKS_isRightY_Flip == S_STICKS.isRightY_Flip
-                && STICKS_isLR_Filp == S_STICKS.isLR_Filp))
+                && STICKS_isLR_Filp == S_STICKS.isLR_Filp
+                && STICKS_isDeadZore == S_STICKS.isDEADZORE && STICKS_isFour == S_STICKS.isFour))
                 return true;
             //new_add
             if (!(TRIGGER_Left_Start == S_TRIGGER.LeftStart_value && TRIGGER_Left_End == S_TRIGGER.LeftEnd_value &&
@@ -376,6 +377,8 @@ namespace Advance.Tools
             S_STICKS.isDpad = false;
             S_STICKS.isDEADZORE = false;
             S_STICKS.isFour = false;
+            S_STICKS.isRS_Triggers = false;
+            S_SHAKE.isMotion_Enhance = false;
             //new_add
             S_TRIGGER.isLR_Filp = false;
 
