@@ -153,7 +153,12 @@ namespace Advance.View
             // to the UI thread.
             base.Invoke(new MethodInvoker(delegate
             {
+                Image oldImage = this.LED.Image;
                 this.LED.Image = this.RecolorImage(null, color);
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
             }));
         }
         /// <summary>
