@@ -1312,7 +1312,6 @@ namespace Advance.View
 
 
                 Point d_y = new Point(d2.X, d2.Y);
-                Graphics d_yy = this.CreateGraphics();
                 // Offsets keep the percentage text beside the cursor and away from the line toward
                 // the centre, on the side given by the quadrant.
                 if (quadrant == 1)
