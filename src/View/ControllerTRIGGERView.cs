@@ -60,8 +60,8 @@ namespace Advance.View
        FontStyle.Bold
     );
         /// <summary>
-        /// The constructor computes the angles directly, but it does not apply isLR_Filp. Only Swap
-        /// mirrors them.
+        /// The constructor computes the angles directly, then calls Swap so that isLR_Filp is
+        /// applied.
         /// </summary>
         public ControllerTRIGGERView()
         {
@@ -79,6 +79,7 @@ namespace Advance.View
             M_LeftNoUseDiameter = (int)(S_TRIGGER.LeftStart_value / 255.0f * 90);//圆点
             M_RightUseDiameter = (int)(S_TRIGGER.RightEnd_value / 255.0f * 90);//圆点
             M_RightNoUseDiameter = (int)(S_TRIGGER.RightStart_value / 255.0f * 90);//圆点
+            Swap();
 
 
             VisibleChanged += ControllerTRIGGERView_VisibleChanged;
@@ -222,10 +223,19 @@ namespace Advance.View
             LeftDotArc = (int)(leftTRIGGER / 255.0f * 90);
             RightDotArc = (int)(rightTRIGGER / 255.0f * 90);
 
-            Invoke(new MethodInvoker(() =>
+            try
             {
-                Invalidate();
-            }));
+                Invoke(new MethodInvoker(() =>
+                {
+                    Invalidate();
+                }));
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
         public void S_TRIGGERDelegate()
         {
