@@ -56,8 +56,8 @@ namespace Advance.View
             usbImageView = new PictureBox();
         }
         /// <summary>
-        /// Reveals pictureBox2, 3 and 4 bottom-up, 500 ms apart, then hides them all. The loop only
-        /// waits for the handle; one pass then breaks.
+        /// Reveals pictureBox2, 3 and 4 bottom-up, 500 ms apart, then hides them all. A tick with no
+        /// handle does nothing; the loop always breaks after one pass.
         /// </summary>
         private void usbAnimation(Object source, ElapsedEventArgs e)
         {
@@ -96,6 +96,7 @@ namespace Advance.View
                     }));
                     break;
                 }
+                break;
             }
 
         }
