@@ -27,7 +27,7 @@ namespace Advance.View
         {
             System.Drawing.Graphics graphics = e.Graphics;
             System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(255, 0, 240, 240));
-            graphics.FillRectangle(brush, -1, -1, e.ClipRectangle.Width, e.ClipRectangle.Height);
+            graphics.FillRectangle(brush, e.ClipRectangle);
         }
 
         private void initUI()
@@ -79,15 +79,26 @@ namespace Advance.View
         private void PS4Button_Click(object sender, System.EventArgs e)
         {
             test();
+            if (selectGamepaddelegate != null)
+            {
+                selectGamepaddelegate(USBAdapterSelectGamepadType.USBAdapterSelectGamepadTypePS4);
+            }
         }
 
         private void SwitchPro_Click(object sender, System.EventArgs e)
         {
-            test();
+            if (selectGamepaddelegate != null)
+            {
+                selectGamepaddelegate(USBAdapterSelectGamepadType.USBAdapterSelectGamepadTypeSwitchPro);
+            }
         }
 
         private void XBOX_Click(object sender, System.EventArgs e)
         {
+            if (selectGamepaddelegate != null)
+            {
+                selectGamepaddelegate(USBAdapterSelectGamepadType.USBAdapterSelectGamepadTypeXbox);
+            }
         }
 
         private void test()
