@@ -76,14 +76,14 @@ namespace Advance.AdvancesUI
         }
 
         /// <summary>
-        /// The flags and CRC are stamped first, and then the UI values are copied into the live
-        /// record.
+        /// The UI values are copied into the live record first, and then the flags and CRC are
+        /// stamped.
         /// </summary>
         public override void PrepareWriteConfig()
         {
-            writeFlagEnable(getPro2Index());
-
             saveCurrentConfig(); 
+
+            writeFlagEnable(getPro2Index());
         }
 
         public override bool isUndo(UNDOType type)

@@ -80,10 +80,10 @@ namespace Advance.AdvancesUI
         /// </summary>
         public override void PrepareWriteConfig()
         {
-            // Marks the current slot enabled and updates the CRC, then stores the UI values into
-            // the record.
-            writeFlagEnable(getUltimate2_4Index());
+            // Stores the UI values into the record, then marks the current slot enabled and
+            // updates the CRC.
             saveCurrentConfig();
+            writeFlagEnable(getUltimate2_4Index());
         }
 
         /// <summary>

@@ -69,9 +69,9 @@ namespace Advance.AdvancesUI
         }
         public override void PrepareWriteConfig()
         {
-            // Marks the slot in use, then copies the editor values into the record.
-            writeFlagEnable(getUltimate_PC_Index());
+            // Copies the editor values into the record, then marks the slot in use.
             saveCurrentConfig();
+            writeFlagEnable(getUltimate_PC_Index());
         }
 
         public override bool isUndo(UNDOType type)
