@@ -726,7 +726,7 @@ namespace Advance.AdvancesUI
 
                 macro_key_record_t_Pro2 undoMacro = configundo.macro_fun[index].record[i];
 
-                if (undoMacro.max_index == 0xFF) { return false; }
+                if (undoMacro.max_index == 0xFF) { break; }
 
                 if (curMacro.max_index != undoMacro.max_index) { return true; }
 

@@ -784,11 +784,11 @@ namespace Advance.AdvancesUI
                         var info = tensorInfo.macro_fun[index].record[i];
                         var info_undo = tensorInfo_undo.macro_fun[index].record[i];
 
-                        // An empty undo macro slot returns false right away. The special feature
-                        // and name checks below are then not reached.
+                        // An empty undo macro slot ends the macro scan. The special feature and
+                        // name checks below still run.
                         if (info_undo.max_index == 255)
                         {//表示格子为空
-                            return false;
+                            break;
                         }
                         if (info.max_index != info_undo.max_index)
                         {

@@ -634,12 +634,11 @@ namespace Advance.AdvancesUI
                 macro_key_record_t_Pro2 readRecord = read_info_record_temp.macro_fun[index].record[i];
                 macro_key_record_t_Pro2 undoRecord = undo.macro_fun[index].record[i];
 
-                // As in my_isUndo, an undo record with max_index 0xFF returns false for the slot.
-                // The remaining macro records, the feature word and the name are then not
-                // compared.
+                // As in my_isUndo, an undo record with max_index 0xFF ends the macro scan. The
+                // feature word and the name are still compared.
                 if (undoRecord.max_index == 0xff)
                 {
-                    return false;
+                    break;
                 }
 
                 if (readRecord.max_index != undoRecord.max_index)

@@ -650,11 +650,11 @@ namespace Advance.AdvancesUI
                 {
                     macro_key_record_t_Pro2 readkeyrecord = read.macro_fun[index].record[i1];
                     macro_key_record_t_Pro2 undokeyrecord = undoconfig.macro_fun[index].record[i1];
-                    // Returning false here ends the whole slot check, so the feature and name
-                    // comparisons further down are not reached for this slot.
+                    // This ends only the macro scan; the feature and name comparisons further
+                    // down still run for this slot.
                     if (undokeyrecord.max_index == 0xff)
                     {
-                        return false;
+                        break;
                     }
                     if (readkeyrecord.max_index != undokeyrecord.max_index)
                     {
