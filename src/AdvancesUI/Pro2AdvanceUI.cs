@@ -879,8 +879,8 @@ namespace Advance.AdvancesUI
 
         public void clearConfigWith(int index)
         {
-            // Accepts slots 0 to 3. Any other index does nothing.
-            if (index < 0 || index > 3) { return; }
+            // Accepts slots 0 to 2. Any other index does nothing.
+            if (index < 0 || index > 2) { return; }
 
             // Set for the whole clear so that saveCurrentConfig returns early. It is reset only
             // after the flags and CRC are written.

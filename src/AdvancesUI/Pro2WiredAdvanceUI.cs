@@ -955,7 +955,7 @@ namespace Advance.AdvancesUI
         public void clearConfigWith(int index)
         {
 
-            if (index < 0 || index > 3) return;
+            if (index < 0 || index > 2) return;
 
             isClearing = true;
 

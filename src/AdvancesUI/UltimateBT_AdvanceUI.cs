@@ -773,8 +773,8 @@ namespace Advance.AdvancesUI
 
         public void clearConfigWith(int index)
         {
-            // A negative index or one above 3 does nothing.
-            if (index < 0 || index > 3)
+            // A negative index or one above 2 does nothing.
+            if (index < 0 || index > 2)
                 return;
             // Set around the reset so that saveCurrentConfig returns without writing while it
             // runs.

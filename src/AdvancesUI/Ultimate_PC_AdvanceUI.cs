@@ -786,7 +786,7 @@ namespace Advance.AdvancesUI
         }
         public void clearConfigWith(int index)
         {
-            if (index < 0 || index > 3) return;
+            if (index < 0 || index > 2) return;
             // Set for the duration of the clear so saveCurrentConfig returns without writing.
             isClearing = true;
             clearMapping(index);
