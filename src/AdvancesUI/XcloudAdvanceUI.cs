@@ -542,10 +542,10 @@ namespace Advance.AdvancesUI
             {
                 now.joystick.range[0] = Tools.Tools.DeepCopyByXml<action_range_t>(froundo.joystick.range[0]);
                 now.joystick.range[1] = Tools.Tools.DeepCopyByXml<action_range_t>(froundo.joystick.range[1]);
-                // For sticks and triggers the feature word becomes 0, not the snapshot's value,
-                // which clears the bits of both sections.
+                // Sticks take the feature bits other than 0x80 from the snapshot and triggers take
+                // bit 0x80, so each keeps the other section's bits.
                 uint flag = froundo.special_feature.featrue;
-                uint newflag = 0;
+                uint newflag = (now.special_feature.featrue & 0x80u) | (flag & ~0x80u);
                 now.special_feature.featrue =Tools.Tools.DeepCopyByXml<uint>(newflag);
             }
             if (type == UNDOType.UNDOTypeTrigger)
@@ -553,7 +553,7 @@ namespace Advance.AdvancesUI
                 now.trigger.range[0] = Tools.Tools.DeepCopyByXml<action_range_t>(froundo.trigger.range[0]);
                 now.trigger.range[1] = Tools.Tools.DeepCopyByXml<action_range_t>(froundo.trigger.range[1]);
                 uint flag = froundo.special_feature.featrue;
-                uint newflag = 0;
+                uint newflag = (now.special_feature.featrue & ~0x80u) | (flag & 0x80u);
                 now.special_feature.featrue =Tools.Tools.DeepCopyByXml<uint>(newflag);
             }
             if (type == UNDOType.UNDOTypeShake)
