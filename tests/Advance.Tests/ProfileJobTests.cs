@@ -263,6 +263,13 @@ namespace Advance.Tests
             Assert.False(AdvanceConfigure.UNDOCompare((int)BasicAdvanceUIData.UNDOType.UNDOTypeShake));
             Assert.Equal(10, S_STICKS.LeftStart_value);
             Assert.True(AdvanceConfigure.ConfigureCompare());
+
+            // Sticks and triggers share the feature word: each keeps the other's bits.
+            S_STICKS.isLeftX_Flip = true;
+            S_TRIGGER.isLR_Filp = true;
+            AdvanceConfigure.SETUNDO((int)BasicAdvanceUIData.UNDOType.UNDOTypeTrigger);
+            Assert.False(S_TRIGGER.isLR_Filp);
+            Assert.True(S_STICKS.isLeftX_Flip);
         }
 
         [Fact]
