@@ -304,14 +304,15 @@ namespace Advance.Tests
             // The adapter's list holds its slots, not files: a slot that carries a name is
             // written to its file at each sync, and read back as ProFileView reads a file.
             connect("pid = 3100\nversion = 2.05\npad = ds4\nlastpad = ds4\nplatform = windows\nlastplatform = windows\n");
-            S_AdvanceName.unicodeFileName("Race");
+            // The last character of the name has a zero low byte.
+            S_AdvanceName.unicodeFileName("Race\u4e00");
             change(S_Const.S_ButtonKeyType.L3);
             sync();
             string saved = settings();
             Assert.Contains("A=Y", saved);
 
             AdvanceConfigure.setEmptyConfigure();
-            S_INI.readConfigANDRefreshUI(S_File.getGamePadTypePath() + "/Race.ini");
+            S_INI.readConfigANDRefreshUI(S_File.getGamePadTypePath() + "/Race\u4e00.ini");
             Assert.Equal(saved, settings());
         }
 
