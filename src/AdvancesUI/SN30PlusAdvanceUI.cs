@@ -554,7 +554,7 @@ namespace Advance.AdvancesUI
                 now.joystick[index].range[0] = Tools.Tools.DeepCopyByXml(undo.joystick[index].range[0]);
                 now.joystick[index].range[1] = Tools.Tools.DeepCopyByXml(undo.joystick[index].range[1]);
                 var undo_featrue = undo.special_feature[index].featrue;
-                uint featrue = (uint)((now.special_feature[index].featrue & 0x80u) | (undo_featrue & ~0x80u));
+                uint featrue = (now.special_feature[index].featrue & 0x80u) | (undo_featrue & ~0x80u);
                 // The stick bits of the feature word are restored and the trigger bit 0x80 is
                 // kept.
                 now.special_feature[index].featrue = Tools.Tools.DeepCopyByXml(featrue);
@@ -564,7 +564,7 @@ namespace Advance.AdvancesUI
                 now.trigger[index].range[0] = Tools.Tools.DeepCopyByXml(undo.trigger[index].range[0]);
                 now.trigger[index].range[1] = Tools.Tools.DeepCopyByXml(undo.trigger[index].range[1]);
                 var undo_featrue = undo.special_feature[index].featrue;
-                uint featrue = (uint)((now.special_feature[index].featrue & ~0x80u) | (undo_featrue & 0x80u));
+                uint featrue = (now.special_feature[index].featrue & ~0x80u) | (undo_featrue & 0x80u);
                 now.special_feature[index].featrue = Tools.Tools.DeepCopyByXml(featrue);
             }
 
