@@ -660,8 +660,8 @@ namespace Advance.AdvancesUI
         /// </summary>
         public bool my_isUndo(UNDOType type)
         {
-            Pro2Advance.custom_config_record_t Pro2_touhou = Pro2WiredAdvance.Instance.read_info_record_t;
-            Pro2Advance.custom_config_record_t Pro2_touhou_undo = Pro2WiredAdvance.Instance.read_info_record_t_undo;
+            Pro2Advance.custom_config_record_t config = Pro2WiredAdvance.Instance.read_info_record_t;
+            Pro2Advance.custom_config_record_t configUndo = Pro2WiredAdvance.Instance.read_info_record_t_undo;
 
             //buttonLayout
             if (type == UNDOType.UNDOTypeMappings)
@@ -672,7 +672,7 @@ namespace Advance.AdvancesUI
                     // layouts in clearMapping.
                     for (int i = 0; i < 20; i++)
                     {
-                        if (Pro2_touhou.map_key[getPro2Index()].mode.key[i] != Pro2_touhou_undo.map_key[getPro2Index()].mode.key[i])
+                        if (config.map_key[getPro2Index()].mode.key[i] != configUndo.map_key[getPro2Index()].mode.key[i])
                         {
                             return true;
                         }
@@ -682,33 +682,33 @@ namespace Advance.AdvancesUI
 
             if (type == UNDOType.UNDOTypeSticks)
             {
-                if (Pro2_touhou.joystick[getPro2Index()].range[0].start_value != Pro2_touhou_undo.joystick[getPro2Index()].range[0].start_value)
+                if (config.joystick[getPro2Index()].range[0].start_value != configUndo.joystick[getPro2Index()].range[0].start_value)
                 {
                     return true;
                 }
 
-                if (Pro2_touhou.joystick[getPro2Index()].range[0].end_value != Pro2_touhou_undo.joystick[getPro2Index()].range[0].end_value)
+                if (config.joystick[getPro2Index()].range[0].end_value != configUndo.joystick[getPro2Index()].range[0].end_value)
                 {
                     return true;
                 }
 
-                if (Pro2_touhou.joystick[getPro2Index()].range[1].start_value != Pro2_touhou_undo.joystick[getPro2Index()].range[1].start_value)
+                if (config.joystick[getPro2Index()].range[1].start_value != configUndo.joystick[getPro2Index()].range[1].start_value)
                 {
                     return true;
                 }
 
-                if (Pro2_touhou.joystick[getPro2Index()].range[1].end_value != Pro2_touhou_undo.joystick[getPro2Index()].range[1].end_value)
+                if (config.joystick[getPro2Index()].range[1].end_value != configUndo.joystick[getPro2Index()].range[1].end_value)
                 {
                     return true;
                 }
 
-                if (Pro2_touhou.special_feature[getPro2Index()].featrue != Pro2_touhou_undo.special_feature[getPro2Index()].featrue)
+                if (config.special_feature[getPro2Index()].featrue != configUndo.special_feature[getPro2Index()].featrue)
                 {
                     // 5407 is 0x151F, meaning bits 0-4, 8, 10 and 12 of the feature word count as
                     // stick settings. A change in other bits alone doesn't mark the sticks as
                     // changed.
-                    uint a = (Pro2_touhou.special_feature[getPro2Index()].featrue) & 5407;
-                    uint b = (Pro2_touhou_undo.special_feature[getPro2Index()].featrue) & 5407;
+                    uint a = (config.special_feature[getPro2Index()].featrue) & 5407;
+                    uint b = (configUndo.special_feature[getPro2Index()].featrue) & 5407;
 
                     if (a != b)
                     {
@@ -719,31 +719,31 @@ namespace Advance.AdvancesUI
 
             if (type == UNDOType.UNDOTypeTrigger)
             {
-                if (Pro2_touhou.trigger[getPro2Index()].range[0].start_value != Pro2_touhou_undo.trigger[getPro2Index()].range[0].start_value)
+                if (config.trigger[getPro2Index()].range[0].start_value != configUndo.trigger[getPro2Index()].range[0].start_value)
                 {
                     return true;
                 }
 
-                if (Pro2_touhou.trigger[getPro2Index()].range[0].end_value != Pro2_touhou_undo.trigger[getPro2Index()].range[0].end_value)
+                if (config.trigger[getPro2Index()].range[0].end_value != configUndo.trigger[getPro2Index()].range[0].end_value)
                 {
                     return true;
                 }
 
-                if (Pro2_touhou.trigger[getPro2Index()].range[1].start_value != Pro2_touhou_undo.trigger[getPro2Index()].range[1].start_value)
+                if (config.trigger[getPro2Index()].range[1].start_value != configUndo.trigger[getPro2Index()].range[1].start_value)
                 {
                     return true;
                 }
 
-                if (Pro2_touhou.trigger[getPro2Index()].range[1].end_value != Pro2_touhou_undo.trigger[getPro2Index()].range[1].end_value)
+                if (config.trigger[getPro2Index()].range[1].end_value != configUndo.trigger[getPro2Index()].range[1].end_value)
                 {
                     return true;
                 }
 
-                if (Pro2_touhou.special_feature[getPro2Index()].featrue != Pro2_touhou_undo.special_feature[getPro2Index()].featrue)
+                if (config.special_feature[getPro2Index()].featrue != configUndo.special_feature[getPro2Index()].featrue)
                 {
                     // Bit 7 (128, 0x80) is the trigger's share of the feature word.
-                    uint a = Pro2_touhou.special_feature[getPro2Index()].featrue & 128;
-                    uint b = (Pro2_touhou_undo.special_feature[getPro2Index()].featrue) & 128;
+                    uint a = config.special_feature[getPro2Index()].featrue & 128;
+                    uint b = (configUndo.special_feature[getPro2Index()].featrue) & 128;
 
                     if (a != b)
                     {
@@ -754,21 +754,21 @@ namespace Advance.AdvancesUI
 
             if (type == UNDOType.UNDOTypeShake)
             {
-                if (Pro2_touhou.rumble[getPro2Index()].zoom_out[0] != Pro2_touhou_undo.rumble[getPro2Index()].zoom_out[0])
+                if (config.rumble[getPro2Index()].zoom_out[0] != configUndo.rumble[getPro2Index()].zoom_out[0])
                 {
                     return true;
                 }
 
-                if (Pro2_touhou.rumble[getPro2Index()].zoom_out[1] != Pro2_touhou_undo.rumble[getPro2Index()].zoom_out[1])
+                if (config.rumble[getPro2Index()].zoom_out[1] != configUndo.rumble[getPro2Index()].zoom_out[1])
                 {
                     return true;
                 }
 
-                if (Pro2_touhou.special_feature[getPro2Index()].featrue != Pro2_touhou_undo.special_feature[getPro2Index()].featrue)
+                if (config.special_feature[getPro2Index()].featrue != configUndo.special_feature[getPro2Index()].featrue)
                 {
                     // Bit 11 (0x800, 2048) is rumble's share of the feature word.
-                    uint a = (Pro2_touhou.special_feature[getPro2Index()].featrue) & (0x00000800);
-                    uint b = (Pro2_touhou_undo.special_feature[getPro2Index()].featrue) & (0x00000800);
+                    uint a = (config.special_feature[getPro2Index()].featrue) & (0x00000800);
+                    uint b = (configUndo.special_feature[getPro2Index()].featrue) & (0x00000800);
 
                     if (a != b)
                     {
@@ -782,8 +782,8 @@ namespace Advance.AdvancesUI
             if (type == UNDOType.UNDOTypeDefine)
             {
                 //macro
-                macro_fun_record_t_Pro2 macro_undo = Pro2_touhou.macro_fun[getPro2Index()];
-                macro_fun_record_t_Pro2 macro_undo_undo = Pro2_touhou_undo.macro_fun[getPro2Index()];
+                macro_fun_record_t_Pro2 macro_undo = config.macro_fun[getPro2Index()];
+                macro_fun_record_t_Pro2 macro_undo_undo = configUndo.macro_fun[getPro2Index()];
 
                 for (int j = 0; j < macro_undo.record.Length; j++)
                 {
@@ -858,69 +858,69 @@ namespace Advance.AdvancesUI
         public void my_setUndo(UNDOType type)
         {
 
-            Pro2Advance.custom_config_record_t Pro2_touhou = Pro2WiredAdvance.Instance.read_info_record_t;
-            Pro2Advance.custom_config_record_t Pro2_touhou_undo = Pro2WiredAdvance.Instance.read_info_record_t_undo;
+            Pro2Advance.custom_config_record_t config = Pro2WiredAdvance.Instance.read_info_record_t;
+            Pro2Advance.custom_config_record_t configUndo = Pro2WiredAdvance.Instance.read_info_record_t_undo;
             if (type == UNDOType.UNDOTypeMappings)
             {
-                Pro2_touhou.map_key[getPro2Index()].mode.key = Tools.Tools.DeepCopyByXml<uint[]>(Pro2_touhou_undo.map_key[getPro2Index()].mode.key);
+                config.map_key[getPro2Index()].mode.key = Tools.Tools.DeepCopyByXml<uint[]>(configUndo.map_key[getPro2Index()].mode.key);
             }
 
             if (type == UNDOType.UNDOTypeSticks)
             {
 
-                Pro2_touhou.joystick[getPro2Index()].range[0] = Tools.Tools.DeepCopyByXml<action_range_t>(Pro2_touhou_undo.joystick[getPro2Index()].range[0]);
+                config.joystick[getPro2Index()].range[0] = Tools.Tools.DeepCopyByXml<action_range_t>(configUndo.joystick[getPro2Index()].range[0]);
 
-                Pro2_touhou.joystick[getPro2Index()].range[1] = Tools.Tools.DeepCopyByXml<action_range_t>(Pro2_touhou_undo.joystick[getPro2Index()].range[1]);
+                config.joystick[getPro2Index()].range[1] = Tools.Tools.DeepCopyByXml<action_range_t>(configUndo.joystick[getPro2Index()].range[1]);
 
                 uint b = 0;
                 // The uint & ulong result is cast back to uint, so the mask acts as 0xFFFFEAE0. It
                 // clears only the 0x151F stick bits, and the undo's stick bits are then added
                 // back. The masks don't overlap, so + works like OR. Example: live 0x0813 and undo
                 // 0x0004 give 0x0800 + 0x0004 = 0x0804.
-                b = (uint)(Pro2_touhou.special_feature[getPro2Index()].featrue & (0xFFFFFFFFFFFFEAE0));
-                b = b + ((Pro2_touhou_undo.special_feature[getPro2Index()].featrue) & 5407);
+                b = (uint)(config.special_feature[getPro2Index()].featrue & (0xFFFFFFFFFFFFEAE0));
+                b = b + ((configUndo.special_feature[getPro2Index()].featrue) & 5407);
 
-                Pro2_touhou.special_feature[getPro2Index()].featrue = Tools.Tools.DeepCopyByXml<uint>(b);
+                config.special_feature[getPro2Index()].featrue = Tools.Tools.DeepCopyByXml<uint>(b);
             }
 
             if (type == UNDOType.UNDOTypeTrigger)
             {
-                Pro2_touhou.trigger[getPro2Index()].range[0] = Tools.Tools.DeepCopyByXml<action_range_t>(Pro2_touhou_undo.trigger[getPro2Index()].range[0]);
+                config.trigger[getPro2Index()].range[0] = Tools.Tools.DeepCopyByXml<action_range_t>(configUndo.trigger[getPro2Index()].range[0]);
 
-                Pro2_touhou.trigger[getPro2Index()].range[1] = Tools.Tools.DeepCopyByXml<action_range_t>(Pro2_touhou_undo.trigger[getPro2Index()].range[1]);
+                config.trigger[getPro2Index()].range[1] = Tools.Tools.DeepCopyByXml<action_range_t>(configUndo.trigger[getPro2Index()].range[1]);
 
                 uint b = 0;
                 // Same pattern for bit 7: 0xFF7F clears it, then the undo's bit 7 is added back.
-                b = (uint)(Pro2_touhou.special_feature[getPro2Index()].featrue & (0xFFFFFFFFFFFFFF7F));
-                b = b + ((Pro2_touhou_undo.special_feature[getPro2Index()].featrue) & 128);
+                b = (uint)(config.special_feature[getPro2Index()].featrue & (0xFFFFFFFFFFFFFF7F));
+                b = b + ((configUndo.special_feature[getPro2Index()].featrue) & 128);
 
-                Pro2_touhou.special_feature[getPro2Index()].featrue = Tools.Tools.DeepCopyByXml<uint>(b);
+                config.special_feature[getPro2Index()].featrue = Tools.Tools.DeepCopyByXml<uint>(b);
 
             }
 
             if (type == UNDOType.UNDOTypeShake)
             {
 
-                Pro2_touhou.rumble[getPro2Index()].zoom_out = Tools.Tools.DeepCopyByXml<float[]>(Pro2_touhou_undo.rumble[getPro2Index()].zoom_out);
+                config.rumble[getPro2Index()].zoom_out = Tools.Tools.DeepCopyByXml<float[]>(configUndo.rumble[getPro2Index()].zoom_out);
 
                 uint b = 0;
                 // Same pattern for bit 11: 0xF7FF clears it, then the undo's 2048 bit is added
                 // back.
-                b = (uint)(Pro2_touhou.special_feature[getPro2Index()].featrue & (0xFFFFFFFFFFFFF7FF));
-                b = b + ((Pro2_touhou_undo.special_feature[getPro2Index()].featrue) & 2048);
+                b = (uint)(config.special_feature[getPro2Index()].featrue & (0xFFFFFFFFFFFFF7FF));
+                b = b + ((configUndo.special_feature[getPro2Index()].featrue) & 2048);
 
-                Pro2_touhou.special_feature[getPro2Index()].featrue = Tools.Tools.DeepCopyByXml<uint>(b);
+                config.special_feature[getPro2Index()].featrue = Tools.Tools.DeepCopyByXml<uint>(b);
             }
 
 
             if (type == UNDOType.UNDOTypeDefine)
             {
-                Pro2_touhou.macro_fun[getPro2Index()] = Tools.Tools.DeepCopyByXml<macro_fun_record_t_Pro2>(Pro2_touhou_undo.macro_fun[getPro2Index()]);
+                config.macro_fun[getPro2Index()] = Tools.Tools.DeepCopyByXml<macro_fun_record_t_Pro2>(configUndo.macro_fun[getPro2Index()]);
             }
 
             // The deep copies above leave the live record sharing no arrays with undo, so later
             // edits don't alter the undo copy.
-            Pro2WiredAdvance.Instance.read_info_record_t = Pro2_touhou;
+            Pro2WiredAdvance.Instance.read_info_record_t = config;
 
             //reflesh UI again
             readInfo_recordData();
@@ -978,11 +978,11 @@ namespace Advance.AdvancesUI
         /// </summary>
         private bool my_isSync(int index)
         {
-            Pro2Advance.custom_config_record_t Pro2_touhou = Pro2WiredAdvance.Instance.read_info_record_t;
-            Pro2Advance.custom_config_record_t Pro2_touhou_undo = Pro2WiredAdvance.Instance.read_info_record_t_undo;
+            Pro2Advance.custom_config_record_t config = Pro2WiredAdvance.Instance.read_info_record_t;
+            Pro2Advance.custom_config_record_t configUndo = Pro2WiredAdvance.Instance.read_info_record_t_undo;
 
             // A key array of 18 (0x12) entries ends the check with "no change" for the whole slot.
-            if (Pro2_touhou.map_key[index].mode.key.Length == 0x12)
+            if (config.map_key[index].mode.key.Length == 0x12)
             {
                 return false;
             }
@@ -992,7 +992,7 @@ namespace Advance.AdvancesUI
 
                 for (int i = 0; i < 20; i++)
                 {
-                    if (Pro2_touhou.map_key[index].mode.key[i] != Pro2_touhou_undo.map_key[index].mode.key[i])
+                    if (config.map_key[index].mode.key[i] != configUndo.map_key[index].mode.key[i])
                     {
                         return true;
                     }
@@ -1003,22 +1003,22 @@ namespace Advance.AdvancesUI
             //Stick
             {
 
-                if (Pro2_touhou.joystick[index].range[0].start_value != Pro2_touhou_undo.joystick[index].range[0].start_value)
+                if (config.joystick[index].range[0].start_value != configUndo.joystick[index].range[0].start_value)
                 {
                     return true;
                 }
 
-                if (Pro2_touhou.joystick[index].range[0].end_value != Pro2_touhou_undo.joystick[index].range[0].end_value)
+                if (config.joystick[index].range[0].end_value != configUndo.joystick[index].range[0].end_value)
                 {
                     return true;
                 }
 
-                if (Pro2_touhou.joystick[index].range[1].start_value != Pro2_touhou_undo.joystick[index].range[1].start_value)
+                if (config.joystick[index].range[1].start_value != configUndo.joystick[index].range[1].start_value)
                 {
                     return true;
                 }
 
-                if (Pro2_touhou.joystick[index].range[1].end_value != Pro2_touhou_undo.joystick[index].range[1].end_value)
+                if (config.joystick[index].range[1].end_value != configUndo.joystick[index].range[1].end_value)
                 {
                     return true;
                 }
@@ -1026,22 +1026,22 @@ namespace Advance.AdvancesUI
 
             //Trigger
             {
-                if (Pro2_touhou.trigger[index].range[0].start_value != Pro2_touhou_undo.trigger[index].range[0].start_value)
+                if (config.trigger[index].range[0].start_value != configUndo.trigger[index].range[0].start_value)
                 {
                     return true;
                 }
 
-                if (Pro2_touhou.trigger[index].range[0].end_value != Pro2_touhou_undo.trigger[index].range[0].end_value)
+                if (config.trigger[index].range[0].end_value != configUndo.trigger[index].range[0].end_value)
                 {
                     return true;
                 }
 
-                if (Pro2_touhou.trigger[index].range[1].start_value != Pro2_touhou_undo.trigger[index].range[1].start_value)
+                if (config.trigger[index].range[1].start_value != configUndo.trigger[index].range[1].start_value)
                 {
                     return true;
                 }
 
-                if (Pro2_touhou.trigger[index].range[1].end_value != Pro2_touhou_undo.trigger[index].range[1].end_value)
+                if (config.trigger[index].range[1].end_value != configUndo.trigger[index].range[1].end_value)
                 {
                     return true;
                 }
@@ -1052,17 +1052,17 @@ namespace Advance.AdvancesUI
             {
                 // NaN never equals anything, so comparing it would always report a change. A NaN
                 // left scale therefore skips both rumble checks.
-                if (float.IsNaN(Pro2_touhou.rumble[index].zoom_out[0]))
+                if (float.IsNaN(config.rumble[index].zoom_out[0]))
                 {
                 }
                 else
                 {
-                    if (Pro2_touhou.rumble[index].zoom_out[0] != Pro2_touhou_undo.rumble[index].zoom_out[0])
+                    if (config.rumble[index].zoom_out[0] != configUndo.rumble[index].zoom_out[0])
                     {
                         return true;
                     }
 
-                    if (Pro2_touhou.rumble[index].zoom_out[1] != Pro2_touhou_undo.rumble[index].zoom_out[1])
+                    if (config.rumble[index].zoom_out[1] != configUndo.rumble[index].zoom_out[1])
                     {
                         return true;
 
@@ -1072,16 +1072,16 @@ namespace Advance.AdvancesUI
 
             //Macro
             {
-                if (Pro2_touhou.macro_fun[index].total_cnt != Pro2_touhou_undo.macro_fun[index].total_cnt)
+                if (config.macro_fun[index].total_cnt != configUndo.macro_fun[index].total_cnt)
                 {
                     return true;
                 }
 
 
-                for (int i = 0; i < Pro2_touhou.macro_fun[index].record.Length; i++)
+                for (int i = 0; i < config.macro_fun[index].record.Length; i++)
                 {
-                    macro_key_record_t_Pro2 macro_key_record = Pro2_touhou.macro_fun[index].record[i];
-                    macro_key_record_t_Pro2 macro_key_record_undo = Pro2_touhou_undo.macro_fun[index].record[i];
+                    macro_key_record_t_Pro2 macro_key_record = config.macro_fun[index].record[i];
+                    macro_key_record_t_Pro2 macro_key_record_undo = configUndo.macro_fun[index].record[i];
 
                     // Same 0xFF end rule as in my_isUndo, but it ends only the macro scan.
                     if (macro_key_record_undo.max_index == 0xFF)
@@ -1141,7 +1141,7 @@ namespace Advance.AdvancesUI
 
             //Special
             {
-                if (Pro2_touhou.special_feature[index].featrue != Pro2_touhou_undo.special_feature[index].featrue)
+                if (config.special_feature[index].featrue != configUndo.special_feature[index].featrue)
                 {
                     return true;
                 }
@@ -1151,7 +1151,7 @@ namespace Advance.AdvancesUI
             {
                 for (int i = 0; i < 0x20; i++)
                 {
-                    if (Pro2_touhou.file_name[index].name[i] != Pro2_touhou_undo.file_name[index].name[i])
+                    if (config.file_name[index].name[i] != configUndo.file_name[index].name[i])
                     {
                         return true;
                     }
