@@ -782,13 +782,13 @@ namespace Advance.AdvancesUI
             if (type == UNDOType.UNDOTypeDefine)
             {
                 //macro
-                macro_fun_record_t_Pro2 macro_undo = config.macro_fun[getPro2Index()];
-                macro_fun_record_t_Pro2 macro_undo_undo = configUndo.macro_fun[getPro2Index()];
+                macro_fun_record_t_Pro2 macro = config.macro_fun[getPro2Index()];
+                macro_fun_record_t_Pro2 macroUndo = configUndo.macro_fun[getPro2Index()];
 
-                for (int j = 0; j < macro_undo.record.Length; j++)
+                for (int j = 0; j < macro.record.Length; j++)
                 {
-                    macro_key_record_t_Pro2 macro_key_record = macro_undo.record[j];
-                    macro_key_record_t_Pro2 macro_key_record_undo = macro_undo_undo.record[j];
+                    macro_key_record_t_Pro2 macro_key_record = macro.record[j];
+                    macro_key_record_t_Pro2 macro_key_record_undo = macroUndo.record[j];
 
                     // An undo record whose max_index is 0xFF ends the scan with "no change", even
                     // if later records differ.
