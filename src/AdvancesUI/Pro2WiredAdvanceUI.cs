@@ -188,13 +188,13 @@ namespace Advance.AdvancesUI
                     clearRumble(getPro2Index());
                 }
 
-                float c1 = Pro2WiredAdvance.Instance.read_info_record_t.rumble[getPro2Index()].zoom_out[0];
-                int c11 = skakeLvWithFloat(c1);
-                S_SHAKE.Left_lv_value = c11;
+                float leftZoom = Pro2WiredAdvance.Instance.read_info_record_t.rumble[getPro2Index()].zoom_out[0];
+                int leftLevel = skakeLvWithFloat(leftZoom);
+                S_SHAKE.Left_lv_value = leftLevel;
 
-                float c2 = Pro2WiredAdvance.Instance.read_info_record_t.rumble[getPro2Index()].zoom_out[1];
-                int c22 = skakeLvWithFloat(c2);
-                S_SHAKE.Right_lv_value = c22;
+                float rightZoom = Pro2WiredAdvance.Instance.read_info_record_t.rumble[getPro2Index()].zoom_out[1];
+                int rightLevel = skakeLvWithFloat(rightZoom);
+                S_SHAKE.Right_lv_value = rightLevel;
             }
 
             //2.joystick
