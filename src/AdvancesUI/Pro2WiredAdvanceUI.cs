@@ -251,8 +251,8 @@ namespace Advance.AdvancesUI
                     List<S_DefineData> datas = new List<S_DefineData>();
                     for (int i = 0; i < Pro2WiredAdvance.Instance.read_info_record_t.macro_fun[getPro2Index()].total_cnt; i++)
                     {
-                        S_DefineData c1 = switchdefineData_Pro2(Pro2WiredAdvance.Instance.read_info_record_t.macro_fun[getPro2Index()].record[i]);
-                        datas.Add(c1);
+                        S_DefineData defineData = switchdefineData_Pro2(Pro2WiredAdvance.Instance.read_info_record_t.macro_fun[getPro2Index()].record[i]);
+                        datas.Add(defineData);
                     }
 
                     S_Define.DefineDatas = datas;
