@@ -388,8 +388,8 @@ namespace Advance.AdvancesUI
                 // Undo is copied from the live record after the mode choice, so it matches
                 // whichever layout won. The deep copy keeps the two records from sharing one
                 // array, so editing one never changes the other.
-                uint[] charactor = Pro2WiredAdvance.Instance.read_info_record_t.map_key[index].mode.key;
-                Pro2WiredAdvance.Instance.read_info_record_t_undo.map_key[index].mode.key = Tools.Tools.DeepCopyByXml<uint[]>(charactor);
+                uint[] keys = Pro2WiredAdvance.Instance.read_info_record_t.map_key[index].mode.key;
+                Pro2WiredAdvance.Instance.read_info_record_t_undo.map_key[index].mode.key = Tools.Tools.DeepCopyByXml<uint[]>(keys);
             }
 
         }
