@@ -268,10 +268,10 @@ namespace Advance.AdvancesUI
         /// <param name="index"></param>
         private void clearMapping(int index)
         {
-            var tensorInfo = Ultimate2_4Advance.Instance.read_info_record_t;
+            var config = Ultimate2_4Advance.Instance.read_info_record_t;
             // The default layout has 20 entries with the last two unmapped. my_isUndo and
             // my_isSync read indexes 0 to 19.
-            tensorInfo.map_key[index].mode.key = new uint[]
+            config.map_key[index].mode.key = new uint[]
             {
                 KEY_A_MAP,KEY_B_MAP,KEY_X_MAP,KEY_Y_MAP,
                 KEY_L1_MAP,KEY_R1_MAP,KEY_L2_MAP,KEY_R2_MAP, KEY_L3_MAP,KEY_R3_MAP,
@@ -279,12 +279,12 @@ namespace Advance.AdvancesUI
                 KEY_HOME_MAP,DIR_UP_MAP,DIR_DOWN_MAP,
                 DIR_LEFT_MAP,DIR_RIGHT_MAP,KEY_NULL_MAP,KEY_NULL_MAP
             };
-            Ultimate2_4Advance.Instance.read_info_record_t = tensorInfo;
+            Ultimate2_4Advance.Instance.read_info_record_t = config;
 
             //兼容逻辑做完
-            if (tensorInfo.gamepad_mode == 0)
+            if (config.gamepad_mode == 0)
             {
-                tensorInfo.map_key[index].mode.key = new uint[]
+                config.map_key[index].mode.key = new uint[]
                 {
                     KEY_A_MAP,KEY_B_MAP,KEY_X_MAP,KEY_Y_MAP,
                     KEY_L1_MAP,KEY_R1_MAP,KEY_L2_MAP,KEY_R2_MAP, KEY_L3_MAP,KEY_R3_MAP,
@@ -293,9 +293,9 @@ namespace Advance.AdvancesUI
                     DIR_LEFT_MAP,DIR_RIGHT_MAP,KEY_NULL_MAP,KEY_NULL_MAP
                 };
             }
-            if (tensorInfo.gamepad_mode == 1)
+            if (config.gamepad_mode == 1)
             {
-                tensorInfo.map_key[index].mode.key = new uint[]
+                config.map_key[index].mode.key = new uint[]
                 {
                    KEY_A_MAP,KEY_B_MAP,KEY_X_MAP,KEY_Y_MAP,
                     KEY_L1_MAP,KEY_R1_MAP,KEY_L2_MAP,KEY_R2_MAP, KEY_L3_MAP,KEY_R3_MAP,
@@ -315,16 +315,16 @@ namespace Advance.AdvancesUI
         /// <param name="index"></param>
         private void clearRumble(int index)
         {
-            var tensorInfo = Ultimate2_4Advance.Instance.read_info_record_t;
-            tensorInfo.rumble[index].zoom_out[0] = 1.0f;
-            tensorInfo.rumble[index].zoom_out[1] = 1.0f;
-            Ultimate2_4Advance.Instance.read_info_record_t = tensorInfo;
+            var config = Ultimate2_4Advance.Instance.read_info_record_t;
+            config.rumble[index].zoom_out[0] = 1.0f;
+            config.rumble[index].zoom_out[1] = 1.0f;
+            Ultimate2_4Advance.Instance.read_info_record_t = config;
 
             //undo也做同步处理
-            var tensorInfo_undo = Ultimate2_4Advance.Instance.read_info_record_t_undo;
-            tensorInfo_undo.rumble[index].zoom_out[0] = 1.0f;
-            tensorInfo_undo.rumble[index].zoom_out[1] = 1.0f;
-            Ultimate2_4Advance.Instance.read_info_record_t_undo = tensorInfo_undo;
+            var configUndo = Ultimate2_4Advance.Instance.read_info_record_t_undo;
+            configUndo.rumble[index].zoom_out[0] = 1.0f;
+            configUndo.rumble[index].zoom_out[1] = 1.0f;
+            Ultimate2_4Advance.Instance.read_info_record_t_undo = configUndo;
         }
 
         /// <summary>
@@ -333,21 +333,21 @@ namespace Advance.AdvancesUI
         /// <param name="index"></param>
         private void clearSticks(int index)
         {
-            var tensorInfo = Ultimate2_4Advance.Instance.read_info_record_t;
+            var config = Ultimate2_4Advance.Instance.read_info_record_t;
             // Default stick range is 0x00 to 0x80 on both sticks.
-            tensorInfo.joystick[index].range[0].start_value = 0x00;
-            tensorInfo.joystick[index].range[0].end_value = 0x80;
-            tensorInfo.joystick[index].range[1].start_value = 0x00;
-            tensorInfo.joystick[index].range[1].end_value = 0x80;
-            Ultimate2_4Advance.Instance.read_info_record_t = tensorInfo;
+            config.joystick[index].range[0].start_value = 0x00;
+            config.joystick[index].range[0].end_value = 0x80;
+            config.joystick[index].range[1].start_value = 0x00;
+            config.joystick[index].range[1].end_value = 0x80;
+            Ultimate2_4Advance.Instance.read_info_record_t = config;
 
             //undo也做同步处理
-            var tensorInfo_undo = Ultimate2_4Advance.Instance.read_info_record_t_undo;
-            tensorInfo_undo.joystick[index].range[0].start_value = 0x00;
-            tensorInfo_undo.joystick[index].range[0].end_value = 0x80;
-            tensorInfo_undo.joystick[index].range[1].start_value = 0x00;
-            tensorInfo_undo.joystick[index].range[1].end_value = 0x80;
-            Ultimate2_4Advance.Instance.read_info_record_t_undo = tensorInfo_undo;
+            var configUndo = Ultimate2_4Advance.Instance.read_info_record_t_undo;
+            configUndo.joystick[index].range[0].start_value = 0x00;
+            configUndo.joystick[index].range[0].end_value = 0x80;
+            configUndo.joystick[index].range[1].start_value = 0x00;
+            configUndo.joystick[index].range[1].end_value = 0x80;
+            Ultimate2_4Advance.Instance.read_info_record_t_undo = configUndo;
         }
 
         /// <summary>
@@ -355,33 +355,33 @@ namespace Advance.AdvancesUI
         /// </summary>
         private void clearTriger(int index)
         {
-            var tensorInfo = Ultimate2_4Advance.Instance.read_info_record_t;
-            tensorInfo.trigger[index].range[0].start_value = 0x00;
+            var config = Ultimate2_4Advance.Instance.read_info_record_t;
+            config.trigger[index].range[0].start_value = 0x00;
             // Default trigger range is 0 to 0xFF on both triggers.
-            tensorInfo.trigger[index].range[0].end_value = 0xFF;
-            tensorInfo.trigger[index].range[1].start_value = 0x00;
-            tensorInfo.trigger[index].range[1].end_value = 0xFF;
+            config.trigger[index].range[0].end_value = 0xFF;
+            config.trigger[index].range[1].start_value = 0x00;
+            config.trigger[index].range[1].end_value = 0xFF;
 
             //undo也做同步处理
-            var tensorInfo_undo = Ultimate2_4Advance.Instance.read_info_record_t_undo;
-            tensorInfo_undo.trigger[index].range[0].start_value = 0x00;
-            tensorInfo_undo.trigger[index].range[0].end_value = 0xFF;
-            tensorInfo_undo.trigger[index].range[1].start_value = 0x00;
-            tensorInfo_undo.trigger[index].range[1].end_value = 0xFF;
+            var configUndo = Ultimate2_4Advance.Instance.read_info_record_t_undo;
+            configUndo.trigger[index].range[0].start_value = 0x00;
+            configUndo.trigger[index].range[0].end_value = 0xFF;
+            configUndo.trigger[index].range[1].start_value = 0x00;
+            configUndo.trigger[index].range[1].end_value = 0xFF;
 
             // Devices that support switch triggers start both triggers at 77 instead of 0, in the
             // record and the undo copy alike.
             if (Hid.VIDPID.isSupportSwitchTrigger())
             {
-                tensorInfo.trigger[index].range[0].start_value = 77;
-                tensorInfo.trigger[index].range[1].start_value = 77;
-                tensorInfo_undo.trigger[index].range[0].start_value = 77;
-                tensorInfo_undo.trigger[index].range[1].start_value = 77;
+                config.trigger[index].range[0].start_value = 77;
+                config.trigger[index].range[1].start_value = 77;
+                configUndo.trigger[index].range[0].start_value = 77;
+                configUndo.trigger[index].range[1].start_value = 77;
             }
             // The record and undo copy are written back only after the device-specific start
             // values are applied.
-            Ultimate2_4Advance.Instance.read_info_record_t = tensorInfo;
-            Ultimate2_4Advance.Instance.read_info_record_t_undo = tensorInfo_undo;
+            Ultimate2_4Advance.Instance.read_info_record_t = config;
+            Ultimate2_4Advance.Instance.read_info_record_t_undo = configUndo;
         }
 
         /// <summary>
@@ -389,30 +389,30 @@ namespace Advance.AdvancesUI
         /// </summary>
         private void clearMacro(int index)
         {
-            var tensorInfo = Ultimate2_4Advance.Instance.read_info_record_t;
-            tensorInfo.macro_fun[index].total_cnt = 0x00;
+            var config = Ultimate2_4Advance.Instance.read_info_record_t;
+            config.macro_fun[index].total_cnt = 0x00;
             // Each of the 4 macro records gets fresh 18-entry arrays, so later comparisons and
             // copies never meet a null array.
             for (int i = 0; i < 4; i++)
             {
-                tensorInfo.macro_fun[index].record[i] = new macro_key_record_t_Pro2();//重刷flag
-                tensorInfo.macro_fun[index].record[i].digtal_joy = new byte[18];
-                tensorInfo.macro_fun[index].record[i].key_index = new ushort[18];
-                tensorInfo.macro_fun[index].record[i].interval_time_index = new ushort[18];
+                config.macro_fun[index].record[i] = new macro_key_record_t_Pro2();//重刷flag
+                config.macro_fun[index].record[i].digtal_joy = new byte[18];
+                config.macro_fun[index].record[i].key_index = new ushort[18];
+                config.macro_fun[index].record[i].interval_time_index = new ushort[18];
             }
-            Ultimate2_4Advance.Instance.read_info_record_t = tensorInfo;
+            Ultimate2_4Advance.Instance.read_info_record_t = config;
 
             //undo也做同步处理
-            var tensorInfo_undo = Ultimate2_4Advance.Instance.read_info_record_t_undo;
-            tensorInfo_undo.macro_fun[index].total_cnt = 0x00;
+            var configUndo = Ultimate2_4Advance.Instance.read_info_record_t_undo;
+            configUndo.macro_fun[index].total_cnt = 0x00;
             for (int i = 0; i < 4; i++)
             {
-                tensorInfo_undo.macro_fun[index].record[i] = new macro_key_record_t_Pro2();//重刷flag
-                tensorInfo_undo.macro_fun[index].record[i].digtal_joy = new byte[18];
-                tensorInfo_undo.macro_fun[index].record[i].key_index = new ushort[18];
-                tensorInfo_undo.macro_fun[index].record[i].interval_time_index = new ushort[18];
+                configUndo.macro_fun[index].record[i] = new macro_key_record_t_Pro2();//重刷flag
+                configUndo.macro_fun[index].record[i].digtal_joy = new byte[18];
+                configUndo.macro_fun[index].record[i].key_index = new ushort[18];
+                configUndo.macro_fun[index].record[i].interval_time_index = new ushort[18];
             }
-            Ultimate2_4Advance.Instance.read_info_record_t_undo = tensorInfo_undo;
+            Ultimate2_4Advance.Instance.read_info_record_t_undo = configUndo;
             // The UI macro list is emptied too, so it matches total_cnt 0.
             S_Define.DefineDatas.Clear();
         }
@@ -422,14 +422,14 @@ namespace Advance.AdvancesUI
         /// </summary>
         private void clearfeature(int index)
         {
-            var tensorInfo = Ultimate2_4Advance.Instance.read_info_record_t;
-            tensorInfo.special_feature[index].featrue = 0x00;
-            Ultimate2_4Advance.Instance.read_info_record_t = tensorInfo;
+            var config = Ultimate2_4Advance.Instance.read_info_record_t;
+            config.special_feature[index].featrue = 0x00;
+            Ultimate2_4Advance.Instance.read_info_record_t = config;
 
             //undo也做同步处理
-            var tensorInfo_undo = Ultimate2_4Advance.Instance.read_info_record_t_undo;
-            tensorInfo_undo.special_feature[index].featrue = 0x00;
-            Ultimate2_4Advance.Instance.read_info_record_t_undo = tensorInfo_undo;
+            var configUndo = Ultimate2_4Advance.Instance.read_info_record_t_undo;
+            configUndo.special_feature[index].featrue = 0x00;
+            Ultimate2_4Advance.Instance.read_info_record_t_undo = configUndo;
         }
 
         private void clearName(int index)
@@ -448,37 +448,37 @@ namespace Advance.AdvancesUI
             // would write them back over the cleared record.
             if (!isClearing)
             {
-                var tensorInfo = Ultimate2_4Advance.Instance.read_info_record_t;
+                var config = Ultimate2_4Advance.Instance.read_info_record_t;
                 // A slot whose key array is null is not saved at all.
-                if (tensorInfo.map_key[getUltimate2_4Index()].mode.key == null) return;
+                if (config.map_key[getUltimate2_4Index()].mode.key == null) return;
 
                 //mapping data
-                tensorInfo.map_key[getUltimate2_4Index()].mode.key = Tools.Tools.DeepCopyByXml<uint[]>(readkey_map(S_KeyMappings.Instance.Keymappings));
+                config.map_key[getUltimate2_4Index()].mode.key = Tools.Tools.DeepCopyByXml<uint[]>(readkey_map(S_KeyMappings.Instance.Keymappings));
 
                 //Shake data
-                tensorInfo.rumble[getUltimate2_4Index()].zoom_out[0] = skakeFloatWithLv(S_SHAKE.Left_lv_value);
-                tensorInfo.rumble[getUltimate2_4Index()].zoom_out[1] = skakeFloatWithLv(S_SHAKE.Right_lv_value);
+                config.rumble[getUltimate2_4Index()].zoom_out[0] = skakeFloatWithLv(S_SHAKE.Left_lv_value);
+                config.rumble[getUltimate2_4Index()].zoom_out[1] = skakeFloatWithLv(S_SHAKE.Right_lv_value);
                 //Sticks data
-                tensorInfo.joystick[getUltimate2_4Index()].range[0].start_value = (byte)S_STICKS.LeftStart_value;
-                tensorInfo.joystick[getUltimate2_4Index()].range[0].end_value = (byte)S_STICKS.LeftEnd_value;
-                tensorInfo.joystick[getUltimate2_4Index()].range[1].start_value = (byte)S_STICKS.RightStart_value;
-                tensorInfo.joystick[getUltimate2_4Index()].range[1].end_value = (byte)S_STICKS.RightEnd_value;
+                config.joystick[getUltimate2_4Index()].range[0].start_value = (byte)S_STICKS.LeftStart_value;
+                config.joystick[getUltimate2_4Index()].range[0].end_value = (byte)S_STICKS.LeftEnd_value;
+                config.joystick[getUltimate2_4Index()].range[1].start_value = (byte)S_STICKS.RightStart_value;
+                config.joystick[getUltimate2_4Index()].range[1].end_value = (byte)S_STICKS.RightEnd_value;
                 //Trigger data
-                tensorInfo.trigger[getUltimate2_4Index()].range[0].start_value = (byte)S_TRIGGER.LeftStart_value;
-                tensorInfo.trigger[getUltimate2_4Index()].range[0].end_value = (byte)S_TRIGGER.LeftEnd_value;
-                tensorInfo.trigger[getUltimate2_4Index()].range[1].start_value = (byte)S_TRIGGER.RightStart_value;
-                tensorInfo.trigger[getUltimate2_4Index()].range[1].end_value = (byte)S_TRIGGER.RightEnd_value;
+                config.trigger[getUltimate2_4Index()].range[0].start_value = (byte)S_TRIGGER.LeftStart_value;
+                config.trigger[getUltimate2_4Index()].range[0].end_value = (byte)S_TRIGGER.LeftEnd_value;
+                config.trigger[getUltimate2_4Index()].range[1].start_value = (byte)S_TRIGGER.RightStart_value;
+                config.trigger[getUltimate2_4Index()].range[1].end_value = (byte)S_TRIGGER.RightEnd_value;
                 //宏定义
                 macro_key_record_t_Pro2[] macro_key_Pro2Array = Handle_Macros_Pro2();
-                tensorInfo.macro_fun[getUltimate2_4Index()].record = Tools.Tools.DeepCopyByXml<macro_key_record_t_Pro2[]>(macro_key_Pro2Array);
+                config.macro_fun[getUltimate2_4Index()].record = Tools.Tools.DeepCopyByXml<macro_key_record_t_Pro2[]>(macro_key_Pro2Array);
                 // total_cnt is stored as a byte. The count of UI macros is expected to stay within
                 // the 4 records.
-                tensorInfo.macro_fun[getUltimate2_4Index()].total_cnt = (byte)S_Define.DefineDatas.Count;
+                config.macro_fun[getUltimate2_4Index()].total_cnt = (byte)S_Define.DefineDatas.Count;
                 //自定义按键
-                tensorInfo.special_feature[getUltimate2_4Index()].featrue = HandleSpecial_feature();
+                config.special_feature[getUltimate2_4Index()].featrue = HandleSpecial_feature();
 
-                tensorInfo.file_name[getUltimate2_4Index()].name = Tools.Tools.DeepCopyByXml<byte[]>(S_AdvanceName.file_name);
-                Ultimate2_4Advance.Instance.read_info_record_t = tensorInfo;
+                config.file_name[getUltimate2_4Index()].name = Tools.Tools.DeepCopyByXml<byte[]>(S_AdvanceName.file_name);
+                Ultimate2_4Advance.Instance.read_info_record_t = config;
             }
         }
 
@@ -489,8 +489,8 @@ namespace Advance.AdvancesUI
         /// <returns></returns>
         public bool my_isUndo(UNDOType type)
         {
-            var tensorInfo = Ultimate2_4Advance.Instance.read_info_record_t;
-            var tensorInfo_undo = Ultimate2_4Advance.Instance.read_info_record_t_undo;
+            var config = Ultimate2_4Advance.Instance.read_info_record_t;
+            var configUndo = Ultimate2_4Advance.Instance.read_info_record_t_undo;
             if (type == UNDOType.UNDOTypeMappings)
             {
                 if (type == UNDOType.UNDOTypeMappings)
@@ -499,7 +499,7 @@ namespace Advance.AdvancesUI
                     {
                         // Compares all 20 mapping entries, so both arrays must have at least 20
                         // entries.
-                        if (tensorInfo.map_key[getUltimate2_4Index()].mode.key[i] != tensorInfo_undo.map_key[getUltimate2_4Index()].mode.key[i])
+                        if (config.map_key[getUltimate2_4Index()].mode.key[i] != configUndo.map_key[getUltimate2_4Index()].mode.key[i])
                         {
                             return true;
                         }
@@ -509,28 +509,28 @@ namespace Advance.AdvancesUI
             }
             if (type == UNDOType.UNDOTypeSticks)
             {
-                if (tensorInfo.joystick[getUltimate2_4Index()].range[0].start_value != tensorInfo_undo.joystick[getUltimate2_4Index()].range[0].start_value)
+                if (config.joystick[getUltimate2_4Index()].range[0].start_value != configUndo.joystick[getUltimate2_4Index()].range[0].start_value)
                 {
                     return true;
                 }
-                if (tensorInfo.joystick[getUltimate2_4Index()].range[0].end_value != tensorInfo_undo.joystick[getUltimate2_4Index()].range[0].end_value)
+                if (config.joystick[getUltimate2_4Index()].range[0].end_value != configUndo.joystick[getUltimate2_4Index()].range[0].end_value)
                 {
                     return true;
                 }
-                if (tensorInfo.joystick[getUltimate2_4Index()].range[1].start_value != tensorInfo_undo.joystick[getUltimate2_4Index()].range[1].start_value)
+                if (config.joystick[getUltimate2_4Index()].range[1].start_value != configUndo.joystick[getUltimate2_4Index()].range[1].start_value)
                 {
                     return true;
                 }
-                if (tensorInfo.joystick[getUltimate2_4Index()].range[1].end_value != tensorInfo_undo.joystick[getUltimate2_4Index()].range[1].end_value)
+                if (config.joystick[getUltimate2_4Index()].range[1].end_value != configUndo.joystick[getUltimate2_4Index()].range[1].end_value)
                 {
                     return true;
                 }
                 // The feature word is shared by several pages, so only the bits masked by 5407
                 // count as a sticks change. This mask must match the one in my_setUndo.
-                if (tensorInfo.special_feature[getUltimate2_4Index()].featrue != tensorInfo_undo.special_feature[getUltimate2_4Index()].featrue)
+                if (config.special_feature[getUltimate2_4Index()].featrue != configUndo.special_feature[getUltimate2_4Index()].featrue)
                 {
-                    uint featrue1 = (tensorInfo.special_feature[getUltimate2_4Index()].featrue) & 5407u;
-                    uint featrue2 = (tensorInfo_undo.special_feature[getUltimate2_4Index()].featrue) & 5407u;
+                    uint featrue1 = (config.special_feature[getUltimate2_4Index()].featrue) & 5407u;
+                    uint featrue2 = (configUndo.special_feature[getUltimate2_4Index()].featrue) & 5407u;
                     if (featrue1 != featrue2)
                     {
                         return true;
@@ -539,27 +539,27 @@ namespace Advance.AdvancesUI
             }
             if (type == UNDOType.UNDOTypeTrigger)
             {
-                if (tensorInfo.trigger[getUltimate2_4Index()].range[0].start_value != tensorInfo_undo.trigger[getUltimate2_4Index()].range[0].start_value)
+                if (config.trigger[getUltimate2_4Index()].range[0].start_value != configUndo.trigger[getUltimate2_4Index()].range[0].start_value)
                 {
                     return true;
                 }
-                if (tensorInfo.trigger[getUltimate2_4Index()].range[0].end_value != tensorInfo_undo.trigger[getUltimate2_4Index()].range[0].end_value)
+                if (config.trigger[getUltimate2_4Index()].range[0].end_value != configUndo.trigger[getUltimate2_4Index()].range[0].end_value)
                 {
                     return true;
                 }
-                if (tensorInfo.trigger[getUltimate2_4Index()].range[1].start_value != tensorInfo_undo.trigger[getUltimate2_4Index()].range[1].start_value)
+                if (config.trigger[getUltimate2_4Index()].range[1].start_value != configUndo.trigger[getUltimate2_4Index()].range[1].start_value)
                 {
                     return true;
                 }
-                if (tensorInfo.trigger[getUltimate2_4Index()].range[1].end_value != tensorInfo_undo.trigger[getUltimate2_4Index()].range[1].end_value)
+                if (config.trigger[getUltimate2_4Index()].range[1].end_value != configUndo.trigger[getUltimate2_4Index()].range[1].end_value)
                 {
                     return true;
                 }
                 // Only bit 128 of the feature word counts as a trigger change.
-                if (tensorInfo.special_feature[getUltimate2_4Index()].featrue != tensorInfo_undo.special_feature[getUltimate2_4Index()].featrue)
+                if (config.special_feature[getUltimate2_4Index()].featrue != configUndo.special_feature[getUltimate2_4Index()].featrue)
                 {
-                    uint featrue1 = (tensorInfo.special_feature[getUltimate2_4Index()].featrue) & 128u;
-                    uint featrue2 = (tensorInfo_undo.special_feature[getUltimate2_4Index()].featrue) & 128u;
+                    uint featrue1 = (config.special_feature[getUltimate2_4Index()].featrue) & 128u;
+                    uint featrue2 = (configUndo.special_feature[getUltimate2_4Index()].featrue) & 128u;
                     if (featrue1 != featrue2)
                     {
                         return true;
@@ -568,19 +568,19 @@ namespace Advance.AdvancesUI
             }
             if (type == UNDOType.UNDOTypeShake)
             {
-                if (tensorInfo.rumble[getUltimate2_4Index()].zoom_out[0] != tensorInfo_undo.rumble[getUltimate2_4Index()].zoom_out[0])
+                if (config.rumble[getUltimate2_4Index()].zoom_out[0] != configUndo.rumble[getUltimate2_4Index()].zoom_out[0])
                 {
                     return true;
                 }
-                if (tensorInfo.rumble[getUltimate2_4Index()].zoom_out[1] != tensorInfo_undo.rumble[getUltimate2_4Index()].zoom_out[1])
+                if (config.rumble[getUltimate2_4Index()].zoom_out[1] != configUndo.rumble[getUltimate2_4Index()].zoom_out[1])
                 {
                     return true;
                 }
                 // Only bit 2048 of the feature word counts as a shake change.
-                if (tensorInfo.special_feature[getUltimate2_4Index()].featrue != tensorInfo_undo.special_feature[getUltimate2_4Index()].featrue)
+                if (config.special_feature[getUltimate2_4Index()].featrue != configUndo.special_feature[getUltimate2_4Index()].featrue)
                 {
-                    uint featrue1 = (tensorInfo.special_feature[getUltimate2_4Index()].featrue) & 2048u;
-                    uint featrue2 = (tensorInfo_undo.special_feature[getUltimate2_4Index()].featrue) & 2048u;
+                    uint featrue1 = (config.special_feature[getUltimate2_4Index()].featrue) & 2048u;
+                    uint featrue2 = (configUndo.special_feature[getUltimate2_4Index()].featrue) & 2048u;
                     if (featrue1 != featrue2)
                     {
                         return true;
@@ -589,8 +589,8 @@ namespace Advance.AdvancesUI
             }
             if (type == UNDOType.UNDOTypeDefine)
             {
-                var macro_fun = tensorInfo.macro_fun[getUltimate2_4Index()];
-                var macro_fun_undo = tensorInfo_undo.macro_fun[getUltimate2_4Index()];
+                var macro_fun = config.macro_fun[getUltimate2_4Index()];
+                var macro_fun_undo = configUndo.macro_fun[getUltimate2_4Index()];
                 for (int i = 0; i < macro_fun.record.Length; i++)
                 {
                     var info = macro_fun.record[i];
@@ -650,53 +650,53 @@ namespace Advance.AdvancesUI
         /// <param name="type"></param>
         public void my_setUndo(UNDOType type)
         {
-            var tensorInfo = Ultimate2_4Advance.Instance.read_info_record_t;
-            var tensorInfo_undo = Ultimate2_4Advance.Instance.read_info_record_t_undo;
+            var config = Ultimate2_4Advance.Instance.read_info_record_t;
+            var configUndo = Ultimate2_4Advance.Instance.read_info_record_t_undo;
             if (type == UNDOType.UNDOTypeMappings)
             {
                 // Mapping undo copies the whole key array from the undo copy. The copy is deep, so
                 // later edits do not touch the undo data.
-                tensorInfo.map_key[getUltimate2_4Index()].mode.key = Tools.Tools.DeepCopyByXml<uint[]>(tensorInfo_undo.map_key[getUltimate2_4Index()].mode.key);
+                config.map_key[getUltimate2_4Index()].mode.key = Tools.Tools.DeepCopyByXml<uint[]>(configUndo.map_key[getUltimate2_4Index()].mode.key);
 
 
             }
             if (type == UNDOType.UNDOTypeSticks)
             {
-                tensorInfo.joystick[getUltimate2_4Index()].range[0] = Tools.Tools.DeepCopyByXml<action_range_t>(tensorInfo_undo.joystick[getUltimate2_4Index()].range[0]);
-                tensorInfo.joystick[getUltimate2_4Index()].range[1] = Tools.Tools.DeepCopyByXml<action_range_t>(tensorInfo_undo.joystick[getUltimate2_4Index()].range[1]);
+                config.joystick[getUltimate2_4Index()].range[0] = Tools.Tools.DeepCopyByXml<action_range_t>(configUndo.joystick[getUltimate2_4Index()].range[0]);
+                config.joystick[getUltimate2_4Index()].range[1] = Tools.Tools.DeepCopyByXml<action_range_t>(configUndo.joystick[getUltimate2_4Index()].range[1]);
                 // Only the feature bits in mask 5407 are taken from the undo copy; the rest stay
                 // as they are. The mask must match the one used in my_isUndo for the sticks page.
-                uint featrue = (uint)(tensorInfo.special_feature[getUltimate2_4Index()].featrue & (~5407u));
-                featrue = featrue | (tensorInfo_undo.special_feature[getUltimate2_4Index()].featrue & 5407u);
-                tensorInfo.special_feature[getUltimate2_4Index()].featrue = Tools.Tools.DeepCopyByXml<uint>(featrue);
+                uint featrue = (uint)(config.special_feature[getUltimate2_4Index()].featrue & (~5407u));
+                featrue = featrue | (configUndo.special_feature[getUltimate2_4Index()].featrue & 5407u);
+                config.special_feature[getUltimate2_4Index()].featrue = Tools.Tools.DeepCopyByXml<uint>(featrue);
             }
             if (type == UNDOType.UNDOTypeTrigger)
             {
-                tensorInfo.trigger[getUltimate2_4Index()].range[0] = Tools.Tools.DeepCopyByXml<action_range_t>(tensorInfo_undo.trigger[getUltimate2_4Index()].range[0]);
-                tensorInfo.trigger[getUltimate2_4Index()].range[1] = Tools.Tools.DeepCopyByXml<action_range_t>(tensorInfo_undo.trigger[getUltimate2_4Index()].range[1]);
+                config.trigger[getUltimate2_4Index()].range[0] = Tools.Tools.DeepCopyByXml<action_range_t>(configUndo.trigger[getUltimate2_4Index()].range[0]);
+                config.trigger[getUltimate2_4Index()].range[1] = Tools.Tools.DeepCopyByXml<action_range_t>(configUndo.trigger[getUltimate2_4Index()].range[1]);
                 // Trigger undo restores only bit 128 of the feature word. For example, with
                 // current 2176 (128|2048) and undo 0, the result is 2048, so the shake bit is
                 // kept.
-                uint featrue = (uint)(tensorInfo.special_feature[getUltimate2_4Index()].featrue & (~128u));
-                featrue = featrue | (tensorInfo_undo.special_feature[getUltimate2_4Index()].featrue & 128u);
-                tensorInfo.special_feature[getUltimate2_4Index()].featrue = Tools.Tools.DeepCopyByXml<uint>(featrue);
+                uint featrue = (uint)(config.special_feature[getUltimate2_4Index()].featrue & (~128u));
+                featrue = featrue | (configUndo.special_feature[getUltimate2_4Index()].featrue & 128u);
+                config.special_feature[getUltimate2_4Index()].featrue = Tools.Tools.DeepCopyByXml<uint>(featrue);
             }
             if (type == UNDOType.UNDOTypeShake)
             {
-                tensorInfo.rumble[getUltimate2_4Index()].zoom_out = Tools.Tools.DeepCopyByXml<float[]>(tensorInfo_undo.rumble[getUltimate2_4Index()].zoom_out);
+                config.rumble[getUltimate2_4Index()].zoom_out = Tools.Tools.DeepCopyByXml<float[]>(configUndo.rumble[getUltimate2_4Index()].zoom_out);
                 // Shake undo restores only bit 2048 and leaves the sticks and trigger bits alone.
-                uint featrue = (uint)(tensorInfo.special_feature[getUltimate2_4Index()].featrue & (~2048u));
-                featrue = featrue | (tensorInfo_undo.special_feature[getUltimate2_4Index()].featrue & 2048u);
-                tensorInfo.special_feature[getUltimate2_4Index()].featrue = Tools.Tools.DeepCopyByXml<uint>(featrue);
+                uint featrue = (uint)(config.special_feature[getUltimate2_4Index()].featrue & (~2048u));
+                featrue = featrue | (configUndo.special_feature[getUltimate2_4Index()].featrue & 2048u);
+                config.special_feature[getUltimate2_4Index()].featrue = Tools.Tools.DeepCopyByXml<uint>(featrue);
             }
             if (type == UNDOType.UNDOTypeDefine)
             {
                 // Macro undo replaces the whole macro block, including flag, count and all
                 // records.
-                tensorInfo.macro_fun[getUltimate2_4Index()] = Tools.Tools.DeepCopyByXml<macro_fun_record_t_Pro2>(tensorInfo_undo.macro_fun[getUltimate2_4Index()]);
+                config.macro_fun[getUltimate2_4Index()] = Tools.Tools.DeepCopyByXml<macro_fun_record_t_Pro2>(configUndo.macro_fun[getUltimate2_4Index()]);
             }
 
-            Ultimate2_4Advance.Instance.read_info_record_t = tensorInfo;
+            Ultimate2_4Advance.Instance.read_info_record_t = config;
             // Reloads the UI data from the restored record. Any section whose flag is not
             // enableFlag is reset to defaults on the way.
             readInfo_recordData();
@@ -709,52 +709,52 @@ namespace Advance.AdvancesUI
         /// <returns></returns>
         private bool my_isSync(int index)
         {
-            var tensorInfo = Ultimate2_4Advance.Instance.read_info_record_t;
-            var tensorInfo_undo = Ultimate2_4Advance.Instance.read_info_record_t_undo;
+            var config = Ultimate2_4Advance.Instance.read_info_record_t;
+            var configUndo = Ultimate2_4Advance.Instance.read_info_record_t_undo;
 
             // A key array of 18 entries is reported as unchanged without checking the other
             // sections. Arrays used below need at least 20 entries.
-            if (tensorInfo.map_key[index].mode.key.Length == 18)
+            if (config.map_key[index].mode.key.Length == 18)
             {
                 return false;
             }
             for (int i = 0; i < 20; i++)
             {
-                if (tensorInfo.map_key[index].mode.key[i] != tensorInfo_undo.map_key[index].mode.key[i])
+                if (config.map_key[index].mode.key[i] != configUndo.map_key[index].mode.key[i])
                 {
                     return true;
                 }
             }
-            if (tensorInfo.joystick[index].range[0].start_value != tensorInfo_undo.joystick[index].range[0].start_value)
+            if (config.joystick[index].range[0].start_value != configUndo.joystick[index].range[0].start_value)
             {
                 return true;
             }
-            else if (tensorInfo.joystick[index].range[0].end_value != tensorInfo_undo.joystick[index].range[0].end_value)
+            else if (config.joystick[index].range[0].end_value != configUndo.joystick[index].range[0].end_value)
             {
                 return true;
             }
-            else if (tensorInfo.joystick[index].range[1].start_value != tensorInfo_undo.joystick[index].range[1].start_value)
+            else if (config.joystick[index].range[1].start_value != configUndo.joystick[index].range[1].start_value)
             {
                 return true;
             }
-            else if (tensorInfo.joystick[index].range[1].end_value != tensorInfo_undo.joystick[index].range[1].end_value)
+            else if (config.joystick[index].range[1].end_value != configUndo.joystick[index].range[1].end_value)
             {
                 return true;
             }
 
-            else if (tensorInfo.trigger[index].range[0].start_value != tensorInfo_undo.trigger[index].range[0].start_value)
+            else if (config.trigger[index].range[0].start_value != configUndo.trigger[index].range[0].start_value)
             {
                 return true;
             }
-            else if (tensorInfo.trigger[index].range[0].end_value != tensorInfo_undo.trigger[index].range[0].end_value)
+            else if (config.trigger[index].range[0].end_value != configUndo.trigger[index].range[0].end_value)
             {
                 return true;
             }
-            else if (tensorInfo.trigger[index].range[1].start_value != tensorInfo_undo.trigger[index].range[1].start_value)
+            else if (config.trigger[index].range[1].start_value != configUndo.trigger[index].range[1].start_value)
             {
                 return true;
             }
-            else if (tensorInfo.trigger[index].range[1].end_value != tensorInfo_undo.trigger[index].range[1].end_value)
+            else if (config.trigger[index].range[1].end_value != configUndo.trigger[index].range[1].end_value)
             {
                 return true;
             }
@@ -762,27 +762,27 @@ namespace Advance.AdvancesUI
             {
                 // NaN never equals itself, so a NaN left zoom would always count as a difference.
                 // The rumble comparison is skipped in that case.
-                if (!Single.IsNaN(tensorInfo.rumble[index].zoom_out[0]))
+                if (!Single.IsNaN(config.rumble[index].zoom_out[0]))
                 {
-                    if (tensorInfo.rumble[index].zoom_out[0] != tensorInfo_undo.rumble[index].zoom_out[0])
+                    if (config.rumble[index].zoom_out[0] != configUndo.rumble[index].zoom_out[0])
                     {
                         return true;
                     }
-                    if (tensorInfo.rumble[index].zoom_out[1] != tensorInfo_undo.rumble[index].zoom_out[1])
+                    if (config.rumble[index].zoom_out[1] != configUndo.rumble[index].zoom_out[1])
                     {
                         return true;
                     }
                 }
-                if (tensorInfo.macro_fun[index].total_cnt != tensorInfo_undo.macro_fun[index].total_cnt)
+                if (config.macro_fun[index].total_cnt != configUndo.macro_fun[index].total_cnt)
                 {
                     return true;
                 }
                 else
                 {
-                    for (int i = 0; i < tensorInfo.macro_fun[index].record.Length; i++)
+                    for (int i = 0; i < config.macro_fun[index].record.Length; i++)
                     {
-                        var info = tensorInfo.macro_fun[index].record[i];
-                        var info_undo = tensorInfo_undo.macro_fun[index].record[i];
+                        var info = config.macro_fun[index].record[i];
+                        var info_undo = configUndo.macro_fun[index].record[i];
 
                         // An empty undo macro slot ends the macro scan. The special feature and
                         // name checks below still run.
@@ -832,7 +832,7 @@ namespace Advance.AdvancesUI
                 }
                 // A feature word difference counts in full here, unlike the per-page masks in
                 // my_isUndo.
-                if (tensorInfo.special_feature[index].featrue != tensorInfo_undo.special_feature[index].featrue)
+                if (config.special_feature[index].featrue != configUndo.special_feature[index].featrue)
                 {
                     return true;
                 }
@@ -842,7 +842,7 @@ namespace Advance.AdvancesUI
                     // least 32 bytes.
                     for (int i = 0; i < 32; i++)
                     {
-                        if (tensorInfo.file_name[index].name[i] != tensorInfo_undo.file_name[index].name[i])
+                        if (config.file_name[index].name[i] != configUndo.file_name[index].name[i])
                         {
                             return true;
                         }
