@@ -859,14 +859,14 @@ namespace Advance.AdvancesUI
         {
             // Returns true as soon as any of slots 0 to 2 differs from its undo copy. Later slots
             // are not checked once one differs.
-            bool isd = my_isSync(0);
-            if (isd) return isd;
+            bool isChanged = my_isSync(0);
+            if (isChanged) return isChanged;
 
-            isd = my_isSync(1);
-            if (isd) return isd;
+            isChanged = my_isSync(1);
+            if (isChanged) return isChanged;
 
-            isd = my_isSync(2);
-            return isd;
+            isChanged = my_isSync(2);
+            return isChanged;
         }
 
         /// <summary>
