@@ -666,7 +666,7 @@ namespace Advance.AdvancesUI
                 config.joystick[getUltimate2_4Index()].range[1] = Tools.Tools.DeepCopyByXml<action_range_t>(configUndo.joystick[getUltimate2_4Index()].range[1]);
                 // Only the feature bits in mask 5407 are taken from the undo copy; the rest stay
                 // as they are. The mask must match the one used in my_isUndo for the sticks page.
-                uint featrue = (uint)(config.special_feature[getUltimate2_4Index()].featrue & (~5407u));
+                uint featrue = config.special_feature[getUltimate2_4Index()].featrue & ~5407u;
                 featrue = featrue | (configUndo.special_feature[getUltimate2_4Index()].featrue & 5407u);
                 config.special_feature[getUltimate2_4Index()].featrue = Tools.Tools.DeepCopyByXml<uint>(featrue);
             }
@@ -677,7 +677,7 @@ namespace Advance.AdvancesUI
                 // Trigger undo restores only bit 128 of the feature word. For example, with
                 // current 2176 (128|2048) and undo 0, the result is 2048, so the shake bit is
                 // kept.
-                uint featrue = (uint)(config.special_feature[getUltimate2_4Index()].featrue & (~128u));
+                uint featrue = config.special_feature[getUltimate2_4Index()].featrue & ~128u;
                 featrue = featrue | (configUndo.special_feature[getUltimate2_4Index()].featrue & 128u);
                 config.special_feature[getUltimate2_4Index()].featrue = Tools.Tools.DeepCopyByXml<uint>(featrue);
             }
@@ -685,7 +685,7 @@ namespace Advance.AdvancesUI
             {
                 config.rumble[getUltimate2_4Index()].zoom_out = Tools.Tools.DeepCopyByXml<float[]>(configUndo.rumble[getUltimate2_4Index()].zoom_out);
                 // Shake undo restores only bit 2048 and leaves the sticks and trigger bits alone.
-                uint featrue = (uint)(config.special_feature[getUltimate2_4Index()].featrue & (~2048u));
+                uint featrue = config.special_feature[getUltimate2_4Index()].featrue & ~2048u;
                 featrue = featrue | (configUndo.special_feature[getUltimate2_4Index()].featrue & 2048u);
                 config.special_feature[getUltimate2_4Index()].featrue = Tools.Tools.DeepCopyByXml<uint>(featrue);
             }
