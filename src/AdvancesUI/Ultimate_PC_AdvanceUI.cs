@@ -235,10 +235,10 @@ namespace Advance.AdvancesUI
             read.rumble[index].zoom_out[0] = 1.0f;
             read.rumble[index].zoom_out[1] = 1.0f;
             Advances.Ultimate_PC_Advance.Instance.read_info_record_t = read;
-            Advances.Ultimate_PC_Advance.custom_config_record_t write = Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo;
-            write.rumble[index].zoom_out[0] = 1.0f;
-            write.rumble[index].zoom_out[1] = 1.0f;
-            Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo = write;
+            Advances.Ultimate_PC_Advance.custom_config_record_t undo = Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo;
+            undo.rumble[index].zoom_out[0] = 1.0f;
+            undo.rumble[index].zoom_out[1] = 1.0f;
+            Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo = undo;
         }
         private void clearSticks(int index)
         {
@@ -249,12 +249,12 @@ namespace Advance.AdvancesUI
             read.joystick[index].range[1].start_value = 0;
             read.joystick[index].range[1].end_value = 128;
             Advances.Ultimate_PC_Advance.Instance.read_info_record_t = read;
-            Advances.Ultimate_PC_Advance.custom_config_record_t write = Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo;
-            write.joystick[index].range[0].start_value = 0;
-            write.joystick[index].range[0].end_value = 128;
-            write.joystick[index].range[1].start_value = 0;
-            write.joystick[index].range[1].end_value = 128;
-            Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo = write;
+            Advances.Ultimate_PC_Advance.custom_config_record_t undo = Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo;
+            undo.joystick[index].range[0].start_value = 0;
+            undo.joystick[index].range[0].end_value = 128;
+            undo.joystick[index].range[1].start_value = 0;
+            undo.joystick[index].range[1].end_value = 128;
+            Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo = undo;
         }
         private void clearTriger(int index)
         {
@@ -263,24 +263,24 @@ namespace Advance.AdvancesUI
             read.trigger[index].range[0].end_value = 0xff;
             read.trigger[index].range[1].start_value = 0x00;
             read.trigger[index].range[1].end_value = 0xff;
-            Advances.Ultimate_PC_Advance.custom_config_record_t write = Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo;
-            write.trigger[index].range[0].start_value = 0x00;
-            write.trigger[index].range[0].end_value = 0xff;
-            write.trigger[index].range[1].start_value = 0x00;
-            write.trigger[index].range[1].end_value = 0xff;
+            Advances.Ultimate_PC_Advance.custom_config_record_t undo = Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo;
+            undo.trigger[index].range[0].start_value = 0x00;
+            undo.trigger[index].range[0].end_value = 0xff;
+            undo.trigger[index].range[1].start_value = 0x00;
+            undo.trigger[index].range[1].end_value = 0xff;
             // When VIDPID.isSupportSwitchTrigger() is true, both trigger ranges start at 0x4D
             // instead of 0. The end stays at 0xff.
             if (VIDPID.isSupportSwitchTrigger())
             {
                 read.trigger[index].range[0].start_value = 0x4D;
                 read.trigger[index].range[1].start_value = 0x4D;
-                write.trigger[index].range[0].start_value = 0x4D;
-                write.trigger[index].range[1].start_value = 0x4D;
+                undo.trigger[index].range[0].start_value = 0x4D;
+                undo.trigger[index].range[1].start_value = 0x4D;
             }
             // Both copies are written back only after the device check, so they hold identical
             // defaults.
             Advances.Ultimate_PC_Advance.Instance.read_info_record_t = read;
-            Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo = write;
+            Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo = undo;
         }
         private void clearMacro(int index)
         {
@@ -296,16 +296,16 @@ namespace Advance.AdvancesUI
                 read.macro_fun[index].record[i].interval_time_index = new ushort[18];
             }
             Advances.Ultimate_PC_Advance.Instance.read_info_record_t = read;
-            Advances.Ultimate_PC_Advance.custom_config_record_t write = Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo;
-            write.macro_fun[index].total_cnt = 0;
+            Advances.Ultimate_PC_Advance.custom_config_record_t undo = Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo;
+            undo.macro_fun[index].total_cnt = 0;
             for (int i = 0; i < 4; i++)
             {
-                write.macro_fun[index].record[i] = new macro_key_record_t_Pro2();
-                write.macro_fun[index].record[i].digtal_joy = new byte[18];
-                write.macro_fun[index].record[i].key_index = new ushort[18];
-                write.macro_fun[index].record[i].interval_time_index = new ushort[18];
+                undo.macro_fun[index].record[i] = new macro_key_record_t_Pro2();
+                undo.macro_fun[index].record[i].digtal_joy = new byte[18];
+                undo.macro_fun[index].record[i].key_index = new ushort[18];
+                undo.macro_fun[index].record[i].interval_time_index = new ushort[18];
             }
-            Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo = write;
+            Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo = undo;
             // This also empties the editor's macro list, so a cleared slot shows no macros.
             S_Define.DefineDatas.Clear();
         }
@@ -316,9 +316,9 @@ namespace Advance.AdvancesUI
             // stick, trigger and shake sections.
             read.special_feature[index].featrue = 0;
             Advances.Ultimate_PC_Advance.Instance.read_info_record_t = read;
-            Advances.Ultimate_PC_Advance.custom_config_record_t write = Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo;
-            write.special_feature[index].featrue = 0;
-            Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo = write;
+            Advances.Ultimate_PC_Advance.custom_config_record_t undo = Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo;
+            undo.special_feature[index].featrue = 0;
+            Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo = undo;
         }
         private void clearName(int index)
         {
