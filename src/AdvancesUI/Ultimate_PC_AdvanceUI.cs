@@ -436,10 +436,10 @@ namespace Advance.AdvancesUI
                 {
                     // The trigger section owns feature bit 0x80 (bit 7), and my_setUndo restores
                     // with the same mask.
-                    uint stickfeature = read.special_feature[getUltimate_PC_Index()].featrue & 0x80;
-                    uint undostickfeature = undoconfig.special_feature[getUltimate_PC_Index()].featrue & 0x80;
+                    uint triggerFeature = read.special_feature[getUltimate_PC_Index()].featrue & 0x80;
+                    uint undoTriggerFeature = undoconfig.special_feature[getUltimate_PC_Index()].featrue & 0x80;
 
-                    if (stickfeature != undostickfeature)
+                    if (triggerFeature != undoTriggerFeature)
                     {
                         return true;
                     }
@@ -459,10 +459,10 @@ namespace Advance.AdvancesUI
                 {
                     // The shake section owns feature bit 0x800 (bit 11), and my_setUndo restores
                     // with the same mask.
-                    uint stickfeature = read.special_feature[getUltimate_PC_Index()].featrue & 0x800;
-                    uint undostickfeature = undoconfig.special_feature[getUltimate_PC_Index()].featrue & 0x800;
+                    uint shakeFeature = read.special_feature[getUltimate_PC_Index()].featrue & 0x800;
+                    uint undoShakeFeature = undoconfig.special_feature[getUltimate_PC_Index()].featrue & 0x800;
 
-                    if (stickfeature != undostickfeature)
+                    if (shakeFeature != undoShakeFeature)
                     {
                         return true;
                     }
