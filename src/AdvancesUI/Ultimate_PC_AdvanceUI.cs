@@ -51,7 +51,6 @@ namespace Advance.AdvancesUI
         {
             setFirstIndex(Advances.Ultimate_PC_Advance.Instance.read_info_record_t.cur_slot);
 
-            uint count = Advances.Ultimate_PC_Advance.Instance.read_info_record_t.flag[getUltimate_PC_Index()];
             readInfo_recordData();
 
             writeFlagEnable(getUltimate_PC_Index());
@@ -64,7 +63,6 @@ namespace Advance.AdvancesUI
         {
             setFirstIndex(Advances.Ultimate_PC_Advance.Instance.read_info_record_t.cur_slot);
 
-            uint count = Advances.Ultimate_PC_Advance.Instance.read_info_record_t.flag[getUltimate_PC_Index()];
             readInfo_recordData();
         }
         public override void PrepareWriteConfig()
