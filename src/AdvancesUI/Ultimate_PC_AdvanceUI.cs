@@ -347,8 +347,8 @@ namespace Advance.AdvancesUI
             read.trigger[getUltimate_PC_Index()].range[1].start_value = (byte)S_TRIGGER.RightStart_value;
             read.trigger[getUltimate_PC_Index()].range[1].end_value = (byte)S_TRIGGER.RightEnd_value;
             //macro
-            macro_key_record_t_Pro2[] msg = Handle_Macros_Pro2();
-            read.macro_fun[getUltimate_PC_Index()].record = Tools.Tools.DeepCopyByXml<macro_key_record_t_Pro2[]>(msg);
+            macro_key_record_t_Pro2[] records = Handle_Macros_Pro2();
+            read.macro_fun[getUltimate_PC_Index()].record = Tools.Tools.DeepCopyByXml<macro_key_record_t_Pro2[]>(records);
             // The count comes from the editor list, cast to byte. readInfo_recordData loads macros
             // back only when the count is 4 or less.
             read.macro_fun[getUltimate_PC_Index()].total_cnt = (byte)S_Define.DefineDatas.Count;
