@@ -472,10 +472,10 @@ namespace Advance.AdvancesUI
                 macro_fun_record_t_Pro2 undodefine = undoconfig.macro_fun[getUltimate_PC_Index()];
                 // The loop length comes from the working record, so the undo record must hold at
                 // least as many entries.
-                for (int i1 = 0; i1 < readdefine.record.Length; i1++)
+                for (int recordIndex = 0; recordIndex < readdefine.record.Length; recordIndex++)
                 {
-                    macro_key_record_t_Pro2 readkeyrecord = readdefine.record[i1];
-                    macro_key_record_t_Pro2 undokeyrecord = undodefine.record[i1];
+                    macro_key_record_t_Pro2 readkeyrecord = readdefine.record[recordIndex];
+                    macro_key_record_t_Pro2 undokeyrecord = undodefine.record[recordIndex];
                     // An undo record whose max_index is 0xff ends the comparison with false, so
                     // records after it are never compared.
                     if (undokeyrecord.max_index == 0xff)
@@ -644,10 +644,10 @@ namespace Advance.AdvancesUI
                 {
                     return true;
                 }
-                for (int i1 = 0; i1 < read.macro_fun[index].record.Length; i1++)
+                for (int recordIndex = 0; recordIndex < read.macro_fun[index].record.Length; recordIndex++)
                 {
-                    macro_key_record_t_Pro2 readkeyrecord = read.macro_fun[index].record[i1];
-                    macro_key_record_t_Pro2 undokeyrecord = undoconfig.macro_fun[index].record[i1];
+                    macro_key_record_t_Pro2 readkeyrecord = read.macro_fun[index].record[recordIndex];
+                    macro_key_record_t_Pro2 undokeyrecord = undoconfig.macro_fun[index].record[recordIndex];
                     // This ends only the macro scan; the feature and name comparisons further
                     // down still run for this slot.
                     if (undokeyrecord.max_index == 0xff)
