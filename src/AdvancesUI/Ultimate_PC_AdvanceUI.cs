@@ -211,15 +211,15 @@ namespace Advance.AdvancesUI
             // This is the default layout for modes other than 0 and 1: twenty entries with the
             // last two unmapped. Mode 0 swaps the menu entry for screenshot, and mode 1 puts P1
             // and P2 in the last two entries.
-            read.map_key[index].mode.key = (uint[])new uint[] { KEY_B_MAP, KEY_A_MAP, KEY_Y_MAP, KEY_X_MAP, KEY_L1_MAP, KEY_R1_MAP, KEY_L2_MAP, KEY_R2_MAP, KEY_L3_MAP, KEY_R3_MAP, KEY_SELECT_MAP, KEY_START_MAP, KEY_MENU_MAP, KEY_HOME_MAP, DIR_UP_MAP, DIR_DOWN_MAP, DIR_LEFT_MAP, DIR_RIGHT_MAP, KEY_NULL_MAP, KEY_NULL_MAP }.Clone();
+            read.map_key[index].mode.key = new uint[] { KEY_B_MAP, KEY_A_MAP, KEY_Y_MAP, KEY_X_MAP, KEY_L1_MAP, KEY_R1_MAP, KEY_L2_MAP, KEY_R2_MAP, KEY_L3_MAP, KEY_R3_MAP, KEY_SELECT_MAP, KEY_START_MAP, KEY_MENU_MAP, KEY_HOME_MAP, DIR_UP_MAP, DIR_DOWN_MAP, DIR_LEFT_MAP, DIR_RIGHT_MAP, KEY_NULL_MAP, KEY_NULL_MAP };
             Advances.Ultimate_PC_Advance.Instance.read_info_record_t = read;
             if (read.gamepad_mode == 0)
             {
-                read.map_key[index].mode.key = (uint[])new uint[] { KEY_B_MAP, KEY_A_MAP, KEY_Y_MAP, KEY_X_MAP, KEY_L1_MAP, KEY_R1_MAP, KEY_L2_MAP, KEY_R2_MAP, KEY_L3_MAP, KEY_R3_MAP, KEY_SELECT_MAP, KEY_START_MAP, KEY_SCREENSHOT_MAP, KEY_HOME_MAP, DIR_UP_MAP, DIR_DOWN_MAP, DIR_LEFT_MAP, DIR_RIGHT_MAP, KEY_NULL_MAP, KEY_NULL_MAP }.Clone();
+                read.map_key[index].mode.key = new uint[] { KEY_B_MAP, KEY_A_MAP, KEY_Y_MAP, KEY_X_MAP, KEY_L1_MAP, KEY_R1_MAP, KEY_L2_MAP, KEY_R2_MAP, KEY_L3_MAP, KEY_R3_MAP, KEY_SELECT_MAP, KEY_START_MAP, KEY_SCREENSHOT_MAP, KEY_HOME_MAP, DIR_UP_MAP, DIR_DOWN_MAP, DIR_LEFT_MAP, DIR_RIGHT_MAP, KEY_NULL_MAP, KEY_NULL_MAP };
             }
             if (read.gamepad_mode == 1)
             {
-                read.map_key[index].mode.key = (uint[])new uint[] { KEY_B_MAP, KEY_A_MAP, KEY_Y_MAP, KEY_X_MAP, KEY_L1_MAP, KEY_R1_MAP, KEY_L2_MAP, KEY_R2_MAP, KEY_L3_MAP, KEY_R3_MAP, KEY_SELECT_MAP, KEY_START_MAP, KEY_MENU_MAP, KEY_HOME_MAP, DIR_UP_MAP, DIR_DOWN_MAP, DIR_LEFT_MAP, DIR_RIGHT_MAP, KEY_P1_MAP, KEY_P2_MAP }.Clone();
+                read.map_key[index].mode.key = new uint[] { KEY_B_MAP, KEY_A_MAP, KEY_Y_MAP, KEY_X_MAP, KEY_L1_MAP, KEY_R1_MAP, KEY_L2_MAP, KEY_R2_MAP, KEY_L3_MAP, KEY_R3_MAP, KEY_SELECT_MAP, KEY_START_MAP, KEY_MENU_MAP, KEY_HOME_MAP, DIR_UP_MAP, DIR_DOWN_MAP, DIR_LEFT_MAP, DIR_RIGHT_MAP, KEY_P1_MAP, KEY_P2_MAP };
             }
             uint[] result = Advances.Ultimate_PC_Advance.Instance.read_info_record_t.map_key[index].mode.key;
             // The undo copy receives a separate array holding the same defaults, so later edits to
