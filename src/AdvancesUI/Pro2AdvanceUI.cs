@@ -525,9 +525,9 @@ namespace Advance.AdvancesUI
                     // Only the feature bits in 0x151F count as a stick change. A difference in
                     // other bits is not reported here. my_setUndo for sticks restores the same
                     // mask.
-                    UInt32 nodefine0 = (UInt32)(configcur.special_feature[getPro2Index()].featrue & (UInt32)0x151F);
-                    UInt32 nodefine1 = (UInt32)(configundo.special_feature[getPro2Index()].featrue & (UInt32)0x151F);
-                    if (nodefine0 != nodefine1) { return true; }
+                    UInt32 curBits = (UInt32)(configcur.special_feature[getPro2Index()].featrue & (UInt32)0x151F);
+                    UInt32 undoBits = (UInt32)(configundo.special_feature[getPro2Index()].featrue & (UInt32)0x151F);
+                    if (curBits != undoBits) { return true; }
                 }
 
             }
@@ -542,9 +542,9 @@ namespace Advance.AdvancesUI
 
                 if (configcur.special_feature[getPro2Index()].featrue != configundo.special_feature[getPro2Index()].featrue)
                 {
-                    UInt32 nodefine0 = (UInt32)(configcur.special_feature[getPro2Index()].featrue & (UInt32)0x80);
-                    UInt32 nodefine1 = (UInt32)(configundo.special_feature[getPro2Index()].featrue & (UInt32)0x80);
-                    if (nodefine0 != nodefine1) { return true; }
+                    UInt32 curBits = (UInt32)(configcur.special_feature[getPro2Index()].featrue & (UInt32)0x80);
+                    UInt32 undoBits = (UInt32)(configundo.special_feature[getPro2Index()].featrue & (UInt32)0x80);
+                    if (curBits != undoBits) { return true; }
                 }
             }
 
@@ -555,9 +555,9 @@ namespace Advance.AdvancesUI
 
                 if (configcur.special_feature[getPro2Index()].featrue != configundo.special_feature[getPro2Index()].featrue)
                 {
-                    UInt32 nodefine0 = (UInt32)(configcur.special_feature[getPro2Index()].featrue & (UInt32)0x800);
-                    UInt32 nodefine1 = (UInt32)(configundo.special_feature[getPro2Index()].featrue & (UInt32)0x800);
-                    if (nodefine0 != nodefine1) { return true; }
+                    UInt32 curBits = (UInt32)(configcur.special_feature[getPro2Index()].featrue & (UInt32)0x800);
+                    UInt32 undoBits = (UInt32)(configundo.special_feature[getPro2Index()].featrue & (UInt32)0x800);
+                    if (curBits != undoBits) { return true; }
                 }
             }
          
