@@ -525,8 +525,8 @@ namespace Advance.AdvancesUI
                     // Only the feature bits in 0x151F count as a stick change. A difference in
                     // other bits is not reported here. my_setUndo for sticks restores the same
                     // mask.
-                    UInt32 curBits = (UInt32)(configcur.special_feature[getPro2Index()].featrue & (UInt32)0x151F);
-                    UInt32 undoBits = (UInt32)(configundo.special_feature[getPro2Index()].featrue & (UInt32)0x151F);
+                    UInt32 curBits = configcur.special_feature[getPro2Index()].featrue & 0x151Fu;
+                    UInt32 undoBits = configundo.special_feature[getPro2Index()].featrue & 0x151Fu;
                     if (curBits != undoBits) { return true; }
                 }
 
@@ -542,8 +542,8 @@ namespace Advance.AdvancesUI
 
                 if (configcur.special_feature[getPro2Index()].featrue != configundo.special_feature[getPro2Index()].featrue)
                 {
-                    UInt32 curBits = (UInt32)(configcur.special_feature[getPro2Index()].featrue & (UInt32)0x80);
-                    UInt32 undoBits = (UInt32)(configundo.special_feature[getPro2Index()].featrue & (UInt32)0x80);
+                    UInt32 curBits = configcur.special_feature[getPro2Index()].featrue & 0x80u;
+                    UInt32 undoBits = configundo.special_feature[getPro2Index()].featrue & 0x80u;
                     if (curBits != undoBits) { return true; }
                 }
             }
@@ -555,8 +555,8 @@ namespace Advance.AdvancesUI
 
                 if (configcur.special_feature[getPro2Index()].featrue != configundo.special_feature[getPro2Index()].featrue)
                 {
-                    UInt32 curBits = (UInt32)(configcur.special_feature[getPro2Index()].featrue & (UInt32)0x800);
-                    UInt32 undoBits = (UInt32)(configundo.special_feature[getPro2Index()].featrue & (UInt32)0x800);
+                    UInt32 curBits = configcur.special_feature[getPro2Index()].featrue & 0x800u;
+                    UInt32 undoBits = configundo.special_feature[getPro2Index()].featrue & 0x800u;
                     if (curBits != undoBits) { return true; }
                 }
             }
@@ -633,7 +633,7 @@ namespace Advance.AdvancesUI
                 // the undo copy. Example: current 0x0000FFFF with undo 0x00000001 gives 0x0000EAE0
                 // | 0x00000001 = 0x0000EAE1.
                 undoValue = (UInt32)(undoValue & 0xFFFFFFFFFFFFEAE0);
-                undoValue = (UInt32)(undoValue | (UInt32)(configundo.special_feature[getPro2Index()].featrue & (UInt32)0x151F));
+                undoValue = undoValue | (configundo.special_feature[getPro2Index()].featrue & 0x151Fu);
                 configcur.special_feature[getPro2Index()].featrue = Tools.Tools.DeepCopyByXml<UInt32>(undoValue);
             }
 
@@ -647,7 +647,7 @@ namespace Advance.AdvancesUI
                 // and take that bit from the undo copy, so other categories' feature bits keep
                 // their current values.
                 undoValue = (UInt32)(undoValue & 0xFFFFFFFFFFFFFF7F);
-                undoValue = (UInt32)(undoValue | (UInt32)(configundo.special_feature[getPro2Index()].featrue & (UInt32)0x80));
+                undoValue = undoValue | (configundo.special_feature[getPro2Index()].featrue & 0x80u);
                 configcur.special_feature[getPro2Index()].featrue = Tools.Tools.DeepCopyByXml<UInt32>(undoValue);
             }
 
@@ -658,7 +658,7 @@ namespace Advance.AdvancesUI
                 UInt32 undoValue = configcur.special_feature[getPro2Index()].featrue;
                 // Same merge for the shake category, on bit 0x800 only (0xFFFFF7FF = ~0x800).
                 undoValue = (UInt32)(undoValue & 0xFFFFFFFFFFFFF7FF);
-                undoValue = (UInt32)(undoValue | (UInt32)(configundo.special_feature[getPro2Index()].featrue & (UInt32)0x800));
+                undoValue = undoValue | (configundo.special_feature[getPro2Index()].featrue & 0x800u);
                 configcur.special_feature[getPro2Index()].featrue = Tools.Tools.DeepCopyByXml<UInt32>(undoValue);
             }
 
