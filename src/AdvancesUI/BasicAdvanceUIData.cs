@@ -1549,42 +1549,42 @@ namespace Advance.AdvancesUI
         /// <summary>
         /// Swaps the A/B and X/Y bits in each macro's trigger key and in every step. This is done
         /// for the Xbox layout on the USB Ultimate ids, and always on Ultimate2_4, Ultimate_PC and
-        /// UltimateBT. Each element is a struct, so the copy must be written back to s5[index] for
+        /// UltimateBT. Each element is a struct, so the copy must be written back to macros[index] for
         /// the new key_map to stay. key_index is changed in place through its array reference.
         /// </summary>
-        public void handleXBOXABXY(ref macro_key_record_t_Pro2[] s5)
+        public void handleXBOXABXY(ref macro_key_record_t_Pro2[] macros)
         {
 
             if (VIDPID.PID_USB_Ultimate == VIDPID.PID_Current || VIDPID.PID_Current == VIDPID.PID_USB_Ultimate2)
             {
                 if (UltmateAdvanceUI.Instance.isUltmateAndCurrentGamepad(UltmateAdvanceUI.Instance.GAMEPAD_XBOX_WIRELESS_CONTROLLER) || UltmateAdvanceUI.Instance.isUltmateAndCurrentGamepad(UltmateAdvanceUI.Instance.GAMEPAD_XBOX_series_CONTROLLER))
                 {
-                    for (int index = 0; index < s5.Length; index++)
+                    for (int index = 0; index < macros.Length; index++)
                     {
-                        macro_key_record_t_Pro2 macro_Pro2 = s5[index];
+                        macro_key_record_t_Pro2 macro_Pro2 = macros[index];
                         uint key_map = macro_Pro2.key_map;
                         macro_Pro2.key_map = handleXBOXABXY_write_key(key_map);
                         for (int cindex = 0; cindex < macro_Pro2.key_index.Length; cindex++)
                         {
                             macro_Pro2.key_index[cindex] = (UInt16)handleXBOXABXY_write_key(macro_Pro2.key_index[cindex]);
                         }
-                        s5[index] = macro_Pro2;
+                        macros[index] = macro_Pro2;
                     }
                 }
             }
 
             if (VIDPID.PID_Current == VIDPID.PID_Ultimate2_4 || VIDPID.PID_Current == VIDPID.PID_Ultimate_PC || VIDPID.PID_Current == VIDPID.PID_UltimateBT)
             {
-                for (int index = 0; index < s5.Length; index++)
+                for (int index = 0; index < macros.Length; index++)
                 {
-                    macro_key_record_t_Pro2 macro_Pro2 = s5[index];
+                    macro_key_record_t_Pro2 macro_Pro2 = macros[index];
                     uint key_map = macro_Pro2.key_map;
                     macro_Pro2.key_map = handleXBOXABXY_write_key(key_map);
                     for (int cindex = 0; cindex < macro_Pro2.key_index.Length; cindex++)
                     {
                         macro_Pro2.key_index[cindex] = (UInt16)handleXBOXABXY_write_key(macro_Pro2.key_index[cindex]);
                     }
-                    s5[index] = macro_Pro2;
+                    macros[index] = macro_Pro2;
                 }
 
             }
