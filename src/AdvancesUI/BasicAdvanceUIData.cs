@@ -1562,8 +1562,7 @@ namespace Advance.AdvancesUI
                     for (int index = 0; index < macros.Length; index++)
                     {
                         macro_key_record_t_Pro2 macro_Pro2 = macros[index];
-                        uint key_map = macro_Pro2.key_map;
-                        macro_Pro2.key_map = handleXBOXABXY_write_key(key_map);
+                        macro_Pro2.key_map = handleXBOXABXY_write_key(macro_Pro2.key_map);
                         for (int cindex = 0; cindex < macro_Pro2.key_index.Length; cindex++)
                         {
                             macro_Pro2.key_index[cindex] = (UInt16)handleXBOXABXY_write_key(macro_Pro2.key_index[cindex]);
@@ -1578,8 +1577,7 @@ namespace Advance.AdvancesUI
                 for (int index = 0; index < macros.Length; index++)
                 {
                     macro_key_record_t_Pro2 macro_Pro2 = macros[index];
-                    uint key_map = macro_Pro2.key_map;
-                    macro_Pro2.key_map = handleXBOXABXY_write_key(key_map);
+                    macro_Pro2.key_map = handleXBOXABXY_write_key(macro_Pro2.key_map);
                     for (int cindex = 0; cindex < macro_Pro2.key_index.Length; cindex++)
                     {
                         macro_Pro2.key_index[cindex] = (UInt16)handleXBOXABXY_write_key(macro_Pro2.key_index[cindex]);
