@@ -1664,7 +1664,7 @@ namespace Advance.AdvancesUI
                 }
                 int timer_index = 0;
                 byte uc_i = 0;
-                byte HiKey = 0;
+                byte joyKey = 0;
                 for (int templatecount = 0; templatecount < S_Define.DefineDatas[i].defineMapKeys.Count; templatecount++)
                 {
                     S_DefineData.S_DefineMapKey defineMapKey = S_Define.DefineDatas[i].defineMapKeys[templatecount];
@@ -1676,10 +1676,10 @@ namespace Advance.AdvancesUI
                             break;
                         }
                         record.key_index[uc_i] = (UInt16)Keys;
-                        record.digtal_joy[uc_i] = HiKey;
+                        record.digtal_joy[uc_i] = joyKey;
 
                         Keys = 0;
-                        HiKey = 0;
+                        joyKey = 0;
                         uc_i++;
                     }
                     else
@@ -1701,7 +1701,7 @@ namespace Advance.AdvancesUI
                         // as LS_Left_Up.
                         if ((int)defineMapKey > 17 && (int)defineMapKey < 34)
                         {
-                            HiKey += getJoyKey(defineMapKey);
+                            joyKey += getJoyKey(defineMapKey);
                         }
                         Keys = Keys | defineKeymapWith(defineMapKey);
                     }
