@@ -1376,8 +1376,8 @@ namespace Advance.AdvancesUI
                         {
                             if (uc_i != 0)
                             {
-                                int last_byte = uc_i - 1;
-                                record.interval_time_index[last_byte] = (UInt16)S_Define.DefineDatas[i].timer[timer_index];
+                                int lastStep = uc_i - 1;
+                                record.interval_time_index[lastStep] = (UInt16)S_Define.DefineDatas[i].timer[timer_index];
                                 timer_index++;
                             }
                         }
@@ -1445,8 +1445,8 @@ namespace Advance.AdvancesUI
                         {
                             if (uc_i != 0)
                             {
-                                int last_byte = uc_i - 1;
-                                record.interval_time_index[last_byte] = (UInt16)DefineDatas[i].timer[timer_index];
+                                int lastStep = uc_i - 1;
+                                record.interval_time_index[lastStep] = (UInt16)DefineDatas[i].timer[timer_index];
                                 timer_index++;
                             }
                         }
@@ -1688,9 +1688,9 @@ namespace Advance.AdvancesUI
                         {
                             if (uc_i != 0)
                             {
-                                int last_byte = uc_i - 1;
+                                int lastStep = uc_i - 1;
 
-                                record.interval_time_index[last_byte] = (UInt16)S_Define.DefineDatas[i].timer[timer_index];
+                                record.interval_time_index[lastStep] = (UInt16)S_Define.DefineDatas[i].timer[timer_index];
                                 timer_index++;
                             }
                         }
