@@ -101,39 +101,38 @@ namespace Advance.Advances
                 return false;
             }
             
-            UInt32 flag = getflag();
-            UInt32 flossFlag = flag;
+            UInt32 modeFlag = getflag();
             // gamepad_mode 0-3 picks one byte of the flag, lowest first, and that byte being 0xa2
             // gives false. Flag 0x0000A200 gives false in mode 1 and true in mode 0. Modes above 3
             // and the 0x0a fallback always give true.
             if (instance.read_info_record_t.gamepad_mode == 0)
             {
-                flossFlag &= 0xff;
-                if (flossFlag == 0xa2)
+                modeFlag &= 0xff;
+                if (modeFlag == 0xa2)
                 {
                     return false;
                 }
             }
             if (instance.read_info_record_t.gamepad_mode == 1)
             {
-                flossFlag &= 0xff00;
-                if (flossFlag == 0xa200)
+                modeFlag &= 0xff00;
+                if (modeFlag == 0xa200)
                 {
                     return false;
                 }
             }
             if (instance.read_info_record_t.gamepad_mode == 2)
             {
-                flossFlag &= 0xff0000;
-                if (flossFlag == 0xa20000)
+                modeFlag &= 0xff0000;
+                if (modeFlag == 0xa20000)
                 {
                     return false;
                 }
             }
             if (instance.read_info_record_t.gamepad_mode == 3)
             {
-                flossFlag &= 0xff000000;
-                if (flossFlag == 0xa2000000)
+                modeFlag &= 0xff000000;
+                if (modeFlag == 0xa2000000)
                 {
                     return false;
                 }
