@@ -401,7 +401,7 @@ namespace Advance.AdvancesUI
             // 18 keys, 2 ranges and 2 rumble values. The snapshot also needs at least as many
             // macro records as the current record.
             xcloud_custom_info_record_t now = Advance.Advances.XcloudAdvance.Instance.read_info_record_t;
-            xcloud_custom_info_record_t froundo = Advance.Advances.XcloudAdvance.Instance.read_info_record_t_undo;
+            xcloud_custom_info_record_t undo = Advance.Advances.XcloudAdvance.Instance.read_info_record_t_undo;
 
             if (type == UNDOType.UNDOTypeMappings)
             {
@@ -409,7 +409,7 @@ namespace Advance.AdvancesUI
                 {
                     for (int a = 0; a < 18; a++)
                     {
-                        if (now.map_key.mode.key[a] != froundo.map_key.mode.key[a])
+                        if (now.map_key.mode.key[a] != undo.map_key.mode.key[a])
                         {
                             return true;
                         }
@@ -418,19 +418,19 @@ namespace Advance.AdvancesUI
             }
             if (type == UNDOType.UNDOTypeSticks)
             {
-                if (now.joystick.range[0].start_value != froundo.joystick.range[0].start_value)
+                if (now.joystick.range[0].start_value != undo.joystick.range[0].start_value)
                 {
                     return true;
                 }
-                if (now.joystick.range[0].end_value != froundo.joystick.range[0].end_value)
+                if (now.joystick.range[0].end_value != undo.joystick.range[0].end_value)
                 {
                     return true;
                 }
-                if (now.joystick.range[1].start_value != froundo.joystick.range[1].start_value)
+                if (now.joystick.range[1].start_value != undo.joystick.range[1].start_value)
                 {
                     return true;
                 }
-                if (now.joystick.range[1].end_value != froundo.joystick.range[1].end_value)
+                if (now.joystick.range[1].end_value != undo.joystick.range[1].end_value)
                 {
                     return true;
                 }
@@ -438,7 +438,7 @@ namespace Advance.AdvancesUI
                 // than 0x80 set, and for triggers only when 0x80 is set. Against a snapshot of 0,
                 // a word of 0x80 shows under triggers alone and 0x81 under both. A change back to
                 // 0 shows under neither.
-                if (now.special_feature.featrue!= froundo.special_feature.featrue)
+                if (now.special_feature.featrue!= undo.special_feature.featrue)
                 {
                     if(((now.special_feature.featrue) & ~0x80u)>0)
                     {
@@ -448,23 +448,23 @@ namespace Advance.AdvancesUI
             }
             if (type == UNDOType.UNDOTypeTrigger)
             {
-                if (now.trigger.range[0].start_value != froundo.trigger.range[0].start_value)
+                if (now.trigger.range[0].start_value != undo.trigger.range[0].start_value)
                 {
                     return true;
                 }
-                if (now.trigger.range[0].end_value != froundo.trigger.range[0].end_value)
+                if (now.trigger.range[0].end_value != undo.trigger.range[0].end_value)
                 {
                     return true;
                 }
-                if (now.trigger.range[1].start_value != froundo.trigger.range[1].start_value)
+                if (now.trigger.range[1].start_value != undo.trigger.range[1].start_value)
                 {
                     return true;
                 }
-                if (now.trigger.range[1].end_value != froundo.trigger.range[1].end_value)
+                if (now.trigger.range[1].end_value != undo.trigger.range[1].end_value)
                 {
                     return true;
                 }
-                if (now.special_feature.featrue != froundo.special_feature.featrue)
+                if (now.special_feature.featrue != undo.special_feature.featrue)
                 {
                     if(((now.special_feature.featrue) & 0x80u)>0)
                         return true;
@@ -472,11 +472,11 @@ namespace Advance.AdvancesUI
             }
             if (type == UNDOType.UNDOTypeShake)
             {
-                if (now.rumble.zoom_out[0] != froundo.rumble.zoom_out[0])
+                if (now.rumble.zoom_out[0] != undo.rumble.zoom_out[0])
                 {
                     return true;
                 }
-                if (now.rumble.zoom_out[1] != froundo.rumble.zoom_out[1])
+                if (now.rumble.zoom_out[1] != undo.rumble.zoom_out[1])
                 {
                     return true;
                 }
@@ -484,7 +484,7 @@ namespace Advance.AdvancesUI
             if (type == UNDOType.UNDOTypeDefine)
             {
                 macro_fun_record_t read = now.macro_fun;
-                macro_fun_record_t save = froundo.macro_fun;
+                macro_fun_record_t save = undo.macro_fun;
                 // key_index lengths are checked equal before indexing. interval_time_index must be
                 // at least as long as key_index on both sides.
                 for (int a = 0; a < read.record.Length; a++)
@@ -532,37 +532,37 @@ namespace Advance.AdvancesUI
         public void my_setUndo(UNDOType type)
         {
             xcloud_custom_info_record_t now = Advance.Advances.XcloudAdvance.Instance.read_info_record_t;
-            xcloud_custom_info_record_t froundo = Advance.Advances.XcloudAdvance.Instance.read_info_record_t_undo;
+            xcloud_custom_info_record_t undo = Advance.Advances.XcloudAdvance.Instance.read_info_record_t_undo;
 
             if (type == UNDOType.UNDOTypeMappings)
             {
-                now.map_key.mode.key = Tools.Tools.DeepCopyByXml<uint[]>(froundo.map_key.mode.key);
+                now.map_key.mode.key = Tools.Tools.DeepCopyByXml<uint[]>(undo.map_key.mode.key);
             }
             if (type == UNDOType.UNDOTypeSticks)
             {
-                now.joystick.range[0] = Tools.Tools.DeepCopyByXml<action_range_t>(froundo.joystick.range[0]);
-                now.joystick.range[1] = Tools.Tools.DeepCopyByXml<action_range_t>(froundo.joystick.range[1]);
+                now.joystick.range[0] = Tools.Tools.DeepCopyByXml<action_range_t>(undo.joystick.range[0]);
+                now.joystick.range[1] = Tools.Tools.DeepCopyByXml<action_range_t>(undo.joystick.range[1]);
                 // Sticks take the feature bits other than 0x80 from the snapshot and triggers take
                 // bit 0x80, so each keeps the other section's bits.
-                uint flag = froundo.special_feature.featrue;
+                uint flag = undo.special_feature.featrue;
                 uint newflag = (now.special_feature.featrue & 0x80u) | (flag & ~0x80u);
                 now.special_feature.featrue =Tools.Tools.DeepCopyByXml<uint>(newflag);
             }
             if (type == UNDOType.UNDOTypeTrigger)
             {
-                now.trigger.range[0] = Tools.Tools.DeepCopyByXml<action_range_t>(froundo.trigger.range[0]);
-                now.trigger.range[1] = Tools.Tools.DeepCopyByXml<action_range_t>(froundo.trigger.range[1]);
-                uint flag = froundo.special_feature.featrue;
+                now.trigger.range[0] = Tools.Tools.DeepCopyByXml<action_range_t>(undo.trigger.range[0]);
+                now.trigger.range[1] = Tools.Tools.DeepCopyByXml<action_range_t>(undo.trigger.range[1]);
+                uint flag = undo.special_feature.featrue;
                 uint newflag = (now.special_feature.featrue & ~0x80u) | (flag & 0x80u);
                 now.special_feature.featrue =Tools.Tools.DeepCopyByXml<uint>(newflag);
             }
             if (type == UNDOType.UNDOTypeShake)
             {
-                now.rumble.zoom_out =Tools.Tools.DeepCopyByXml<float[]>(froundo.rumble.zoom_out);
+                now.rumble.zoom_out =Tools.Tools.DeepCopyByXml<float[]>(undo.rumble.zoom_out);
             }
             if (type == UNDOType.UNDOTypeDefine)
             {
-                now.macro_fun = Tools.Tools.DeepCopyByXml<macro_fun_record_t>(froundo.macro_fun);
+                now.macro_fun = Tools.Tools.DeepCopyByXml<macro_fun_record_t>(undo.macro_fun);
 
             }
             Advance.Advances.XcloudAdvance.Instance.read_info_record_t = now;
@@ -570,7 +570,7 @@ namespace Advance.AdvancesUI
             // is reset to defaults here too. The snapshot is kept, so the other sections' unsaved
             // edits still show.
             readInfo_recordData();
-            Advance.Advances.XcloudAdvance.Instance.read_info_record_t_undo = froundo;
+            Advance.Advances.XcloudAdvance.Instance.read_info_record_t_undo = undo;
         }
 
         /// <summary>
