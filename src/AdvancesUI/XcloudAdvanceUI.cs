@@ -544,17 +544,15 @@ namespace Advance.AdvancesUI
                 now.joystick.range[1] = Tools.Tools.DeepCopyByXml<action_range_t>(undo.joystick.range[1]);
                 // Sticks take the feature bits other than 0x80 from the snapshot and triggers take
                 // bit 0x80, so each keeps the other section's bits.
-                uint flag = undo.special_feature.featrue;
-                uint newflag = (now.special_feature.featrue & 0x80u) | (flag & ~0x80u);
-                now.special_feature.featrue =Tools.Tools.DeepCopyByXml<uint>(newflag);
+                uint feature = (now.special_feature.featrue & 0x80u) | (undo.special_feature.featrue & ~0x80u);
+                now.special_feature.featrue =Tools.Tools.DeepCopyByXml<uint>(feature);
             }
             if (type == UNDOType.UNDOTypeTrigger)
             {
                 now.trigger.range[0] = Tools.Tools.DeepCopyByXml<action_range_t>(undo.trigger.range[0]);
                 now.trigger.range[1] = Tools.Tools.DeepCopyByXml<action_range_t>(undo.trigger.range[1]);
-                uint flag = undo.special_feature.featrue;
-                uint newflag = (now.special_feature.featrue & ~0x80u) | (flag & 0x80u);
-                now.special_feature.featrue =Tools.Tools.DeepCopyByXml<uint>(newflag);
+                uint feature = (now.special_feature.featrue & ~0x80u) | (undo.special_feature.featrue & 0x80u);
+                now.special_feature.featrue =Tools.Tools.DeepCopyByXml<uint>(feature);
             }
             if (type == UNDOType.UNDOTypeShake)
             {
