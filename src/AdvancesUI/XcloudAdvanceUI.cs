@@ -51,7 +51,6 @@ namespace Advance.AdvancesUI
         public override void PrepareRefreshUI()
         {
             uint my_flag = Advance.Advances.XcloudAdvance.Instance.read_info_record_t.flag;
-            uint total_cnt = Advance.Advances.XcloudAdvance.Instance.read_info_record_t.macro_fun.total_cnt;
             // Any other flag value gives the UI the defaults. The undo snapshot is then taken from
             // the reset record, so nothing shows as changed.
             if (my_flag == this.enableFlag ||
@@ -264,7 +263,6 @@ namespace Advance.AdvancesUI
         /// </summary>
         public void writeFlagEnable()
         {
-            uint my_old_flag = Advance.Advances.XcloudAdvance.Instance.read_info_record_t.flag;
             Advance.Advances.XcloudAdvance.Instance.read_info_record_t.flag = this.enableFlag;
             Advance.Advances.XcloudAdvance.Instance.read_info_record_t.map_key.flag = ENABLE_MODIFY_FLAG;
             Advance.Advances.XcloudAdvance.Instance.read_info_record_t.joystick.flag = ENABLE_MODIFY_FLAG;
