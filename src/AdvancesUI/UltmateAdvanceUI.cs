@@ -326,7 +326,7 @@ namespace Advance.AdvancesUI
             clearConfigWithPlatform(platforms, ref defaultRecord);
         }
 
-        public void clearConfigWithPlatform(byte platforms, ref Advances.UltmateAdvance.new_user_custom_info_record_t_new r1)
+        public void clearConfigWithPlatform(byte platforms, ref Advances.UltmateAdvance.new_user_custom_info_record_t_new record)
         {
             // Raised for the whole reset so that saveCurrentPlatformConfig does nothing meanwhile
             // and cannot write screen values over the defaults being built. Only the last line
@@ -339,7 +339,7 @@ namespace Advance.AdvancesUI
             // current key map and resets only the fields below.
             if (platforms == 0)
             {
-                r1.map_key.mode.key = new uint[]
+                record.map_key.mode.key = new uint[]
                                          {
                                     KEY_A_MAP,
                                     KEY_B_MAP,
@@ -364,7 +364,7 @@ namespace Advance.AdvancesUI
 
             if(platforms == 1)
             {
-                r1.map_key.mode.key = new uint[]
+                record.map_key.mode.key = new uint[]
                                         {
                                     KEY_B_MAP,
                                     KEY_A_MAP,
@@ -392,36 +392,36 @@ namespace Advance.AdvancesUI
 
             // Default ranges are 0 to 128 for sticks and 0 to 255 for triggers. The rumble scale
             // of 1.0 below is the default strength.
-            r1.joystick.range[0].start_value = 0;
-            r1.joystick.range[0].end_value = 128;
+            record.joystick.range[0].start_value = 0;
+            record.joystick.range[0].end_value = 128;
 
-            r1.joystick.range[1].start_value = 0;
-            r1.joystick.range[1].end_value = 128;
+            record.joystick.range[1].start_value = 0;
+            record.joystick.range[1].end_value = 128;
 
-            r1.trigger.range[0].start_value = 0;
-            r1.trigger.range[0].end_value = 255;
+            record.trigger.range[0].start_value = 0;
+            record.trigger.range[0].end_value = 255;
 
-            r1.trigger.range[1].start_value = 0;
-            r1.trigger.range[1].end_value = 255;
+            record.trigger.range[1].start_value = 0;
+            record.trigger.range[1].end_value = 255;
 
             // On adapters that report switch-trigger support, both trigger starts are raised above
             // 0. my_isdefine still expects 0 there, so it will report such a reset record as
             // customised.
             if (VIDPID.isSupportSwitchTrigger())
             {
-                r1.trigger.range[0].start_value = 0x4D;
-                r1.trigger.range[1].start_value = 0x4D;
+                record.trigger.range[0].start_value = 0x4D;
+                record.trigger.range[1].start_value = 0x4D;
             }
             //shake
 
-            r1.rumble.zoom_out[0] = 1.0f;
-            r1.rumble.zoom_out[1] = 1.0f;
+            record.rumble.zoom_out[0] = 1.0f;
+            record.rumble.zoom_out[1] = 1.0f;
 
-            goBackDefaulMacro_Pro2(ref r1.macro_fun);
+            goBackDefaulMacro_Pro2(ref record.macro_fun);
 
-            r1.special_feature.featrue = 0;
-            r1.file_name = Tools.Tools.DeepCopyByXml(Data.S_AdvanceName.file_name_Empty);
-            r1.ps4bar = ps4Color;
+            record.special_feature.featrue = 0;
+            record.file_name = Tools.Tools.DeepCopyByXml(Data.S_AdvanceName.file_name_Empty);
+            record.ps4bar = ps4Color;
 
             isChangeProfileing = false;
         }
