@@ -650,20 +650,18 @@ namespace Advance.AdvancesUI
                 record.joystick.range[1] = Tools.Tools.DeepCopyByXml(record_undo.joystick.range[1]);
                 // Restoring sticks takes the feature bits other than 0x80 from the undo copy, and
                 // restoring triggers takes bit 0x80, so each keeps the other screen's bits.
-                uint old = record_undo.special_feature.featrue;
-                uint flag = (record.special_feature.featrue & 0x80u) | (old & ~0x80u);
+                uint feature = (record.special_feature.featrue & 0x80u) | (record_undo.special_feature.featrue & ~0x80u);
 
-                record.special_feature.featrue = Tools.Tools.DeepCopyByXml(flag);
+                record.special_feature.featrue = Tools.Tools.DeepCopyByXml(feature);
             }
             if (type == UNDOType.UNDOTypeTrigger)
             {
                 record.trigger.range[0] = Tools.Tools.DeepCopyByXml(record_undo.trigger.range[0]);
                 record.trigger.range[1] = Tools.Tools.DeepCopyByXml( record_undo.trigger.range[1]);
 
-                uint oldFlag = record_undo.special_feature.featrue;
-                uint flag = (record.special_feature.featrue & ~0x80u) | (oldFlag & 0x80u);
+                uint feature = (record.special_feature.featrue & ~0x80u) | (record_undo.special_feature.featrue & 0x80u);
 
-                record.special_feature.featrue = Tools.Tools.DeepCopyByXml(flag);
+                record.special_feature.featrue = Tools.Tools.DeepCopyByXml(feature);
             }
             if (type == UNDOType.UNDOTypeShake)
             {
