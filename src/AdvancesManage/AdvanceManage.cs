@@ -51,9 +51,9 @@ namespace Advance.AdvancesManage
             if(this.advance_gamepad==null)return false;
             advance_data.AutoR2AndHome();
             // The UI is refreshed only after a successful read.
-            bool tag = this.advance_gamepad.readAdvance(callbackDelegate);
-            Console.WriteLine(tag);
-            if (tag)
+            bool success = this.advance_gamepad.readAdvance(callbackDelegate);
+            Console.WriteLine(success);
+            if (success)
             {
                 if (this.advance_data != null)
                 {
@@ -61,7 +61,7 @@ namespace Advance.AdvancesManage
                     this.advance_data.otherPrepare();
                 }
             }
-            return tag;
+            return success;
         }
         public bool writeReadconfigure(AdvanceCallbackDelegate callbackDelegate)
         {
@@ -71,8 +71,8 @@ namespace Advance.AdvancesManage
                 // Copies the UI into the record so the write sends the edited values.
                 this.advance_data.PrepareWriteConfig();
             }
-            bool tag = this.advance_gamepad.writeAdvance(callbackDelegate);
-            if (tag)
+            bool success = this.advance_gamepad.writeAdvance(callbackDelegate);
+            if (success)
             {
                 // Without a callback, a successful write is not read back.
                 if (callbackDelegate != null)
@@ -82,8 +82,8 @@ namespace Advance.AdvancesManage
                     // Blocks the calling thread for 1.2 s before reading the profile back. The
                     // read-back is reported as Refresh on success or Error on failure.
                     Thread.Sleep(1200);
-                    bool f = readReadconfigure(callbackDelegate);
-                    if (f) callbackDelegate(AdvanceCallbackDelegateState.AdvanceCallbackDelegateState_Refresh);
+                    bool readBackOk = readReadconfigure(callbackDelegate);
+                    if (readBackOk) callbackDelegate(AdvanceCallbackDelegateState.AdvanceCallbackDelegateState_Refresh);
                     else callbackDelegate(AdvanceCallbackDelegateState.AdvanceCallbackDelegateState_Error);
                 }
             }
@@ -94,7 +94,7 @@ namespace Advance.AdvancesManage
                     callbackDelegate(AdvanceCallbackDelegateState.AdvanceCallbackDelegateState_Error);
                 }
             }
-            return tag;
+            return success;
         }
 
         public GAMEPAD_MODE getCurrentPlatform()
