@@ -340,30 +340,30 @@ namespace Advance.AdvancesUI
             SN30PlusAdvance.Instance.read_info_record_t.trigger[platform_int].range[1].end_value = (byte)(S_TRIGGER.RightEnd_value);
 
             //defines
-            macro_key_record_t[] macro_key_nums = Handle_Macros();
+            macro_key_record_t[] macroRecords = Handle_Macros();
 
             if (platform_int == 0)
             {
-                SN30PlusAdvance.Instance.read_info_record_t.macro_fun[0].record = Tools.Tools.DeepCopyByXml(macro_key_nums);
+                SN30PlusAdvance.Instance.read_info_record_t.macro_fun[0].record = Tools.Tools.DeepCopyByXml(macroRecords);
                 // total_cnt is a byte, so 256 macros would be stored as 0.
                 SN30PlusAdvance.Instance.read_info_record_t.macro_fun[0].total_cnt = (byte)S_Define.DefineDatas.Count;
             }
 
             if (platform_int == 1)
             {
-                SN30PlusAdvance.Instance.read_info_record_t.macro_fun[1].record = Tools.Tools.DeepCopyByXml(macro_key_nums);
+                SN30PlusAdvance.Instance.read_info_record_t.macro_fun[1].record = Tools.Tools.DeepCopyByXml(macroRecords);
                 SN30PlusAdvance.Instance.read_info_record_t.macro_fun[1].total_cnt = (byte)S_Define.DefineDatas.Count;
             }
 
             if (platform_int == 2)
             {
-                SN30PlusAdvance.Instance.read_info_record_t.other_macro_fun[0].record = Tools.Tools.DeepCopyByXml(macro_key_nums);
+                SN30PlusAdvance.Instance.read_info_record_t.other_macro_fun[0].record = Tools.Tools.DeepCopyByXml(macroRecords);
                 SN30PlusAdvance.Instance.read_info_record_t.other_macro_fun[0].total_cnt = (byte)S_Define.DefineDatas.Count;
             }
 
             if (platform_int == 3)
             {
-                SN30PlusAdvance.Instance.read_info_record_t.other_macro_fun[1].record = Tools.Tools.DeepCopyByXml(macro_key_nums);
+                SN30PlusAdvance.Instance.read_info_record_t.other_macro_fun[1].record = Tools.Tools.DeepCopyByXml(macroRecords);
                 SN30PlusAdvance.Instance.read_info_record_t.other_macro_fun[1].total_cnt = (byte)S_Define.DefineDatas.Count;
             }
 
