@@ -181,8 +181,8 @@ namespace Advance.AdvancesUI
            //保存map参数
            ArcadeStickAdvance.Instance.read_info_record_t.record[index].map_key.mode.key = readkey_map(S_KeyMappings.Instance.Keymappings).DeepCopyByXml();
            //保存宏参数
-           macro_key_record_t[] macroBs = Handle_Macros();
-           ArcadeStickAdvance.Instance.read_info_record_t.record[index].macro_fun.record = macroBs.DeepCopyByXml();
+           macro_key_record_t[] macroRecords = Handle_Macros();
+           ArcadeStickAdvance.Instance.read_info_record_t.record[index].macro_fun.record = macroRecords.DeepCopyByXml();
            ArcadeStickAdvance.Instance.read_info_record_t.record[index].macro_fun.total_cnt = (byte)S_Define.DefineDatas.Count;
            //修改平台名称
            ArcadeStickAdvance.Instance.read_info_record_t.record[index].file_name = S_AdvanceName.file_name.DeepCopyByXml();
