@@ -540,7 +540,7 @@ namespace Advance.AdvancesUI
                 // 0x51F. This clears the stick-related feature bits in the live value, then ORs in
                 // the same bits from undo, so feature bits outside 0x51F keep their live state.
                 UInt32 temp = (UInt32)(read_info_record_temp.special_feature[getUltimateBTIndex()].featrue & (0xfffffffffffffae0));
-                temp |= (UInt32)(undo.special_feature[getUltimateBTIndex()].featrue & 0x51f);
+                temp |= undo.special_feature[getUltimateBTIndex()].featrue & 0x51f;
                 read_info_record_temp.special_feature[getUltimateBTIndex()].featrue = temp;
             }
 
@@ -551,7 +551,7 @@ namespace Advance.AdvancesUI
                 // Truncates to 0xFFFFFF7F, the complement of 0x80. Only bit 0x80 is taken from
                 // undo; every other feature bit stays as it is.
                 UInt32 temp = (UInt32)(read_info_record_temp.special_feature[getUltimateBTIndex()].featrue & (0xffffffffffffff7f));
-                temp |= (UInt32)(undo.special_feature[getUltimateBTIndex()].featrue & 0x80);
+                temp |= undo.special_feature[getUltimateBTIndex()].featrue & 0x80;
                 read_info_record_temp.special_feature[getUltimateBTIndex()].featrue = temp;
             }
 
@@ -561,7 +561,7 @@ namespace Advance.AdvancesUI
                 // Truncates to 0xFFFFF7FF, the complement of 0x800. Only bit 0x800 is restored
                 // from undo.
                 UInt32 temp = (UInt32)(read_info_record_temp.special_feature[getUltimateBTIndex()].featrue & (0xfffffffffffff7ff));
-                temp |= (UInt32)(undo.special_feature[getUltimateBTIndex()].featrue & 0x800);
+                temp |= undo.special_feature[getUltimateBTIndex()].featrue & 0x800;
                 read_info_record_temp.special_feature[getUltimateBTIndex()].featrue = temp;
             }
 
