@@ -1376,8 +1376,8 @@ namespace Advance.AdvancesUI
                         {
                             if (uc_i != 0)
                             {
-                                int last_byte = uc_i - 1;
-                                record.interval_time_index[last_byte] = (UInt16)S_Define.DefineDatas[i].timer[timer_index];
+                                int lastStep = uc_i - 1;
+                                record.interval_time_index[lastStep] = (UInt16)S_Define.DefineDatas[i].timer[timer_index];
                                 timer_index++;
                             }
                         }
@@ -1445,8 +1445,8 @@ namespace Advance.AdvancesUI
                         {
                             if (uc_i != 0)
                             {
-                                int last_byte = uc_i - 1;
-                                record.interval_time_index[last_byte] = (UInt16)DefineDatas[i].timer[timer_index];
+                                int lastStep = uc_i - 1;
+                                record.interval_time_index[lastStep] = (UInt16)DefineDatas[i].timer[timer_index];
                                 timer_index++;
                             }
                         }
@@ -1549,42 +1549,40 @@ namespace Advance.AdvancesUI
         /// <summary>
         /// Swaps the A/B and X/Y bits in each macro's trigger key and in every step. This is done
         /// for the Xbox layout on the USB Ultimate ids, and always on Ultimate2_4, Ultimate_PC and
-        /// UltimateBT. Each element is a struct, so the copy must be written back to s5[index] for
+        /// UltimateBT. Each element is a struct, so the copy must be written back to macros[index] for
         /// the new key_map to stay. key_index is changed in place through its array reference.
         /// </summary>
-        public void handleXBOXABXY(ref macro_key_record_t_Pro2[] s5)
+        public void handleXBOXABXY(ref macro_key_record_t_Pro2[] macros)
         {
 
             if (VIDPID.PID_USB_Ultimate == VIDPID.PID_Current || VIDPID.PID_Current == VIDPID.PID_USB_Ultimate2)
             {
                 if (UltmateAdvanceUI.Instance.isUltmateAndCurrentGamepad(UltmateAdvanceUI.Instance.GAMEPAD_XBOX_WIRELESS_CONTROLLER) || UltmateAdvanceUI.Instance.isUltmateAndCurrentGamepad(UltmateAdvanceUI.Instance.GAMEPAD_XBOX_series_CONTROLLER))
                 {
-                    for (int index = 0; index < s5.Length; index++)
+                    for (int index = 0; index < macros.Length; index++)
                     {
-                        macro_key_record_t_Pro2 macro_Pro2 = s5[index];
-                        uint key_map = macro_Pro2.key_map;
-                        macro_Pro2.key_map = handleXBOXABXY_write_key(key_map);
+                        macro_key_record_t_Pro2 macro_Pro2 = macros[index];
+                        macro_Pro2.key_map = handleXBOXABXY_write_key(macro_Pro2.key_map);
                         for (int cindex = 0; cindex < macro_Pro2.key_index.Length; cindex++)
                         {
                             macro_Pro2.key_index[cindex] = (UInt16)handleXBOXABXY_write_key(macro_Pro2.key_index[cindex]);
                         }
-                        s5[index] = macro_Pro2;
+                        macros[index] = macro_Pro2;
                     }
                 }
             }
 
             if (VIDPID.PID_Current == VIDPID.PID_Ultimate2_4 || VIDPID.PID_Current == VIDPID.PID_Ultimate_PC || VIDPID.PID_Current == VIDPID.PID_UltimateBT)
             {
-                for (int index = 0; index < s5.Length; index++)
+                for (int index = 0; index < macros.Length; index++)
                 {
-                    macro_key_record_t_Pro2 macro_Pro2 = s5[index];
-                    uint key_map = macro_Pro2.key_map;
-                    macro_Pro2.key_map = handleXBOXABXY_write_key(key_map);
+                    macro_key_record_t_Pro2 macro_Pro2 = macros[index];
+                    macro_Pro2.key_map = handleXBOXABXY_write_key(macro_Pro2.key_map);
                     for (int cindex = 0; cindex < macro_Pro2.key_index.Length; cindex++)
                     {
                         macro_Pro2.key_index[cindex] = (UInt16)handleXBOXABXY_write_key(macro_Pro2.key_index[cindex]);
                     }
-                    s5[index] = macro_Pro2;
+                    macros[index] = macro_Pro2;
                 }
 
             }
@@ -1666,7 +1664,7 @@ namespace Advance.AdvancesUI
                 }
                 int timer_index = 0;
                 byte uc_i = 0;
-                byte HiKey = 0;
+                byte joyKey = 0;
                 for (int templatecount = 0; templatecount < S_Define.DefineDatas[i].defineMapKeys.Count; templatecount++)
                 {
                     S_DefineData.S_DefineMapKey defineMapKey = S_Define.DefineDatas[i].defineMapKeys[templatecount];
@@ -1678,10 +1676,10 @@ namespace Advance.AdvancesUI
                             break;
                         }
                         record.key_index[uc_i] = (UInt16)Keys;
-                        record.digtal_joy[uc_i] = HiKey;
+                        record.digtal_joy[uc_i] = joyKey;
 
                         Keys = 0;
-                        HiKey = 0;
+                        joyKey = 0;
                         uc_i++;
                     }
                     else
@@ -1690,9 +1688,9 @@ namespace Advance.AdvancesUI
                         {
                             if (uc_i != 0)
                             {
-                                int last_byte = uc_i - 1;
+                                int lastStep = uc_i - 1;
 
-                                record.interval_time_index[last_byte] = (UInt16)S_Define.DefineDatas[i].timer[timer_index];
+                                record.interval_time_index[lastStep] = (UInt16)S_Define.DefineDatas[i].timer[timer_index];
                                 timer_index++;
                             }
                         }
@@ -1703,7 +1701,7 @@ namespace Advance.AdvancesUI
                         // as LS_Left_Up.
                         if ((int)defineMapKey > 17 && (int)defineMapKey < 34)
                         {
-                            HiKey += getJoyKey(defineMapKey);
+                            joyKey += getJoyKey(defineMapKey);
                         }
                         Keys = Keys | defineKeymapWith(defineMapKey);
                     }

@@ -51,7 +51,6 @@ namespace Advance.AdvancesUI
         {
             setFirstIndex(Advances.Ultimate_PC_Advance.Instance.read_info_record_t.cur_slot);
 
-            uint count = Advances.Ultimate_PC_Advance.Instance.read_info_record_t.flag[getUltimate_PC_Index()];
             readInfo_recordData();
 
             writeFlagEnable(getUltimate_PC_Index());
@@ -64,7 +63,6 @@ namespace Advance.AdvancesUI
         {
             setFirstIndex(Advances.Ultimate_PC_Advance.Instance.read_info_record_t.cur_slot);
 
-            uint count = Advances.Ultimate_PC_Advance.Instance.read_info_record_t.flag[getUltimate_PC_Index()];
             readInfo_recordData();
         }
         public override void PrepareWriteConfig()
@@ -213,15 +211,15 @@ namespace Advance.AdvancesUI
             // This is the default layout for modes other than 0 and 1: twenty entries with the
             // last two unmapped. Mode 0 swaps the menu entry for screenshot, and mode 1 puts P1
             // and P2 in the last two entries.
-            read.map_key[index].mode.key = (uint[])new uint[] { KEY_B_MAP, KEY_A_MAP, KEY_Y_MAP, KEY_X_MAP, KEY_L1_MAP, KEY_R1_MAP, KEY_L2_MAP, KEY_R2_MAP, KEY_L3_MAP, KEY_R3_MAP, KEY_SELECT_MAP, KEY_START_MAP, KEY_MENU_MAP, KEY_HOME_MAP, DIR_UP_MAP, DIR_DOWN_MAP, DIR_LEFT_MAP, DIR_RIGHT_MAP, KEY_NULL_MAP, KEY_NULL_MAP }.Clone();
+            read.map_key[index].mode.key = new uint[] { KEY_B_MAP, KEY_A_MAP, KEY_Y_MAP, KEY_X_MAP, KEY_L1_MAP, KEY_R1_MAP, KEY_L2_MAP, KEY_R2_MAP, KEY_L3_MAP, KEY_R3_MAP, KEY_SELECT_MAP, KEY_START_MAP, KEY_MENU_MAP, KEY_HOME_MAP, DIR_UP_MAP, DIR_DOWN_MAP, DIR_LEFT_MAP, DIR_RIGHT_MAP, KEY_NULL_MAP, KEY_NULL_MAP };
             Advances.Ultimate_PC_Advance.Instance.read_info_record_t = read;
             if (read.gamepad_mode == 0)
             {
-                read.map_key[index].mode.key = (uint[])new uint[] { KEY_B_MAP, KEY_A_MAP, KEY_Y_MAP, KEY_X_MAP, KEY_L1_MAP, KEY_R1_MAP, KEY_L2_MAP, KEY_R2_MAP, KEY_L3_MAP, KEY_R3_MAP, KEY_SELECT_MAP, KEY_START_MAP, KEY_SCREENSHOT_MAP, KEY_HOME_MAP, DIR_UP_MAP, DIR_DOWN_MAP, DIR_LEFT_MAP, DIR_RIGHT_MAP, KEY_NULL_MAP, KEY_NULL_MAP }.Clone();
+                read.map_key[index].mode.key = new uint[] { KEY_B_MAP, KEY_A_MAP, KEY_Y_MAP, KEY_X_MAP, KEY_L1_MAP, KEY_R1_MAP, KEY_L2_MAP, KEY_R2_MAP, KEY_L3_MAP, KEY_R3_MAP, KEY_SELECT_MAP, KEY_START_MAP, KEY_SCREENSHOT_MAP, KEY_HOME_MAP, DIR_UP_MAP, DIR_DOWN_MAP, DIR_LEFT_MAP, DIR_RIGHT_MAP, KEY_NULL_MAP, KEY_NULL_MAP };
             }
             if (read.gamepad_mode == 1)
             {
-                read.map_key[index].mode.key = (uint[])new uint[] { KEY_B_MAP, KEY_A_MAP, KEY_Y_MAP, KEY_X_MAP, KEY_L1_MAP, KEY_R1_MAP, KEY_L2_MAP, KEY_R2_MAP, KEY_L3_MAP, KEY_R3_MAP, KEY_SELECT_MAP, KEY_START_MAP, KEY_MENU_MAP, KEY_HOME_MAP, DIR_UP_MAP, DIR_DOWN_MAP, DIR_LEFT_MAP, DIR_RIGHT_MAP, KEY_P1_MAP, KEY_P2_MAP }.Clone();
+                read.map_key[index].mode.key = new uint[] { KEY_B_MAP, KEY_A_MAP, KEY_Y_MAP, KEY_X_MAP, KEY_L1_MAP, KEY_R1_MAP, KEY_L2_MAP, KEY_R2_MAP, KEY_L3_MAP, KEY_R3_MAP, KEY_SELECT_MAP, KEY_START_MAP, KEY_MENU_MAP, KEY_HOME_MAP, DIR_UP_MAP, DIR_DOWN_MAP, DIR_LEFT_MAP, DIR_RIGHT_MAP, KEY_P1_MAP, KEY_P2_MAP };
             }
             uint[] result = Advances.Ultimate_PC_Advance.Instance.read_info_record_t.map_key[index].mode.key;
             // The undo copy receives a separate array holding the same defaults, so later edits to
@@ -235,10 +233,10 @@ namespace Advance.AdvancesUI
             read.rumble[index].zoom_out[0] = 1.0f;
             read.rumble[index].zoom_out[1] = 1.0f;
             Advances.Ultimate_PC_Advance.Instance.read_info_record_t = read;
-            Advances.Ultimate_PC_Advance.custom_config_record_t write = Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo;
-            write.rumble[index].zoom_out[0] = 1.0f;
-            write.rumble[index].zoom_out[1] = 1.0f;
-            Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo = write;
+            Advances.Ultimate_PC_Advance.custom_config_record_t undo = Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo;
+            undo.rumble[index].zoom_out[0] = 1.0f;
+            undo.rumble[index].zoom_out[1] = 1.0f;
+            Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo = undo;
         }
         private void clearSticks(int index)
         {
@@ -249,12 +247,12 @@ namespace Advance.AdvancesUI
             read.joystick[index].range[1].start_value = 0;
             read.joystick[index].range[1].end_value = 128;
             Advances.Ultimate_PC_Advance.Instance.read_info_record_t = read;
-            Advances.Ultimate_PC_Advance.custom_config_record_t write = Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo;
-            write.joystick[index].range[0].start_value = 0;
-            write.joystick[index].range[0].end_value = 128;
-            write.joystick[index].range[1].start_value = 0;
-            write.joystick[index].range[1].end_value = 128;
-            Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo = write;
+            Advances.Ultimate_PC_Advance.custom_config_record_t undo = Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo;
+            undo.joystick[index].range[0].start_value = 0;
+            undo.joystick[index].range[0].end_value = 128;
+            undo.joystick[index].range[1].start_value = 0;
+            undo.joystick[index].range[1].end_value = 128;
+            Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo = undo;
         }
         private void clearTriger(int index)
         {
@@ -263,24 +261,24 @@ namespace Advance.AdvancesUI
             read.trigger[index].range[0].end_value = 0xff;
             read.trigger[index].range[1].start_value = 0x00;
             read.trigger[index].range[1].end_value = 0xff;
-            Advances.Ultimate_PC_Advance.custom_config_record_t write = Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo;
-            write.trigger[index].range[0].start_value = 0x00;
-            write.trigger[index].range[0].end_value = 0xff;
-            write.trigger[index].range[1].start_value = 0x00;
-            write.trigger[index].range[1].end_value = 0xff;
+            Advances.Ultimate_PC_Advance.custom_config_record_t undo = Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo;
+            undo.trigger[index].range[0].start_value = 0x00;
+            undo.trigger[index].range[0].end_value = 0xff;
+            undo.trigger[index].range[1].start_value = 0x00;
+            undo.trigger[index].range[1].end_value = 0xff;
             // When VIDPID.isSupportSwitchTrigger() is true, both trigger ranges start at 0x4D
             // instead of 0. The end stays at 0xff.
             if (VIDPID.isSupportSwitchTrigger())
             {
                 read.trigger[index].range[0].start_value = 0x4D;
                 read.trigger[index].range[1].start_value = 0x4D;
-                write.trigger[index].range[0].start_value = 0x4D;
-                write.trigger[index].range[1].start_value = 0x4D;
+                undo.trigger[index].range[0].start_value = 0x4D;
+                undo.trigger[index].range[1].start_value = 0x4D;
             }
             // Both copies are written back only after the device check, so they hold identical
             // defaults.
             Advances.Ultimate_PC_Advance.Instance.read_info_record_t = read;
-            Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo = write;
+            Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo = undo;
         }
         private void clearMacro(int index)
         {
@@ -296,16 +294,16 @@ namespace Advance.AdvancesUI
                 read.macro_fun[index].record[i].interval_time_index = new ushort[18];
             }
             Advances.Ultimate_PC_Advance.Instance.read_info_record_t = read;
-            Advances.Ultimate_PC_Advance.custom_config_record_t write = Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo;
-            write.macro_fun[index].total_cnt = 0;
+            Advances.Ultimate_PC_Advance.custom_config_record_t undo = Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo;
+            undo.macro_fun[index].total_cnt = 0;
             for (int i = 0; i < 4; i++)
             {
-                write.macro_fun[index].record[i] = new macro_key_record_t_Pro2();
-                write.macro_fun[index].record[i].digtal_joy = new byte[18];
-                write.macro_fun[index].record[i].key_index = new ushort[18];
-                write.macro_fun[index].record[i].interval_time_index = new ushort[18];
+                undo.macro_fun[index].record[i] = new macro_key_record_t_Pro2();
+                undo.macro_fun[index].record[i].digtal_joy = new byte[18];
+                undo.macro_fun[index].record[i].key_index = new ushort[18];
+                undo.macro_fun[index].record[i].interval_time_index = new ushort[18];
             }
-            Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo = write;
+            Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo = undo;
             // This also empties the editor's macro list, so a cleared slot shows no macros.
             S_Define.DefineDatas.Clear();
         }
@@ -316,9 +314,9 @@ namespace Advance.AdvancesUI
             // stick, trigger and shake sections.
             read.special_feature[index].featrue = 0;
             Advances.Ultimate_PC_Advance.Instance.read_info_record_t = read;
-            Advances.Ultimate_PC_Advance.custom_config_record_t write = Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo;
-            write.special_feature[index].featrue = 0;
-            Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo = write;
+            Advances.Ultimate_PC_Advance.custom_config_record_t undo = Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo;
+            undo.special_feature[index].featrue = 0;
+            Advances.Ultimate_PC_Advance.Instance.read_info_record_t_undo = undo;
         }
         private void clearName(int index)
         {
@@ -349,8 +347,8 @@ namespace Advance.AdvancesUI
             read.trigger[getUltimate_PC_Index()].range[1].start_value = (byte)S_TRIGGER.RightStart_value;
             read.trigger[getUltimate_PC_Index()].range[1].end_value = (byte)S_TRIGGER.RightEnd_value;
             //macro
-            macro_key_record_t_Pro2[] msg = Handle_Macros_Pro2();
-            read.macro_fun[getUltimate_PC_Index()].record = Tools.Tools.DeepCopyByXml<macro_key_record_t_Pro2[]>(msg);
+            macro_key_record_t_Pro2[] records = Handle_Macros_Pro2();
+            read.macro_fun[getUltimate_PC_Index()].record = Tools.Tools.DeepCopyByXml<macro_key_record_t_Pro2[]>(records);
             // The count comes from the editor list, cast to byte. readInfo_recordData loads macros
             // back only when the count is 4 or less.
             read.macro_fun[getUltimate_PC_Index()].total_cnt = (byte)S_Define.DefineDatas.Count;
@@ -436,10 +434,10 @@ namespace Advance.AdvancesUI
                 {
                     // The trigger section owns feature bit 0x80 (bit 7), and my_setUndo restores
                     // with the same mask.
-                    uint stickfeature = read.special_feature[getUltimate_PC_Index()].featrue & 0x80;
-                    uint undostickfeature = undoconfig.special_feature[getUltimate_PC_Index()].featrue & 0x80;
+                    uint triggerFeature = read.special_feature[getUltimate_PC_Index()].featrue & 0x80;
+                    uint undoTriggerFeature = undoconfig.special_feature[getUltimate_PC_Index()].featrue & 0x80;
 
-                    if (stickfeature != undostickfeature)
+                    if (triggerFeature != undoTriggerFeature)
                     {
                         return true;
                     }
@@ -459,10 +457,10 @@ namespace Advance.AdvancesUI
                 {
                     // The shake section owns feature bit 0x800 (bit 11), and my_setUndo restores
                     // with the same mask.
-                    uint stickfeature = read.special_feature[getUltimate_PC_Index()].featrue & 0x800;
-                    uint undostickfeature = undoconfig.special_feature[getUltimate_PC_Index()].featrue & 0x800;
+                    uint shakeFeature = read.special_feature[getUltimate_PC_Index()].featrue & 0x800;
+                    uint undoShakeFeature = undoconfig.special_feature[getUltimate_PC_Index()].featrue & 0x800;
 
-                    if (stickfeature != undostickfeature)
+                    if (shakeFeature != undoShakeFeature)
                     {
                         return true;
                     }
@@ -474,10 +472,10 @@ namespace Advance.AdvancesUI
                 macro_fun_record_t_Pro2 undodefine = undoconfig.macro_fun[getUltimate_PC_Index()];
                 // The loop length comes from the working record, so the undo record must hold at
                 // least as many entries.
-                for (int i1 = 0; i1 < readdefine.record.Length; i1++)
+                for (int recordIndex = 0; recordIndex < readdefine.record.Length; recordIndex++)
                 {
-                    macro_key_record_t_Pro2 readkeyrecord = readdefine.record[i1];
-                    macro_key_record_t_Pro2 undokeyrecord = undodefine.record[i1];
+                    macro_key_record_t_Pro2 readkeyrecord = readdefine.record[recordIndex];
+                    macro_key_record_t_Pro2 undokeyrecord = undodefine.record[recordIndex];
                     // An undo record whose max_index is 0xff ends the comparison with false, so
                     // records after it are never compared.
                     if (undokeyrecord.max_index == 0xff)
@@ -646,10 +644,10 @@ namespace Advance.AdvancesUI
                 {
                     return true;
                 }
-                for (int i1 = 0; i1 < read.macro_fun[index].record.Length; i1++)
+                for (int recordIndex = 0; recordIndex < read.macro_fun[index].record.Length; recordIndex++)
                 {
-                    macro_key_record_t_Pro2 readkeyrecord = read.macro_fun[index].record[i1];
-                    macro_key_record_t_Pro2 undokeyrecord = undoconfig.macro_fun[index].record[i1];
+                    macro_key_record_t_Pro2 readkeyrecord = read.macro_fun[index].record[recordIndex];
+                    macro_key_record_t_Pro2 undokeyrecord = undoconfig.macro_fun[index].record[recordIndex];
                     // This ends only the macro scan; the feature and name comparisons further
                     // down still run for this slot.
                     if (undokeyrecord.max_index == 0xff)
