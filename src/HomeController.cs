@@ -790,8 +790,7 @@ namespace Advance
             {
                 using (BinaryWriter binaryWriter = new BinaryWriter(new FileStream(Application.StartupPath + "\\data\\versions.txt", FileMode.OpenOrCreate), Encoding.Unicode))
                 {
-                    string s = "130";
-                    byte[] bytes = BitConverter.GetBytes(int.Parse(s));
+                    byte[] bytes = BitConverter.GetBytes(int.Parse(S_Const.appVersion));
                     binaryWriter.Write(bytes);
                 }
             }
@@ -860,7 +859,7 @@ namespace Advance
             HttpTool httpTool = new HttpTool(S_Const.loadVersionAddress);
             Dictionary<string, string> dictionary = new Dictionary<string, string>();
             dictionary.Add("type", "2");
-            dictionary.Add("version", "130");
+            dictionary.Add("version", S_Const.appVersion);
             string s = httpTool.Post("firmware/loadNewToolUpdateVersion", dictionary);
             if (s.Length == 0)
             {
