@@ -81,7 +81,7 @@ namespace Advance
 
         private int color = 10;
 
-        private int colorA = 40;
+        private int colorA = S_Const.marginLinecolorA;
 
         public bool isAppLastVersion = true;
 
