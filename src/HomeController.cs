@@ -702,14 +702,14 @@ namespace Advance
 
         private void toolbar_MouseMove(object sender, MouseEventArgs e)
         {
-            int num = 0;
-            int num2 = 0;
+            int dx = 0;
+            int dy = 0;
             if (isMouseDown)
             {
                 Point mousePosition = Control.MousePosition;
-                num = mouseOffset.X - mousePosition.X;
-                num2 = mouseOffset.Y - mousePosition.Y;
-                Location = new Point(FormLocation.X - num, FormLocation.Y - num2);
+                dx = mouseOffset.X - mousePosition.X;
+                dy = mouseOffset.Y - mousePosition.Y;
+                Location = new Point(FormLocation.X - dx, FormLocation.Y - dy);
             }
         }
 
