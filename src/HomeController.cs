@@ -588,10 +588,10 @@ namespace Advance
             }
             else if (UltmateAdvance.Instance.ishasGamePadConnecting())
             {
-                UltmateAdvance.ConnectStatus connectStatus2 = UltmateAdvance.Instance.getConnectingGamepad();
-                if (connectStatus2.gamepad_type_connecting == connectStatus2.gamepad_type_lastconnect)
+                UltmateAdvance.ConnectStatus connectStatus = UltmateAdvance.Instance.getConnectingGamepad();
+                if (connectStatus.gamepad_type_connecting == connectStatus.gamepad_type_lastconnect)
                 {
-                    if (UltmateAdvance.Instance.isUltmateSupportedGamepad(connectStatus2.gamepad_type_connecting))
+                    if (UltmateAdvance.Instance.isUltmateSupportedGamepad(connectStatus.gamepad_type_connecting))
                     {
                         UltmateAdvance.Instance.readAdvanceAndReload();
                     }
@@ -600,7 +600,7 @@ namespace Advance
                         setBackConnectVisible();
                     }
                 }
-                else if (UltmateAdvance.Instance.isUltmateSupportedGamepad(connectStatus2.gamepad_type_connecting))
+                else if (UltmateAdvance.Instance.isUltmateSupportedGamepad(connectStatus.gamepad_type_connecting))
                 {
                     setUSBAdapterManualVisible(isVisible: true);
                     Invoke((MethodInvoker)delegate
