@@ -947,12 +947,12 @@ namespace Advance
             {
                 return;
             }
-            FirmwareMessage msg2 = HttpTool.JsonToObject<FirmwareMessage>(s);
+            FirmwareMessage firmwareMessage = HttpTool.JsonToObject<FirmwareMessage>(s);
             try
             {
                 Invoke((MethodInvoker)delegate
                 {
-                    if (msg2.msgState == 1 && msg2.list.Count >= 1)
+                    if (firmwareMessage.msgState == 1 && firmwareMessage.list.Count >= 1)
                     {
                         Process[] processes = Process.GetProcessesByName("Autoupdate");
                         foreach (Process process in processes)
@@ -973,7 +973,7 @@ namespace Advance
                         int left = lpRect.Left;
                         int top = lpRect.Top;
                         updateView.Location = new Point((int)((float)left + (float)(base.Width - 500) * 0.5f), (int)((float)top + (float)(base.Height - 410) * 0.5f));
-                        updateView.newVersion_message = msg2;
+                        updateView.newVersion_message = firmwareMessage;
                         updateView.Show();
                         isGamePadUpdate=true;
                     }
