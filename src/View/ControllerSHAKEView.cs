@@ -47,17 +47,17 @@ namespace Advance.View
         }
         private void intiTimer()
         {
-            int num = 300;
+            int interval = 300;
             // These are Windows Forms timers, so Tick runs on the UI thread and may set images
             // directly.
             new Timer
             {
-                Interval = num,
+                Interval = interval,
                 Enabled = true
             }.Tick += new EventHandler(this.Leftlv_Tick);
             new Timer
             {
-                Interval = num,
+                Interval = interval,
                 Enabled = true
             }.Tick += new EventHandler(this.Rightlv_Tick);
         }
