@@ -73,20 +73,20 @@ namespace Advance.View
                 return;
             }
             cur_record_index--;
-            byte b = (byte)((UltmateAdvance.Instance.read_info_record_t.record.ps4bar & 4278190080u) >> 24);
-            byte b2 = (byte)(UltmateAdvance.Instance.read_info_record_t.record.ps4bar & 255u);
-            byte b3 = (byte)(UltmateAdvance.Instance.read_info_record_t.record.ps4bar >> 8);
-            byte b4 = (byte)(UltmateAdvance.Instance.read_info_record_t.record.ps4bar >> 16);
-            if (b != 85)
+            byte marker = (byte)((UltmateAdvance.Instance.read_info_record_t.record.ps4bar & 4278190080u) >> 24);
+            byte red = (byte)(UltmateAdvance.Instance.read_info_record_t.record.ps4bar & 255u);
+            byte green = (byte)(UltmateAdvance.Instance.read_info_record_t.record.ps4bar >> 8);
+            byte blue = (byte)(UltmateAdvance.Instance.read_info_record_t.record.ps4bar >> 16);
+            if (marker != 85)
             {
-                b2 = (byte)(UltmateAdvanceUI.Instance.ps4Color & 255u);
-                b3 = (byte)(UltmateAdvanceUI.Instance.ps4Color >> 8);
-                b4 = (byte)(UltmateAdvanceUI.Instance.ps4Color >> 16);
+                red = (byte)(UltmateAdvanceUI.Instance.ps4Color & 255u);
+                green = (byte)(UltmateAdvanceUI.Instance.ps4Color >> 8);
+                blue = (byte)(UltmateAdvanceUI.Instance.ps4Color >> 16);
             }
-            this.m_OriginalColor = Color.FromArgb((int)b2, (int)b3, (int)b4);
-            int alfa = (int)b2;
-            int beta = (int)b3;
-            int tier = (int)b4;
+            this.m_OriginalColor = Color.FromArgb((int)red, (int)green, (int)blue);
+            int alfa = (int)red;
+            int beta = (int)green;
+            int tier = (int)blue;
             // LED alpha is the brightest channel plus 50, capped at 255. For example, a max of 100
             // gives 150, and a max of 220 gives 255.
             this.alphacolor = Math.Max(alfa, Math.Max(beta, tier));
