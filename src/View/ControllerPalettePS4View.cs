@@ -181,11 +181,11 @@ namespace Advance.View
             int blue = (int)color.B;
             // Same packing that readRGB reads. For example, (46, 123, 255) becomes 46 | 123<<8 |
             // 255<<16 | 85<<24.
-            uint num = 0u;
-            num |= (uint)red;
-            num |= (uint)((uint)green << 8);
-            num |= (uint)((uint)blue << 16);
-            num |= 85u << 24;
+            uint ps4bar = 0u;
+            ps4bar |= (uint)red;
+            ps4bar |= (uint)((uint)green << 8);
+            ps4bar |= (uint)((uint)blue << 16);
+            ps4bar |= 85u << 24;
             int cur_record_index = UltmateAdvance.Instance.read_info_record_t.cur_record_index;
             if (cur_record_index == 0)
             {
@@ -194,8 +194,8 @@ namespace Advance.View
             cur_record_index--;
             // The in-memory record is updated before the write so that readRGB returns the colour
             // just sent.
-            UltmateAdvance.Instance.read_info_record_t.record.ps4bar = num;
-            USBUltmate.writePS4Color(num);
+            UltmateAdvance.Instance.read_info_record_t.record.ps4bar = ps4bar;
+            USBUltmate.writePS4Color(ps4bar);
         }
         /// <summary>
         /// HSL to RGB with saturation fixed at 1 and lightness raised to at least 0.5. Hue 0 at
