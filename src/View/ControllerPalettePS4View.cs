@@ -183,8 +183,8 @@ namespace Advance.View
             // 255<<16 | 85<<24.
             uint ps4bar = 0u;
             ps4bar |= (uint)red;
-            ps4bar |= (uint)((uint)green << 8);
-            ps4bar |= (uint)((uint)blue << 16);
+            ps4bar |= (uint)green << 8;
+            ps4bar |= (uint)blue << 16;
             ps4bar |= 85u << 24;
             int cur_record_index = UltmateAdvance.Instance.read_info_record_t.cur_record_index;
             if (cur_record_index == 0)
