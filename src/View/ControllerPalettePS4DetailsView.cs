@@ -223,7 +223,7 @@ namespace Advance.View
 
             // Alpha is the largest channel plus 50, capped at 255 above 205. For example, (40, 20,
             // 10) gives 90 and (0, 128, 255) gives 255.
-            alphacolor = (int)Math.Max(r_C, Math.Max(g_C, b_C));
+            alphacolor = Math.Max(r_C, Math.Max(g_C, b_C));
             reg = Color.FromArgb(r_C, g_C, b_C);
             full = HuetoRGB(reg.GetHue(), reg.GetBrightness(), reg);
             // This FromArgb overload keeps the RGB of full and only replaces its alpha.
