@@ -141,7 +141,7 @@ namespace Advance.PanelView
             if(VIDPID.isProWired())
             {
                 // The flag is cast to UInt32 so it compares with enableFlag as an unsigned value.
-                UInt32 pro2SettingFlag1 = (UInt32)Pro2WiredAdvance.Instance.read_info_record_t.flag[index];
+                UInt32 pro2SettingFlag1 = Pro2WiredAdvance.Instance.read_info_record_t.flag[index];
                 result = pro2SettingFlag1;
                 if(result != AdvancesUI.Pro2WiredAdvanceUI.Instance.enableFlag)
                 {
@@ -195,7 +195,7 @@ namespace Advance.PanelView
             }
             else
             {
-                UInt32 pro2SettingFlag1 = (UInt32)Pro2Advance.Instance.read_info_record_t.flag[index];
+                UInt32 pro2SettingFlag1 = Pro2Advance.Instance.read_info_record_t.flag[index];
                 result = pro2SettingFlag1;
                 if (result != AdvancesUI.Pro2AdvanceUI.Instance.enableFlag)
                 {
