@@ -141,8 +141,7 @@ namespace Advance.PanelView
             if(VIDPID.isProWired())
             {
                 // The flag is cast to UInt32 so it compares with enableFlag as an unsigned value.
-                UInt32 pro2SettingFlag1 = Pro2WiredAdvance.Instance.read_info_record_t.flag[index];
-                result = pro2SettingFlag1;
+                result = Pro2WiredAdvance.Instance.read_info_record_t.flag[index];
                 if(result != AdvancesUI.Pro2WiredAdvanceUI.Instance.enableFlag)
                 {
                     this.profileName.Text = S_Strings.getNotUseProfile();
@@ -156,8 +155,7 @@ namespace Advance.PanelView
             }
             else if(VIDPID.PID_Current == VIDPID.PID_Ultimate2_4)
             {
-                UInt32 adaptorSettingFlag = Advances.Ultimate2_4Advance.Instance.read_info_record_t.flag[index];
-                result = adaptorSettingFlag;
+                result = Advances.Ultimate2_4Advance.Instance.read_info_record_t.flag[index];
                 if (result != AdvancesUI.Ultimate2_4AdvanceUI.Instance.enableFlag)
                 {
                     this.profileName.Text = S_Strings.getNotUseProfile();
@@ -169,8 +167,7 @@ namespace Advance.PanelView
             }
             else if (VIDPID.PID_Current == VIDPID.PID_UltimateBT)
             {
-                UInt32 adaptorSettingFlag = Advances.UltimateBTAdvance.Instance.read_info_record_t.flag[index];
-                result = adaptorSettingFlag;
+                result = Advances.UltimateBTAdvance.Instance.read_info_record_t.flag[index];
                 if (result != AdvancesUI.UltimateBT_AdvanceUI.Instance.enableFlag)
                 {
                     this.profileName.Text = S_Strings.getNotUseProfile();
@@ -182,8 +179,7 @@ namespace Advance.PanelView
             }
             else if (VIDPID.PID_Current == VIDPID.PID_Ultimate_PC)
             {
-                UInt32 adaptorSettingFlag = Advances.Ultimate_PC_Advance.Instance.read_info_record_t.flag[index];
-                result = adaptorSettingFlag;
+                result = Advances.Ultimate_PC_Advance.Instance.read_info_record_t.flag[index];
                 if (result != AdvancesUI.Ultimate_PC_AdvanceUI.Instance.enableFlag)
                 {
                     this.profileName.Text = S_Strings.getNotUseProfile();
@@ -195,8 +191,7 @@ namespace Advance.PanelView
             }
             else
             {
-                UInt32 pro2SettingFlag1 = Pro2Advance.Instance.read_info_record_t.flag[index];
-                result = pro2SettingFlag1;
+                result = Pro2Advance.Instance.read_info_record_t.flag[index];
                 if (result != AdvancesUI.Pro2AdvanceUI.Instance.enableFlag)
                 {
                     this.profileName.Text = S_Strings.getNotUseProfile();
