@@ -521,8 +521,8 @@ namespace Advance.PanelView
             View.ProFileView views = (View.ProFileView)this.Parent;
             views.Visible = false;
 
-            View.MainFunctionView views1 = (View.MainFunctionView)this.Parent.Parent;
-            views1.m_MenuBar.setcloseProfile();
+            View.MainFunctionView mainFunctionView = (View.MainFunctionView)this.Parent.Parent;
+            mainFunctionView.m_MenuBar.setcloseProfile();
 
             S_ProFileRenameDialogbox s_Dialogbox = new S_ProFileRenameDialogbox();
             s_Dialogbox.StartPosition = FormStartPosition.Manual;
@@ -567,8 +567,8 @@ namespace Advance.PanelView
 
             views.Visible = false;
 
-            View.MainFunctionView views1 = (View.MainFunctionView)this.Parent.Parent;
-            views1.m_MenuBar.setcloseProfile();
+            View.MainFunctionView mainFunctionView = (View.MainFunctionView)this.Parent.Parent;
+            mainFunctionView.m_MenuBar.setcloseProfile();
 
             S_Dialogbox s_Dialogbox = new S_Dialogbox();
             s_Dialogbox.StartPosition = FormStartPosition.Manual;
@@ -611,29 +611,29 @@ namespace Advance.PanelView
                     {
                         // The triggers panel is checked only when the sticks panel is null. A
                         // hidden but non-null sticks panel means nothing is refreshed here.
-                        if(views1.sticksDetailsView != null)
+                        if(mainFunctionView.sticksDetailsView != null)
                         {
-                            if(views1.sticksDetailsView.Visible == true)
+                            if(mainFunctionView.sticksDetailsView.Visible == true)
                             {
                                 // PrepareRefreshUI has to run before the panel is hidden and
                                 // AdvanceConfigureUIRefresh is called; the panel is shown again
                                 // only afterwards.
                                 AdvancesUI.Pro2AdvanceUI.Instance.PrepareRefreshUI();
 
-                                views1.sticksDetailsView.Visible = false;
+                                mainFunctionView.sticksDetailsView.Visible = false;
                                 Tools.AdvanceConfigureUI.AdvanceConfigureUIRefresh();
-                                views1.sticksDetailsView.Visible = true;
+                                mainFunctionView.sticksDetailsView.Visible = true;
                             }
                         }
-                        else if (views1.triggerDetailsView != null)
+                        else if (mainFunctionView.triggerDetailsView != null)
                         {
-                            if (views1.triggerDetailsView.Visible == true)
+                            if (mainFunctionView.triggerDetailsView.Visible == true)
                             {
                                 AdvancesUI.Pro2AdvanceUI.Instance.PrepareRefreshUI();
 
-                                views1.triggerDetailsView.Visible = false;
+                                mainFunctionView.triggerDetailsView.Visible = false;
                                 Tools.AdvanceConfigureUI.AdvanceConfigureUIRefresh();
-                                views1.triggerDetailsView.Visible = true;
+                                mainFunctionView.triggerDetailsView.Visible = true;
                             }
                         }
                         else 
@@ -645,7 +645,7 @@ namespace Advance.PanelView
                     }
                     // Runs after every delete on this device, whether or not the cleared slot was
                     // the active one.
-                    views1.s_SettingBarView1.syncIng();
+                    mainFunctionView.s_SettingBarView1.syncIng();
                 }
                 else if (VIDPID.PID_Current == VIDPID.PID_Ultimate2_4)
                 {
@@ -653,26 +653,26 @@ namespace Advance.PanelView
                     AdvancesUI.Ultimate2_4AdvanceUI.Instance.isClearConfig = true;
                     if (index == AdvancesUI.Ultimate2_4AdvanceUI.Instance.getUltimate2_4Index())
                     {
-                        if(views1.sticksDetailsView != null)
+                        if(mainFunctionView.sticksDetailsView != null)
                         {
-                            if (views1.sticksDetailsView.Visible == true)
+                            if (mainFunctionView.sticksDetailsView.Visible == true)
                             {
                                 AdvancesUI.Ultimate2_4AdvanceUI.Instance.PrepareRefreshUI();
 
-                                views1.sticksDetailsView.Visible = false;
+                                mainFunctionView.sticksDetailsView.Visible = false;
                                 Tools.AdvanceConfigureUI.AdvanceConfigureUIRefresh();
-                                views1.sticksDetailsView.Visible = true;
+                                mainFunctionView.sticksDetailsView.Visible = true;
                             }
                         }
-                        else if (views1.triggerDetailsView != null)
+                        else if (mainFunctionView.triggerDetailsView != null)
                         {
-                            if(views1.triggerDetailsView.Visible == true)
+                            if(mainFunctionView.triggerDetailsView.Visible == true)
                             {
                                 AdvancesUI.Ultimate2_4AdvanceUI.Instance.PrepareRefreshUI();
 
-                                views1.triggerDetailsView.Visible = false;
+                                mainFunctionView.triggerDetailsView.Visible = false;
                                 Tools.AdvanceConfigureUI.AdvanceConfigureUIRefresh();
-                                views1.triggerDetailsView.Visible = true;
+                                mainFunctionView.triggerDetailsView.Visible = true;
                             }
                         }
                         else
@@ -680,7 +680,7 @@ namespace Advance.PanelView
                             Tools.AdvanceConfigureUI.AdvanceConfigureUIRefresh();
                         }
                     }
-                    views1.s_SettingBarView1.syncIng();
+                    mainFunctionView.s_SettingBarView1.syncIng();
                 }
                 else if (VIDPID.PID_Current == VIDPID.PID_UltimateBT)
                 {
@@ -688,26 +688,26 @@ namespace Advance.PanelView
                     AdvancesUI.UltimateBT_AdvanceUI.Instance.isClearConfig = true;
                     if (index == AdvancesUI.UltimateBT_AdvanceUI.Instance.getUltimateBTIndex())
                     {
-                        if (views1.sticksDetailsView != null)
+                        if (mainFunctionView.sticksDetailsView != null)
                         {
-                            if(views1.sticksDetailsView.Visible == true)
+                            if(mainFunctionView.sticksDetailsView.Visible == true)
                             {
                                 AdvancesUI.UltimateBT_AdvanceUI.Instance.PrepareRefreshUI();
 
-                                views1.sticksDetailsView.Visible = false;
+                                mainFunctionView.sticksDetailsView.Visible = false;
                                 Tools.AdvanceConfigureUI.AdvanceConfigureUIRefresh();
-                                views1.sticksDetailsView.Visible = true;
+                                mainFunctionView.sticksDetailsView.Visible = true;
                             }
                         }
-                        else if (views1.triggerDetailsView != null)
+                        else if (mainFunctionView.triggerDetailsView != null)
                         {
-                            if(views1.triggerDetailsView.Visible == true)
+                            if(mainFunctionView.triggerDetailsView.Visible == true)
                             {
                                 AdvancesUI.UltimateBT_AdvanceUI.Instance.PrepareRefreshUI();
 
-                                views1.triggerDetailsView.Visible = false;
+                                mainFunctionView.triggerDetailsView.Visible = false;
                                 Tools.AdvanceConfigureUI.AdvanceConfigureUIRefresh();
-                                views1.triggerDetailsView.Visible = true;
+                                mainFunctionView.triggerDetailsView.Visible = true;
                             }
                         }
                         else
@@ -715,7 +715,7 @@ namespace Advance.PanelView
                             Tools.AdvanceConfigureUI.AdvanceConfigureUIRefresh();
                         }
                     }
-                    views1.s_SettingBarView1.syncIng();
+                    mainFunctionView.s_SettingBarView1.syncIng();
                 }
                 else if (VIDPID.PID_Current == VIDPID.PID_Ultimate_PC)
                 {
@@ -723,26 +723,26 @@ namespace Advance.PanelView
                     AdvancesUI.Ultimate_PC_AdvanceUI.Instance.isClearConfig = true;
                     if (index == AdvancesUI.Ultimate_PC_AdvanceUI.Instance.getUltimate_PC_Index())
                     {
-                        if (views1.sticksDetailsView != null)
+                        if (mainFunctionView.sticksDetailsView != null)
                         {
-                            if (views1.sticksDetailsView.Visible == true)
+                            if (mainFunctionView.sticksDetailsView.Visible == true)
                             {
                                 AdvancesUI.Ultimate_PC_AdvanceUI.Instance.PrepareRefreshUI();
 
-                                views1.sticksDetailsView.Visible = false;
+                                mainFunctionView.sticksDetailsView.Visible = false;
                                 Tools.AdvanceConfigureUI.AdvanceConfigureUIRefresh();
-                                views1.sticksDetailsView.Visible = true;
+                                mainFunctionView.sticksDetailsView.Visible = true;
                             }
                         }
-                        else if (views1.triggerDetailsView != null)
+                        else if (mainFunctionView.triggerDetailsView != null)
                         {
-                            if (views1.triggerDetailsView.Visible == true)
+                            if (mainFunctionView.triggerDetailsView.Visible == true)
                             {
                                 AdvancesUI.Ultimate_PC_AdvanceUI.Instance.PrepareRefreshUI();
 
-                                views1.triggerDetailsView.Visible = false;
+                                mainFunctionView.triggerDetailsView.Visible = false;
                                 Tools.AdvanceConfigureUI.AdvanceConfigureUIRefresh();
-                                views1.triggerDetailsView.Visible = true;
+                                mainFunctionView.triggerDetailsView.Visible = true;
                             }
                         }
                         else
@@ -750,7 +750,7 @@ namespace Advance.PanelView
                             Tools.AdvanceConfigureUI.AdvanceConfigureUIRefresh();
                         }
                     }
-                    views1.s_SettingBarView1.syncIng();
+                    mainFunctionView.s_SettingBarView1.syncIng();
                 }
                 else if(VIDPID.isProWired())
                 {
@@ -758,26 +758,26 @@ namespace Advance.PanelView
                     AdvancesUI.Pro2WiredAdvanceUI.Instance.isClearConfig = true;
                     if (index == AdvancesUI.Pro2WiredAdvanceUI.Instance.getPro2Index())
                     {
-                        if (views1.sticksDetailsView != null)
+                        if (mainFunctionView.sticksDetailsView != null)
                         {
-                            if(views1.sticksDetailsView.Visible == true)
+                            if(mainFunctionView.sticksDetailsView.Visible == true)
                             {
                                 AdvancesUI.Pro2WiredAdvanceUI.Instance.PrepareRefreshUI();
 
-                                views1.sticksDetailsView.Visible = false;
+                                mainFunctionView.sticksDetailsView.Visible = false;
                                 Tools.AdvanceConfigureUI.AdvanceConfigureUIRefresh();
-                                views1.sticksDetailsView.Visible = true;
+                                mainFunctionView.sticksDetailsView.Visible = true;
                             }
                         }
-                        else if (views1.triggerDetailsView != null)
+                        else if (mainFunctionView.triggerDetailsView != null)
                         {
-                            if (views1.triggerDetailsView.Visible == true)
+                            if (mainFunctionView.triggerDetailsView.Visible == true)
                             {
                                 AdvancesUI.Pro2WiredAdvanceUI.Instance.PrepareRefreshUI();
 
-                                views1.triggerDetailsView.Visible = false;
+                                mainFunctionView.triggerDetailsView.Visible = false;
                                 Tools.AdvanceConfigureUI.AdvanceConfigureUIRefresh();
-                                views1.triggerDetailsView.Visible = true;
+                                mainFunctionView.triggerDetailsView.Visible = true;
                             }
                         }
                         else
@@ -785,7 +785,7 @@ namespace Advance.PanelView
                             Tools.AdvanceConfigureUI.AdvanceConfigureUIRefresh();
                         }
                     }
-                    views1.s_SettingBarView1.syncIng();
+                    mainFunctionView.s_SettingBarView1.syncIng();
                 }
                 else
                 {
@@ -812,7 +812,7 @@ namespace Advance.PanelView
                             Data.S_Palette.Instance.RefreshReadUI();
                         }
                         // Runs only when the deleted row was selected.
-                        views1.s_SettingBarView1.syncIng();
+                        mainFunctionView.s_SettingBarView1.syncIng();
                     }
                 }
             }
@@ -823,8 +823,8 @@ namespace Advance.PanelView
             View.ProFileView views = (View.ProFileView)this.Parent;
             views.Visible = false;
 
-            View.MainFunctionView views1 = (View.MainFunctionView)this.Parent.Parent;
-            views1.m_MenuBar.setcloseProfile();
+            View.MainFunctionView mainFunctionView = (View.MainFunctionView)this.Parent.Parent;
+            mainFunctionView.m_MenuBar.setcloseProfile();
 
             // This value is overwritten on the next line, so only getGamePadTypePath decides the
             // folder.
