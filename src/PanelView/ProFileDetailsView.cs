@@ -518,8 +518,8 @@ namespace Advance.PanelView
             Console.WriteLine("RenameProFilePictureBox_Click");
             // Parent must be a ProFileView and its parent a MainFunctionView, otherwise the casts
             // throw. The profile list is hidden and the menu closed before the modal dialog opens.
-            View.ProFileView views = (View.ProFileView)this.Parent;
-            views.Visible = false;
+            View.ProFileView profileView = (View.ProFileView)this.Parent;
+            profileView.Visible = false;
 
             View.MainFunctionView mainFunctionView = (View.MainFunctionView)this.Parent.Parent;
             mainFunctionView.m_MenuBar.setcloseProfile();
@@ -820,8 +820,8 @@ namespace Advance.PanelView
 
         private void ShareProFilePictureBox_Click(object sender, EventArgs e)
         {
-            View.ProFileView views = (View.ProFileView)this.Parent;
-            views.Visible = false;
+            View.ProFileView profileView = (View.ProFileView)this.Parent;
+            profileView.Visible = false;
 
             View.MainFunctionView mainFunctionView = (View.MainFunctionView)this.Parent.Parent;
             mainFunctionView.m_MenuBar.setcloseProfile();
@@ -856,8 +856,8 @@ namespace Advance.PanelView
 
         private void LoadProFilePictureBox_Click(object sender, EventArgs e)
         {
-            View.ProFileView views = (View.ProFileView)this.Parent;
-            views.Visible = false;
+            View.ProFileView profileView = (View.ProFileView)this.Parent;
+            profileView.Visible = false;
 
             // With Multiselect on, FileName holds only the first chosen file, and that is the only
             // file validated.
