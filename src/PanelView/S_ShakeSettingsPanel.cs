@@ -85,7 +85,7 @@ namespace Advance.PanelView
                 textlabel.ForeColor = Color.FromArgb(255, 112, 112, 112);
                 textlabel.Cursor = System.Windows.Forms.Cursors.Hand;
                 textlabel.Click += settingShake_Click;
-                textlabel.Tag = (int)i;
+                textlabel.Tag = i;
                 listsLabel.Add(textlabel);
                 this.Controls.Add(textlabel);
             }
@@ -98,7 +98,7 @@ namespace Advance.PanelView
         {
             Control button = (Control)sender;
             int i = (int)button.Tag;
-            clickLV((int)i);
+            clickLV(i);
             if (m_IsLeftShake)
             {
                 ConfidentialData.ConfidentialData.setRumab(S_SHAKE.Left_lv_value, 0);
