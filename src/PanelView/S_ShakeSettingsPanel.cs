@@ -61,27 +61,27 @@ namespace Advance.PanelView
             }
             for (int i = 0; i < 6; i++)
             {
-                PictureBox tipLabel = new PictureBox();
-                tipLabel.Image = PicWithTag(i);
-                tipLabel.Size = tipLabel.Image.Size;
+                PictureBox levelPicture = new PictureBox();
+                levelPicture.Image = PicWithTag(i);
+                levelPicture.Size = levelPicture.Image.Size;
                 // Pictures sit 6 px apart from x = 60, and their bottoms line up at y = 125.
                 // Example: a 40 px image lands at y = 85.
-                tipLabel.Location = new Point(leftMagrin + i * (tipLabel.Width + 6), (125 - tipLabel.Height));
-                tipLabel.Cursor = System.Windows.Forms.Cursors.Hand;
-                tipLabel.Click += settingShake_Click;
+                levelPicture.Location = new Point(leftMagrin + i * (levelPicture.Width + 6), (125 - levelPicture.Height));
+                levelPicture.Cursor = System.Windows.Forms.Cursors.Hand;
+                levelPicture.Click += settingShake_Click;
                 // The Tag holds the level 0 to 5, which settingShake_Click passes on to clickLV.
-                tipLabel.Tag = i;
-                lists.Add(tipLabel);
-                this.Controls.Add(tipLabel);
+                levelPicture.Tag = i;
+                lists.Add(levelPicture);
+                this.Controls.Add(levelPicture);
 
                 System.Windows.Forms.Label textlabel = new System.Windows.Forms.Label();
                 textlabel.Text = i.ToString();
                 // Each number label sits 10 px below its picture and is as wide as it.
-                textlabel.Location = new Point(tipLabel.Location.X, tipLabel.Location.Y + tipLabel.Size.Height + 10);
+                textlabel.Location = new Point(levelPicture.Location.X, levelPicture.Location.Y + levelPicture.Size.Height + 10);
                 textlabel.TextAlign = ContentAlignment.MiddleCenter;
                 textlabel.Font = Tools.Tools.getEnglishFont(12);
                 textlabel.UseCompatibleTextRendering = !Tools.Tools.IsChineseSimple();
-                textlabel.Size = new Size(tipLabel.Width, 20);
+                textlabel.Size = new Size(levelPicture.Width, 20);
                 textlabel.ForeColor = Color.FromArgb(255, 112, 112, 112);
                 textlabel.Cursor = System.Windows.Forms.Cursors.Hand;
                 textlabel.Click += settingShake_Click;
