@@ -706,7 +706,7 @@ namespace Advance.PanelView
 
             // Centres the tips icon vertically on the mapping icon. Because the sizes are equal
             // here, this reduces to the mapping icon's Y.
-            var TopMargin = mappingImageView.Location.Y + (int)((float)(mappingImageView.Height * 0.5f) - TipsImageView.Size.Height * 0.5f);
+            var TopMargin = mappingImageView.Location.Y + (int)(mappingImageView.Height * 0.5f - TipsImageView.Size.Height * 0.5f);
 
             TipsImageView.Location = new Point(mappingImageView.Location.X + mappingImageView.Width + 1, TopMargin - 2);
             TipsImageView.Click += MappingImageView_Click;
