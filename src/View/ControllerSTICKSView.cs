@@ -1125,8 +1125,8 @@ namespace Advance.View
             int select_Out_Diameter = (int)(noUseDiameter * 0.5f);
             // Distance from the ring centre to the centre of the 6 px cursor dot, after clamping
             // to the outer rim.
-            int Out_Diameter_X = Math.Abs((int)dot.X - (D_X + (int)(dotOffset * 0.5f)));
-            int Out_Diameter_Y = Math.Abs((int)dot.Y - (D_Y + (int)(dotOffset * 0.5f)));
+            int Out_Diameter_X = Math.Abs(dot.X - (D_X + (int)(dotOffset * 0.5f)));
+            int Out_Diameter_Y = Math.Abs(dot.Y - (D_Y + (int)(dotOffset * 0.5f)));
             double length = Math.Sqrt(Out_Diameter_X * Out_Diameter_X + Out_Diameter_Y * Out_Diameter_Y);
             dotOffset = 12;
             int position_x = 0;
