@@ -55,10 +55,10 @@ namespace Advance.View
         private byte[] readByte = new byte[64];
 
         private  int dpad = 0;
-        private  int h_l_l_o_x = 0;
-        private  int h_l_l_o_y = 0;
-        private  int h_r_l_o_x = 0;
-        private  int h_r_l_o_y = 0;
+        private  int leftOffsetX = 0;
+        private  int leftOffsetY = 0;
+        private  int rightOffsetX = 0;
+        private  int rightOffsetY = 0;
         private int panWidth = 1;
         private Font f = new Font("Arial", 13, FontStyle.Bold);
 
@@ -651,12 +651,12 @@ namespace Advance.View
                             // The offsets are computed on this worker thread and stored in fields.
                             // The Paint handler reads them on the UI thread after Invalidate.
                             heightData = handleSTICKSdata(left_Original_X, left_Original_Y);
-                            h_l_l_o_x = heightData[0];
-                            h_l_l_o_y = heightData[1];
+                            leftOffsetX = heightData[0];
+                            leftOffsetY = heightData[1];
 
                             heightData = handleSTICKSdata(right_Original_X, right_Original_Y);
-                            h_r_l_o_x = heightData[0];
-                            h_r_l_o_y = heightData[1];
+                            rightOffsetX = heightData[0];
+                            rightOffsetY = heightData[1];
                             // Invoke blocks this thread until the UI thread has updated the D-pad
                             // and queued the repaint.
                             this.Invoke(new MethodInvoker(() =>
@@ -1393,8 +1393,8 @@ namespace Advance.View
             e.Graphics.CompositingQuality = CompositingQuality.HighQuality;
             paintDot(e, M_LeftDot, M_LeftUseDiameter, M_LeftNoUseDiameter);
             paintDot(e, M_RightDot, M_RightUseDiameter, M_RightNoUseDiameter);
-            paintLine(e, M_LeftDot, h_l_l_o_x, h_l_l_o_y, "", M_LeftUseDiameter, M_LeftNoUseDiameter, true);
-            paintLine(e, M_RightDot, h_r_l_o_x, h_r_l_o_y, "", M_RightUseDiameter, M_RightNoUseDiameter, false);
+            paintLine(e, M_LeftDot, leftOffsetX, leftOffsetY, "", M_LeftUseDiameter, M_LeftNoUseDiameter, true);
+            paintLine(e, M_RightDot, rightOffsetX, rightOffsetY, "", M_RightUseDiameter, M_RightNoUseDiameter, false);
 
         }
 
