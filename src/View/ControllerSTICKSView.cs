@@ -1426,12 +1426,12 @@ namespace Advance.View
             }
             else
             {
-                int LELE_X = M_LeftUseDiameter;
-                int LELE_y = M_LeftNoUseDiameter;
+                int tempLeftUseDiameter = M_LeftUseDiameter;
+                int tempLeftNoUseDiameter = M_LeftNoUseDiameter;
                 M_LeftUseDiameter = M_RightUseDiameter;
                 M_LeftNoUseDiameter = M_RightNoUseDiameter;
-                M_RightUseDiameter = LELE_X;
-                M_RightNoUseDiameter = LELE_y;
+                M_RightUseDiameter = tempLeftUseDiameter;
+                M_RightNoUseDiameter = tempLeftNoUseDiameter;
                 this.Invalidate();
             }
 
