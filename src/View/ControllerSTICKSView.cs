@@ -1270,7 +1270,7 @@ namespace Advance.View
             else
             {
 
-                int posss = (int)(proportion * 100);
+                int percent = (int)(proportion * 100);
                 int scope = 1;//有效范围，以中间位置为中心的范围
 
                 int Checkcenter = 127;
@@ -1299,11 +1299,11 @@ namespace Advance.View
 
                 // A zero percentage means the stick is inside the dead zone (proportion never left
                 // 0) or under 1%. No label is drawn then.
-                if (posss == 0)
+                if (percent == 0)
                 {
                     return;
                 }
-                percentageString = posss + "%";
+                percentageString = percent + "%";
 
 
 
