@@ -32,7 +32,7 @@ namespace Advance.View
         /// Current scroll offset in pixels, kept between VerticalScroll.Minimum and Maximum by the
         /// wheel handler.
         /// </summary>
-        int addsd = 0;
+        int scrollOffset = 0;
         int m_Height = 50;
 
         public ProFileView()
@@ -125,38 +125,38 @@ namespace Advance.View
             // One wheel notch moves one row (50 px); a positive Delta scrolls toward the top.
             if (e.Delta > 0)
             {
-                addsd -= 50;
+                scrollOffset -= 50;
             }
             else
             {
-                addsd += 50;
+                scrollOffset += 50;
             }
 
-            if (addsd < VerticalScroll.Minimum)
+            if (scrollOffset < VerticalScroll.Minimum)
             {
-                addsd = VerticalScroll.Minimum;
+                scrollOffset = VerticalScroll.Minimum;
             }
-            if (addsd > VerticalScroll.Maximum)
+            if (scrollOffset > VerticalScroll.Maximum)
             {
-                addsd = VerticalScroll.Maximum;
+                scrollOffset = VerticalScroll.Maximum;
             }
 
-            VerticalScroll.Value = addsd;
+            VerticalScroll.Value = scrollOffset;
 
             // The AutoScrollPosition setter takes a positive offset, even though its getter
             // reports it negated.
-            AutoScrollPosition = new Point(0, addsd);
+            AutoScrollPosition = new Point(0, scrollOffset);
 
             if (scrollbar != null)
             {
                 // When the scrollbar is shown the panel is 450 px tall (9 rows × 50), so Maximum +
                 // 450 is the full content height. Example: 10 profiles give 650 px of content and
-                // Maximum 200. At addsd 200 the thumb top is 200/650×450 = 138, and its 311 px
+                // Maximum 200. At scrollOffset 200 the thumb top is 200/650×450 = 138, and its 311 px
                 // height ends it at the panel bottom.
                 int offset_max = VerticalScroll.Maximum + 450;
 
                 // 1.0f forces float division; integer division would pin the thumb at 0.
-                int top = (int)(addsd * 1.0f / offset_max * 450);
+                int top = (int)(scrollOffset * 1.0f / offset_max * 450);
 
                 scrollbar.Location = new Point(scrollbar.Location.X, top);
             }
