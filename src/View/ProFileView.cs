@@ -374,8 +374,8 @@ namespace Advance.View
         {
             System.Console.WriteLine("OpenFile_Click");
             // Opens the Config folder beside the executable in Explorer.
-            string value1 = System.Windows.Forms.Application.StartupPath + "\\Config";
-            System.Diagnostics.Process.Start("explorer.exe", value1);
+            string configFolder = System.Windows.Forms.Application.StartupPath + "\\Config";
+            System.Diagnostics.Process.Start("explorer.exe", configFolder);
         }
 
         private void CreateProFile_Click(object sender, EventArgs e)
