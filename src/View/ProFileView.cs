@@ -684,8 +684,8 @@ namespace Advance.View
                     if (control.GetType() == typeof(ProFileDetailsView))
                     {
                         ProFileDetailsView proFileDetailsView = (ProFileDetailsView)control;
-                        byte index_recordPID = UltmateAdvance.Instance.read_info_record_t.cur_record_index;
-                        if ((int)proFileDetailsView.Tag == (int)index_recordPID)
+                        byte currentRecordIndex = UltmateAdvance.Instance.read_info_record_t.cur_record_index;
+                        if ((int)proFileDetailsView.Tag == (int)currentRecordIndex)
                         {
                             proFileDetailsView.setProFileSelectState(true);
                         }
