@@ -960,13 +960,13 @@ namespace Advance.View
             dig.StartPosition = FormStartPosition.Manual;
             dig.setMessage(S_Strings.getDisconnect());
             //获取激活窗口位置
-            IntPtr form2 = Tools.Tools.GetForegroundWindow();
-            Tools.Tools.RECT Buttom2 =new Tools.Tools.RECT();
-            Tools.Tools.GetWindowRect(form2, ref Buttom2);
-            int w = Buttom2.Right - Buttom2.Left;
-            int h = Buttom2.Bottom - Buttom2.Top;
-            int dlgX = Buttom2.Left;
-            int dlgY = Buttom2.Top;
+            IntPtr hwnd = Tools.Tools.GetForegroundWindow();
+            Tools.Tools.RECT rect =new Tools.Tools.RECT();
+            Tools.Tools.GetWindowRect(hwnd, ref rect);
+            int w = rect.Right - rect.Left;
+            int h = rect.Bottom - rect.Top;
+            int dlgX = rect.Left;
+            int dlgY = rect.Top;
             dig.Location = new System.Drawing.Point(dlgX + (int)((w - dig.Width) * 0.5f), dlgY + (int)((h - dig.Height) * 0.5f));
             dig.ShowDialog();
 
