@@ -654,8 +654,8 @@ namespace Advance.View
         /// </summary>
         private void changePlatformThread(object platform)
         {
-            UltmateAdvanceUI.USB_GAMEPAD_MODE platform1 = (UltmateAdvanceUI.USB_GAMEPAD_MODE)platform;
-            UltmateAdvance.Instance.setPlatform((byte)platform1);
+            UltmateAdvanceUI.USB_GAMEPAD_MODE gamepadMode = (UltmateAdvanceUI.USB_GAMEPAD_MODE)platform;
+            UltmateAdvance.Instance.setPlatform((byte)gamepadMode);
         }
 
         private void rePairClick()
