@@ -880,19 +880,19 @@ namespace Advance.View
                 {
                     return;
                 }
-                UltmateAdvance.ConnectStatus c_G = UltmateAdvance.Instance.getConnectingGamepad();
-                if (c_G.gamepad_type_connecting == 0)
+                UltmateAdvance.ConnectStatus connectStatus = UltmateAdvance.Instance.getConnectingGamepad();
+                if (connectStatus.gamepad_type_connecting == 0)
                 {
                     return;
                 }
-                if (c_G.gamepad_type_connecting == c_G.gamepad_type_lastconnect)
+                if (connectStatus.gamepad_type_connecting == connectStatus.gamepad_type_lastconnect)
                 {
-                    if (UltmateAdvance.Instance.isUltmateSupportedGamepad(c_G.gamepad_type_connecting))
+                    if (UltmateAdvance.Instance.isUltmateSupportedGamepad(connectStatus.gamepad_type_connecting))
                     {
                         backConnectBlack.Invoke(BackConnectStatus.BackConnectStatus_Self);
                     }
                 }
-                else if (UltmateAdvance.Instance.isUltmateSupportedGamepad(c_G.gamepad_type_connecting))
+                else if (UltmateAdvance.Instance.isUltmateSupportedGamepad(connectStatus.gamepad_type_connecting))
                 {
                     backConnectBlack.Invoke(BackConnectStatus.BackConnectStatus_NotSelf);
                 }
@@ -931,12 +931,12 @@ namespace Advance.View
             {
                 return false;
             }
-            UltmateAdvance.ConnectStatus c_G = UltmateAdvance.Instance.getConnectingGamepad();
-            if (c_G.gamepad_type_connecting != 0)
+            UltmateAdvance.ConnectStatus connectStatus = UltmateAdvance.Instance.getConnectingGamepad();
+            if (connectStatus.gamepad_type_connecting != 0)
             {
-                if (c_G.gamepad_type_connecting == UltmateAdvanceUI.Instance.GAMEPAD_PS4 || c_G.gamepad_type_connecting == UltmateAdvanceUI.Instance.GAMEPAD_XBOX_WIRELESS_CONTROLLER || c_G.gamepad_type_connecting == UltmateAdvanceUI.Instance.GAMEPAD_SWITCH_PRO)
+                if (connectStatus.gamepad_type_connecting == UltmateAdvanceUI.Instance.GAMEPAD_PS4 || connectStatus.gamepad_type_connecting == UltmateAdvanceUI.Instance.GAMEPAD_XBOX_WIRELESS_CONTROLLER || connectStatus.gamepad_type_connecting == UltmateAdvanceUI.Instance.GAMEPAD_SWITCH_PRO)
                 {
-                    if (selectGamepad != c_G.gamepad_type_connecting)
+                    if (selectGamepad != connectStatus.gamepad_type_connecting)
                     {
                         return this.showDig();
                     }
