@@ -332,16 +332,16 @@ namespace Advance.View
             int allow = 0;
             if (KeyMapping.Type != S_Const.S_ButtonKeyType.Share)
             {
-                allow = 3;
+                allow = (int)(S_Const.E_LayoutHide.HideScreenshot | S_Const.E_LayoutHide.HideTurbo);
                 if (S_KeyMappings.Instance.ControllerMode == S_Const.E_ControllerMode.Xinput)
                 {
                     if (KeyMapping.Type == S_Const.S_ButtonKeyType.L2)
                     {
-                        allow |= 4;
+                        allow |= (int)S_Const.E_LayoutHide.HideR2;
                     }
                     if (KeyMapping.Type == S_Const.S_ButtonKeyType.R2)
                     {
-                        allow |= 8;
+                        allow |= (int)S_Const.E_LayoutHide.HideL2;
                     }
                 }
                 if ((AdvancesUI.UltmateAdvanceUI.Instance.isUltmateAndCurrentGamepad(AdvancesUI.UltmateAdvanceUI.Instance.GAMEPAD_XBOX_WIRELESS_CONTROLLER)))
@@ -351,7 +351,7 @@ namespace Advance.View
                         // Resets the earlier bits, so Home on an Ultimate with the Xbox wireless
                         // gamepad gets only 64, even in Xinput mode.
                         allow = 0;
-                        allow |= 64;
+                        allow |= (int)S_Const.E_LayoutHide.Extend_Right;
                     }
                 }
                 if ((VIDPID.PID_Current == VIDPID.PID_USB_Ultimate) && AdvancesUI.UltmateAdvanceUI.Instance.isUSBPlatform(AdvancesUI.UltmateAdvanceUI.USB_GAMEPAD_MODE.USB_GAMEPAD_MODE_WINDOWS))
@@ -365,21 +365,21 @@ namespace Advance.View
 
                 if (S_KeyMappings.Instance.ControllerMode == S_Const.E_ControllerMode.Xinput)
                 {
-                    allow = 1;
+                    allow = (int)S_Const.E_LayoutHide.HideScreenshot;
                 }
 
                 if (VIDPID.PID_Current == VIDPID.PID_Xcloud)
                 {
-                    allow |= 64;
+                    allow |= (int)S_Const.E_LayoutHide.Extend_Right;
                 }
 
                 if (!HIDManage.isSN30PlusOldHid() && AdvancesUI.SN30PlusAdvanceUI.Instance.platform != Advances.GAMEPAD_MODE.GAMEPAD_MODE_STANDARD)
                 {
-                    allow |= 64;
+                    allow |= (int)S_Const.E_LayoutHide.Extend_Right;
                 }
                 if ((VIDPID.PID_Current == VIDPID.PID_USB_Ultimate) && AdvancesUI.UltmateAdvanceUI.Instance.isUSBPlatform(AdvancesUI.UltmateAdvanceUI.USB_GAMEPAD_MODE.USB_GAMEPAD_MODE_WINDOWS))
                 {
-                    allow |= 64;
+                    allow |= (int)S_Const.E_LayoutHide.Extend_Right;
                 }
 
 
