@@ -554,10 +554,10 @@ namespace Advance.View
         /// The argument is assigned to Visible as is: true shows the switch and label, false hides
         /// them.
         /// </summary>
-        public void setSwap_Dpad_SticksHidden(bool hidden)
+        public void setSwap_Dpad_SticksHidden(bool visible)
         {
-            if (Swap_Dpad_Sticks != null) { Swap_Dpad_Sticks.Visible = hidden; }
-            if (Swap_Dpad_Sticks_label != null) { Swap_Dpad_Sticks_label.Visible = hidden; }
+            if (Swap_Dpad_Sticks != null) { Swap_Dpad_Sticks.Visible = visible; }
+            if (Swap_Dpad_Sticks_label != null) { Swap_Dpad_Sticks_label.Visible = visible; }
         }
         private void initSwap_Dpad_Sticks(int oY)
         {
