@@ -203,8 +203,8 @@ namespace Advance.PanelView
         {
             // Each picture goes right after the previous one on the same row. The first goes at
             // (46, 28).
-            int width = leftMagrin;
-            int height = topMagrin;
+            int x = leftMagrin;
+            int y = topMagrin;
             if (m_S_DefineData.defineMapKeys.Count == 0)
                 return;
             S_DefineCurrentPicture picture = new S_DefineCurrentPicture();
@@ -297,23 +297,23 @@ namespace Advance.PanelView
             if (listsPict.Count != 0)
             {
                 PictureBox pictureBox = listsPict[listsPict.Count - 1];
-                width = pictureBox.Location.X + pictureBox.Width;
-                height = pictureBox.Location.Y;
+                x = pictureBox.Location.X + pictureBox.Width;
+                y = pictureBox.Location.Y;
 
             }
             // Only the start X is tested, so a picture starting at 340 can reach past 350.
             // Example: a previous picture at X 300 with width 60 ends at 360, so this one wraps to
             // X 46 at the previous Y plus its own height plus 5.
-            if (width >= 350)
+            if (x >= 350)
             {
-                width = leftMagrin;
-                height = height + picture.Image.Height + 5;
+                x = leftMagrin;
+                y = y + picture.Image.Height + 5;
             }
-            picture.Location = new Point(width, height);
+            picture.Location = new Point(x, y);
             Controls.Add(picture);
             listsPict.Add(picture);
             // Records the current row's Y, which only grows as rows wrap.
-            maxHeight = height;
+            maxHeight = y;
         }
 
         Image imageWith(int tag)
