@@ -153,29 +153,29 @@ namespace Advance.PanelView
                     // Stick values span 0–128. LeftStart_value 64 gives 150 pixels, and
                     // LeftEnd_value 128 gives a right inset of 0. This pair rounds with
                     // Convert.ToInt16, while the other three truncate with a cast.
-                    float f = S_STICKS.LeftStart_value * 1.0f / 128.0f * 300;
+                    float f = S_STICKS.LeftStart_value * 1.0f / 128.0f * fillWidth;
                     UseRectangleLeft = (System.Convert.ToInt16(f));
-                    float f1 = S_STICKS.LeftEnd_value * 1.0f / 128.0f * 300;
-                    UseRectangleRight = 300 - (System.Convert.ToInt16(f1));
+                    float f1 = S_STICKS.LeftEnd_value * 1.0f / 128.0f * fillWidth;
+                    UseRectangleRight = fillWidth - (System.Convert.ToInt16(f1));
                 }
                 else
                 {
                     // Trigger values span 0–255, so LeftStart_value 51 gives 60 pixels.
-                    UseRectangleLeft = (int)(S_TRIGGER.LeftStart_value * 1.0f / 255 * 300);
-                    UseRectangleRight = 300 - (int)(S_TRIGGER.LeftEnd_value * 1.0f / 255 * 300);
+                    UseRectangleLeft = (int)(S_TRIGGER.LeftStart_value * 1.0f / 255 * fillWidth);
+                    UseRectangleRight = fillWidth - (int)(S_TRIGGER.LeftEnd_value * 1.0f / 255 * fillWidth);
                 }
             }
             else
             {
                 if (isSTICK)
                 {
-                    UseRectangleLeft = (int)(S_STICKS.RightStart_value * 1.0f / 128 * 300);
-                    UseRectangleRight = 300 - (int)(S_STICKS.RightEnd_value * 1.0f / 128 * 300);
+                    UseRectangleLeft = (int)(S_STICKS.RightStart_value * 1.0f / 128 * fillWidth);
+                    UseRectangleRight = fillWidth - (int)(S_STICKS.RightEnd_value * 1.0f / 128 * fillWidth);
                 }
                 else
                 {
-                    UseRectangleLeft = (int)(S_TRIGGER.RightStart_value * 1.0f / 255 * 300);
-                    UseRectangleRight = 300 - (int)(S_TRIGGER.RightEnd_value * 1.0f / 255 * 300);
+                    UseRectangleLeft = (int)(S_TRIGGER.RightStart_value * 1.0f / 255 * fillWidth);
+                    UseRectangleRight = fillWidth - (int)(S_TRIGGER.RightEnd_value * 1.0f / 255 * fillWidth);
                 }
             }
         }
