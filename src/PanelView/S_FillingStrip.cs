@@ -153,10 +153,8 @@ namespace Advance.PanelView
                     // Stick values span 0–128. LeftStart_value 64 gives 150 pixels, and
                     // LeftEnd_value 128 gives a right inset of 0. This pair rounds with
                     // Convert.ToInt16, while the other three truncate with a cast.
-                    float f = S_STICKS.LeftStart_value * 1.0f / 128.0f * fillWidth;
-                    UseRectangleLeft = (System.Convert.ToInt16(f));
-                    float f1 = S_STICKS.LeftEnd_value * 1.0f / 128.0f * fillWidth;
-                    UseRectangleRight = fillWidth - (System.Convert.ToInt16(f1));
+                    UseRectangleLeft = (System.Convert.ToInt16(S_STICKS.LeftStart_value * 1.0f / 128.0f * fillWidth));
+                    UseRectangleRight = fillWidth - (System.Convert.ToInt16(S_STICKS.LeftEnd_value * 1.0f / 128.0f * fillWidth));
                 }
                 else
                 {
