@@ -384,12 +384,12 @@ namespace Advance.PanelView
             // removed.
             for (int i = this.Controls.Count - 1; i >= 0x00; i--)
             {
-                System.Windows.Forms.Control ccc = this.Controls[i];
-                if (ccc.GetType() == typeof(System.Windows.Forms.Label))
+                System.Windows.Forms.Control control = this.Controls[i];
+                if (control.GetType() == typeof(System.Windows.Forms.Label))
                 {
                     continue;
                 }
-                this.Controls.Remove(ccc);
+                this.Controls.Remove(control);
             }
 
             // Rebuilds every tile from keymappings with the new layout flags. Calling this
