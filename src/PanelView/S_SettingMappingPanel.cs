@@ -465,8 +465,8 @@ namespace Advance.PanelView
             }
             if (VIDPID.PID_Current == VIDPID.PID_Xcloud && S_TRIGGER.isAndroid_File)
             {
-                System.Drawing.Image pp4 = keyMappingImagexCloud_Normal(value);
-                img = (pp4 == null) ? img : pp4;
+                System.Drawing.Image xcloudImage = keyMappingImagexCloud_Normal(value);
+                img = (xcloudImage == null) ? img : xcloudImage;
             }
             if (VIDPID.PID_Current == VIDPID.PID_Ultimate2_4)
             {
