@@ -154,7 +154,7 @@ namespace Advance.View
 
         private void S_ControllerUpdaterView_Paint(object sender, PaintEventArgs e)
         {
-            ControlPaint.DrawBorder(e.Graphics, new Rectangle(0, 0, base.Width, base.Height), Color.FromArgb(40, 10, 10, 10), ButtonBorderStyle.Solid);
+            ControlPaint.DrawBorder(e.Graphics, new Rectangle(0, 0, base.Width, base.Height), Color.FromArgb(S_Const.marginLinecolorA, 10, 10, 10), ButtonBorderStyle.Solid);
         }
 
         /// <summary>
