@@ -28,7 +28,7 @@ namespace Advance.FunctionView
         /// The section Reset acts on, a BasicAdvanceUIData.UNDOType value (1 mappings to 6 light
         /// bar); the main view sets it when it changes tab.
         /// </summary>
-        public int undoType = 1;
+        public int undoType = (int)AdvancesUI.BasicAdvanceUIData.UNDOType.UNDOTypeMappings;
 
         private S_ImageButton syncButton;
         private S_ImageButton resetButton;
