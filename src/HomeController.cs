@@ -81,7 +81,7 @@ namespace Advance
 
         private int color = 10;
 
-        private int colorA = 40;
+        private int colorA = S_Const.marginLinecolorA;
 
         public bool isAppLastVersion = true;
 
@@ -588,10 +588,10 @@ namespace Advance
             }
             else if (UltmateAdvance.Instance.ishasGamePadConnecting())
             {
-                UltmateAdvance.ConnectStatus connectStatus2 = UltmateAdvance.Instance.getConnectingGamepad();
-                if (connectStatus2.gamepad_type_connecting == connectStatus2.gamepad_type_lastconnect)
+                UltmateAdvance.ConnectStatus connectStatus = UltmateAdvance.Instance.getConnectingGamepad();
+                if (connectStatus.gamepad_type_connecting == connectStatus.gamepad_type_lastconnect)
                 {
-                    if (UltmateAdvance.Instance.isUltmateSupportedGamepad(connectStatus2.gamepad_type_connecting))
+                    if (UltmateAdvance.Instance.isUltmateSupportedGamepad(connectStatus.gamepad_type_connecting))
                     {
                         UltmateAdvance.Instance.readAdvanceAndReload();
                     }
@@ -600,7 +600,7 @@ namespace Advance
                         setBackConnectVisible();
                     }
                 }
-                else if (UltmateAdvance.Instance.isUltmateSupportedGamepad(connectStatus2.gamepad_type_connecting))
+                else if (UltmateAdvance.Instance.isUltmateSupportedGamepad(connectStatus.gamepad_type_connecting))
                 {
                     setUSBAdapterManualVisible(isVisible: true);
                     Invoke((MethodInvoker)delegate
@@ -702,14 +702,14 @@ namespace Advance
 
         private void toolbar_MouseMove(object sender, MouseEventArgs e)
         {
-            int num = 0;
-            int num2 = 0;
+            int dx = 0;
+            int dy = 0;
             if (isMouseDown)
             {
                 Point mousePosition = Control.MousePosition;
-                num = mouseOffset.X - mousePosition.X;
-                num2 = mouseOffset.Y - mousePosition.Y;
-                Location = new Point(FormLocation.X - num, FormLocation.Y - num2);
+                dx = mouseOffset.X - mousePosition.X;
+                dy = mouseOffset.Y - mousePosition.Y;
+                Location = new Point(FormLocation.X - dx, FormLocation.Y - dy);
             }
         }
 
@@ -790,8 +790,7 @@ namespace Advance
             {
                 using (BinaryWriter binaryWriter = new BinaryWriter(new FileStream(Application.StartupPath + "\\data\\versions.txt", FileMode.OpenOrCreate), Encoding.Unicode))
                 {
-                    string s = "130";
-                    byte[] bytes = BitConverter.GetBytes(int.Parse(s));
+                    byte[] bytes = BitConverter.GetBytes(int.Parse(S_Const.appVersion));
                     binaryWriter.Write(bytes);
                 }
             }
@@ -860,7 +859,7 @@ namespace Advance
             HttpTool httpTool = new HttpTool(S_Const.loadVersionAddress);
             Dictionary<string, string> dictionary = new Dictionary<string, string>();
             dictionary.Add("type", "2");
-            dictionary.Add("version", "130");
+            dictionary.Add("version", S_Const.appVersion);
             string s = httpTool.Post("firmware/loadNewToolUpdateVersion", dictionary);
             if (s.Length == 0)
             {
@@ -948,12 +947,12 @@ namespace Advance
             {
                 return;
             }
-            FirmwareMessage msg2 = HttpTool.JsonToObject<FirmwareMessage>(s);
+            FirmwareMessage firmwareMessage = HttpTool.JsonToObject<FirmwareMessage>(s);
             try
             {
                 Invoke((MethodInvoker)delegate
                 {
-                    if (msg2.msgState == 1 && msg2.list.Count >= 1)
+                    if (firmwareMessage.msgState == 1 && firmwareMessage.list.Count >= 1)
                     {
                         Process[] processes = Process.GetProcessesByName("Autoupdate");
                         foreach (Process process in processes)
@@ -974,7 +973,7 @@ namespace Advance
                         int left = lpRect.Left;
                         int top = lpRect.Top;
                         updateView.Location = new Point((int)((float)left + (float)(base.Width - 500) * 0.5f), (int)((float)top + (float)(base.Height - 410) * 0.5f));
-                        updateView.newVersion_message = msg2;
+                        updateView.newVersion_message = firmwareMessage;
                         updateView.Show();
                         isGamePadUpdate=true;
                     }

@@ -141,8 +141,7 @@ namespace Advance.PanelView
             if(VIDPID.isProWired())
             {
                 // The flag is cast to UInt32 so it compares with enableFlag as an unsigned value.
-                UInt32 pro2SettingFlag1 = (UInt32)Pro2WiredAdvance.Instance.read_info_record_t.flag[index];
-                result = pro2SettingFlag1;
+                result = Pro2WiredAdvance.Instance.read_info_record_t.flag[index];
                 if(result != AdvancesUI.Pro2WiredAdvanceUI.Instance.enableFlag)
                 {
                     this.profileName.Text = S_Strings.getNotUseProfile();
@@ -156,8 +155,7 @@ namespace Advance.PanelView
             }
             else if(VIDPID.PID_Current == VIDPID.PID_Ultimate2_4)
             {
-                UInt32 adaptorSettingFlag = Advances.Ultimate2_4Advance.Instance.read_info_record_t.flag[index];
-                result = adaptorSettingFlag;
+                result = Advances.Ultimate2_4Advance.Instance.read_info_record_t.flag[index];
                 if (result != AdvancesUI.Ultimate2_4AdvanceUI.Instance.enableFlag)
                 {
                     this.profileName.Text = S_Strings.getNotUseProfile();
@@ -169,8 +167,7 @@ namespace Advance.PanelView
             }
             else if (VIDPID.PID_Current == VIDPID.PID_UltimateBT)
             {
-                UInt32 adaptorSettingFlag = Advances.UltimateBTAdvance.Instance.read_info_record_t.flag[index];
-                result = adaptorSettingFlag;
+                result = Advances.UltimateBTAdvance.Instance.read_info_record_t.flag[index];
                 if (result != AdvancesUI.UltimateBT_AdvanceUI.Instance.enableFlag)
                 {
                     this.profileName.Text = S_Strings.getNotUseProfile();
@@ -182,8 +179,7 @@ namespace Advance.PanelView
             }
             else if (VIDPID.PID_Current == VIDPID.PID_Ultimate_PC)
             {
-                UInt32 adaptorSettingFlag = Advances.Ultimate_PC_Advance.Instance.read_info_record_t.flag[index];
-                result = adaptorSettingFlag;
+                result = Advances.Ultimate_PC_Advance.Instance.read_info_record_t.flag[index];
                 if (result != AdvancesUI.Ultimate_PC_AdvanceUI.Instance.enableFlag)
                 {
                     this.profileName.Text = S_Strings.getNotUseProfile();
@@ -195,8 +191,7 @@ namespace Advance.PanelView
             }
             else
             {
-                UInt32 pro2SettingFlag1 = (UInt32)Pro2Advance.Instance.read_info_record_t.flag[index];
-                result = pro2SettingFlag1;
+                result = Pro2Advance.Instance.read_info_record_t.flag[index];
                 if (result != AdvancesUI.Pro2AdvanceUI.Instance.enableFlag)
                 {
                     this.profileName.Text = S_Strings.getNotUseProfile();
@@ -523,11 +518,11 @@ namespace Advance.PanelView
             Console.WriteLine("RenameProFilePictureBox_Click");
             // Parent must be a ProFileView and its parent a MainFunctionView, otherwise the casts
             // throw. The profile list is hidden and the menu closed before the modal dialog opens.
-            View.ProFileView views = (View.ProFileView)this.Parent;
-            views.Visible = false;
+            View.ProFileView profileView = (View.ProFileView)this.Parent;
+            profileView.Visible = false;
 
-            View.MainFunctionView views1 = (View.MainFunctionView)this.Parent.Parent;
-            views1.m_MenuBar.setcloseProfile();
+            View.MainFunctionView mainFunctionView = (View.MainFunctionView)this.Parent.Parent;
+            mainFunctionView.m_MenuBar.setcloseProfile();
 
             S_ProFileRenameDialogbox s_Dialogbox = new S_ProFileRenameDialogbox();
             s_Dialogbox.StartPosition = FormStartPosition.Manual;
@@ -572,8 +567,8 @@ namespace Advance.PanelView
 
             views.Visible = false;
 
-            View.MainFunctionView views1 = (View.MainFunctionView)this.Parent.Parent;
-            views1.m_MenuBar.setcloseProfile();
+            View.MainFunctionView mainFunctionView = (View.MainFunctionView)this.Parent.Parent;
+            mainFunctionView.m_MenuBar.setcloseProfile();
 
             S_Dialogbox s_Dialogbox = new S_Dialogbox();
             s_Dialogbox.StartPosition = FormStartPosition.Manual;
@@ -616,29 +611,29 @@ namespace Advance.PanelView
                     {
                         // The triggers panel is checked only when the sticks panel is null. A
                         // hidden but non-null sticks panel means nothing is refreshed here.
-                        if(views1.sticksDetailsView != null)
+                        if(mainFunctionView.sticksDetailsView != null)
                         {
-                            if(views1.sticksDetailsView.Visible == true)
+                            if(mainFunctionView.sticksDetailsView.Visible == true)
                             {
                                 // PrepareRefreshUI has to run before the panel is hidden and
                                 // AdvanceConfigureUIRefresh is called; the panel is shown again
                                 // only afterwards.
                                 AdvancesUI.Pro2AdvanceUI.Instance.PrepareRefreshUI();
 
-                                views1.sticksDetailsView.Visible = false;
+                                mainFunctionView.sticksDetailsView.Visible = false;
                                 Tools.AdvanceConfigureUI.AdvanceConfigureUIRefresh();
-                                views1.sticksDetailsView.Visible = true;
+                                mainFunctionView.sticksDetailsView.Visible = true;
                             }
                         }
-                        else if (views1.triggerDetailsView != null)
+                        else if (mainFunctionView.triggerDetailsView != null)
                         {
-                            if (views1.triggerDetailsView.Visible == true)
+                            if (mainFunctionView.triggerDetailsView.Visible == true)
                             {
                                 AdvancesUI.Pro2AdvanceUI.Instance.PrepareRefreshUI();
 
-                                views1.triggerDetailsView.Visible = false;
+                                mainFunctionView.triggerDetailsView.Visible = false;
                                 Tools.AdvanceConfigureUI.AdvanceConfigureUIRefresh();
-                                views1.triggerDetailsView.Visible = true;
+                                mainFunctionView.triggerDetailsView.Visible = true;
                             }
                         }
                         else 
@@ -650,7 +645,7 @@ namespace Advance.PanelView
                     }
                     // Runs after every delete on this device, whether or not the cleared slot was
                     // the active one.
-                    views1.s_SettingBarView1.syncIng();
+                    mainFunctionView.s_SettingBarView1.syncIng();
                 }
                 else if (VIDPID.PID_Current == VIDPID.PID_Ultimate2_4)
                 {
@@ -658,26 +653,26 @@ namespace Advance.PanelView
                     AdvancesUI.Ultimate2_4AdvanceUI.Instance.isClearConfig = true;
                     if (index == AdvancesUI.Ultimate2_4AdvanceUI.Instance.getUltimate2_4Index())
                     {
-                        if(views1.sticksDetailsView != null)
+                        if(mainFunctionView.sticksDetailsView != null)
                         {
-                            if (views1.sticksDetailsView.Visible == true)
+                            if (mainFunctionView.sticksDetailsView.Visible == true)
                             {
                                 AdvancesUI.Ultimate2_4AdvanceUI.Instance.PrepareRefreshUI();
 
-                                views1.sticksDetailsView.Visible = false;
+                                mainFunctionView.sticksDetailsView.Visible = false;
                                 Tools.AdvanceConfigureUI.AdvanceConfigureUIRefresh();
-                                views1.sticksDetailsView.Visible = true;
+                                mainFunctionView.sticksDetailsView.Visible = true;
                             }
                         }
-                        else if (views1.triggerDetailsView != null)
+                        else if (mainFunctionView.triggerDetailsView != null)
                         {
-                            if(views1.triggerDetailsView.Visible == true)
+                            if(mainFunctionView.triggerDetailsView.Visible == true)
                             {
                                 AdvancesUI.Ultimate2_4AdvanceUI.Instance.PrepareRefreshUI();
 
-                                views1.triggerDetailsView.Visible = false;
+                                mainFunctionView.triggerDetailsView.Visible = false;
                                 Tools.AdvanceConfigureUI.AdvanceConfigureUIRefresh();
-                                views1.triggerDetailsView.Visible = true;
+                                mainFunctionView.triggerDetailsView.Visible = true;
                             }
                         }
                         else
@@ -685,7 +680,7 @@ namespace Advance.PanelView
                             Tools.AdvanceConfigureUI.AdvanceConfigureUIRefresh();
                         }
                     }
-                    views1.s_SettingBarView1.syncIng();
+                    mainFunctionView.s_SettingBarView1.syncIng();
                 }
                 else if (VIDPID.PID_Current == VIDPID.PID_UltimateBT)
                 {
@@ -693,26 +688,26 @@ namespace Advance.PanelView
                     AdvancesUI.UltimateBT_AdvanceUI.Instance.isClearConfig = true;
                     if (index == AdvancesUI.UltimateBT_AdvanceUI.Instance.getUltimateBTIndex())
                     {
-                        if (views1.sticksDetailsView != null)
+                        if (mainFunctionView.sticksDetailsView != null)
                         {
-                            if(views1.sticksDetailsView.Visible == true)
+                            if(mainFunctionView.sticksDetailsView.Visible == true)
                             {
                                 AdvancesUI.UltimateBT_AdvanceUI.Instance.PrepareRefreshUI();
 
-                                views1.sticksDetailsView.Visible = false;
+                                mainFunctionView.sticksDetailsView.Visible = false;
                                 Tools.AdvanceConfigureUI.AdvanceConfigureUIRefresh();
-                                views1.sticksDetailsView.Visible = true;
+                                mainFunctionView.sticksDetailsView.Visible = true;
                             }
                         }
-                        else if (views1.triggerDetailsView != null)
+                        else if (mainFunctionView.triggerDetailsView != null)
                         {
-                            if(views1.triggerDetailsView.Visible == true)
+                            if(mainFunctionView.triggerDetailsView.Visible == true)
                             {
                                 AdvancesUI.UltimateBT_AdvanceUI.Instance.PrepareRefreshUI();
 
-                                views1.triggerDetailsView.Visible = false;
+                                mainFunctionView.triggerDetailsView.Visible = false;
                                 Tools.AdvanceConfigureUI.AdvanceConfigureUIRefresh();
-                                views1.triggerDetailsView.Visible = true;
+                                mainFunctionView.triggerDetailsView.Visible = true;
                             }
                         }
                         else
@@ -720,7 +715,7 @@ namespace Advance.PanelView
                             Tools.AdvanceConfigureUI.AdvanceConfigureUIRefresh();
                         }
                     }
-                    views1.s_SettingBarView1.syncIng();
+                    mainFunctionView.s_SettingBarView1.syncIng();
                 }
                 else if (VIDPID.PID_Current == VIDPID.PID_Ultimate_PC)
                 {
@@ -728,26 +723,26 @@ namespace Advance.PanelView
                     AdvancesUI.Ultimate_PC_AdvanceUI.Instance.isClearConfig = true;
                     if (index == AdvancesUI.Ultimate_PC_AdvanceUI.Instance.getUltimate_PC_Index())
                     {
-                        if (views1.sticksDetailsView != null)
+                        if (mainFunctionView.sticksDetailsView != null)
                         {
-                            if (views1.sticksDetailsView.Visible == true)
+                            if (mainFunctionView.sticksDetailsView.Visible == true)
                             {
                                 AdvancesUI.Ultimate_PC_AdvanceUI.Instance.PrepareRefreshUI();
 
-                                views1.sticksDetailsView.Visible = false;
+                                mainFunctionView.sticksDetailsView.Visible = false;
                                 Tools.AdvanceConfigureUI.AdvanceConfigureUIRefresh();
-                                views1.sticksDetailsView.Visible = true;
+                                mainFunctionView.sticksDetailsView.Visible = true;
                             }
                         }
-                        else if (views1.triggerDetailsView != null)
+                        else if (mainFunctionView.triggerDetailsView != null)
                         {
-                            if (views1.triggerDetailsView.Visible == true)
+                            if (mainFunctionView.triggerDetailsView.Visible == true)
                             {
                                 AdvancesUI.Ultimate_PC_AdvanceUI.Instance.PrepareRefreshUI();
 
-                                views1.triggerDetailsView.Visible = false;
+                                mainFunctionView.triggerDetailsView.Visible = false;
                                 Tools.AdvanceConfigureUI.AdvanceConfigureUIRefresh();
-                                views1.triggerDetailsView.Visible = true;
+                                mainFunctionView.triggerDetailsView.Visible = true;
                             }
                         }
                         else
@@ -755,7 +750,7 @@ namespace Advance.PanelView
                             Tools.AdvanceConfigureUI.AdvanceConfigureUIRefresh();
                         }
                     }
-                    views1.s_SettingBarView1.syncIng();
+                    mainFunctionView.s_SettingBarView1.syncIng();
                 }
                 else if(VIDPID.isProWired())
                 {
@@ -763,26 +758,26 @@ namespace Advance.PanelView
                     AdvancesUI.Pro2WiredAdvanceUI.Instance.isClearConfig = true;
                     if (index == AdvancesUI.Pro2WiredAdvanceUI.Instance.getPro2Index())
                     {
-                        if (views1.sticksDetailsView != null)
+                        if (mainFunctionView.sticksDetailsView != null)
                         {
-                            if(views1.sticksDetailsView.Visible == true)
+                            if(mainFunctionView.sticksDetailsView.Visible == true)
                             {
                                 AdvancesUI.Pro2WiredAdvanceUI.Instance.PrepareRefreshUI();
 
-                                views1.sticksDetailsView.Visible = false;
+                                mainFunctionView.sticksDetailsView.Visible = false;
                                 Tools.AdvanceConfigureUI.AdvanceConfigureUIRefresh();
-                                views1.sticksDetailsView.Visible = true;
+                                mainFunctionView.sticksDetailsView.Visible = true;
                             }
                         }
-                        else if (views1.triggerDetailsView != null)
+                        else if (mainFunctionView.triggerDetailsView != null)
                         {
-                            if (views1.triggerDetailsView.Visible == true)
+                            if (mainFunctionView.triggerDetailsView.Visible == true)
                             {
                                 AdvancesUI.Pro2WiredAdvanceUI.Instance.PrepareRefreshUI();
 
-                                views1.triggerDetailsView.Visible = false;
+                                mainFunctionView.triggerDetailsView.Visible = false;
                                 Tools.AdvanceConfigureUI.AdvanceConfigureUIRefresh();
-                                views1.triggerDetailsView.Visible = true;
+                                mainFunctionView.triggerDetailsView.Visible = true;
                             }
                         }
                         else
@@ -790,7 +785,7 @@ namespace Advance.PanelView
                             Tools.AdvanceConfigureUI.AdvanceConfigureUIRefresh();
                         }
                     }
-                    views1.s_SettingBarView1.syncIng();
+                    mainFunctionView.s_SettingBarView1.syncIng();
                 }
                 else
                 {
@@ -817,7 +812,7 @@ namespace Advance.PanelView
                             Data.S_Palette.Instance.RefreshReadUI();
                         }
                         // Runs only when the deleted row was selected.
-                        views1.s_SettingBarView1.syncIng();
+                        mainFunctionView.s_SettingBarView1.syncIng();
                     }
                 }
             }
@@ -825,11 +820,11 @@ namespace Advance.PanelView
 
         private void ShareProFilePictureBox_Click(object sender, EventArgs e)
         {
-            View.ProFileView views = (View.ProFileView)this.Parent;
-            views.Visible = false;
+            View.ProFileView profileView = (View.ProFileView)this.Parent;
+            profileView.Visible = false;
 
-            View.MainFunctionView views1 = (View.MainFunctionView)this.Parent.Parent;
-            views1.m_MenuBar.setcloseProfile();
+            View.MainFunctionView mainFunctionView = (View.MainFunctionView)this.Parent.Parent;
+            mainFunctionView.m_MenuBar.setcloseProfile();
 
             // This value is overwritten on the next line, so only getGamePadTypePath decides the
             // folder.
@@ -861,8 +856,8 @@ namespace Advance.PanelView
 
         private void LoadProFilePictureBox_Click(object sender, EventArgs e)
         {
-            View.ProFileView views = (View.ProFileView)this.Parent;
-            views.Visible = false;
+            View.ProFileView profileView = (View.ProFileView)this.Parent;
+            profileView.Visible = false;
 
             // With Multiselect on, FileName holds only the first chosen file, and that is the only
             // file validated.

@@ -384,12 +384,12 @@ namespace Advance.PanelView
             // removed.
             for (int i = this.Controls.Count - 1; i >= 0x00; i--)
             {
-                System.Windows.Forms.Control ccc = this.Controls[i];
-                if (ccc.GetType() == typeof(System.Windows.Forms.Label))
+                System.Windows.Forms.Control control = this.Controls[i];
+                if (control.GetType() == typeof(System.Windows.Forms.Label))
                 {
                     continue;
                 }
-                this.Controls.Remove(ccc);
+                this.Controls.Remove(control);
             }
 
             // Rebuilds every tile from keymappings with the new layout flags. Calling this
@@ -465,8 +465,8 @@ namespace Advance.PanelView
             }
             if (VIDPID.PID_Current == VIDPID.PID_Xcloud && S_TRIGGER.isAndroid_File)
             {
-                System.Drawing.Image pp4 = keyMappingImagexCloud_Normal(value);
-                img = (pp4 == null) ? img : pp4;
+                System.Drawing.Image xcloudImage = keyMappingImagexCloud_Normal(value);
+                img = (xcloudImage == null) ? img : xcloudImage;
             }
             if (VIDPID.PID_Current == VIDPID.PID_Ultimate2_4)
             {

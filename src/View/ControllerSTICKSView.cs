@@ -55,10 +55,10 @@ namespace Advance.View
         private byte[] readByte = new byte[64];
 
         private  int dpad = 0;
-        private  int h_l_l_o_x = 0;
-        private  int h_l_l_o_y = 0;
-        private  int h_r_l_o_x = 0;
-        private  int h_r_l_o_y = 0;
+        private  int leftOffsetX = 0;
+        private  int leftOffsetY = 0;
+        private  int rightOffsetX = 0;
+        private  int rightOffsetY = 0;
         private int panWidth = 1;
         private Font f = new Font("Arial", 13, FontStyle.Bold);
 
@@ -651,12 +651,12 @@ namespace Advance.View
                             // The offsets are computed on this worker thread and stored in fields.
                             // The Paint handler reads them on the UI thread after Invalidate.
                             heightData = handleSTICKSdata(left_Original_X, left_Original_Y);
-                            h_l_l_o_x = heightData[0];
-                            h_l_l_o_y = heightData[1];
+                            leftOffsetX = heightData[0];
+                            leftOffsetY = heightData[1];
 
                             heightData = handleSTICKSdata(right_Original_X, right_Original_Y);
-                            h_r_l_o_x = heightData[0];
-                            h_r_l_o_y = heightData[1];
+                            rightOffsetX = heightData[0];
+                            rightOffsetY = heightData[1];
                             // Invoke blocks this thread until the UI thread has updated the D-pad
                             // and queued the repaint.
                             this.Invoke(new MethodInvoker(() =>
@@ -1125,8 +1125,8 @@ namespace Advance.View
             int select_Out_Diameter = (int)(noUseDiameter * 0.5f);
             // Distance from the ring centre to the centre of the 6 px cursor dot, after clamping
             // to the outer rim.
-            int Out_Diameter_X = Math.Abs((int)dot.X - (D_X + (int)(dotOffset * 0.5f)));
-            int Out_Diameter_Y = Math.Abs((int)dot.Y - (D_Y + (int)(dotOffset * 0.5f)));
+            int Out_Diameter_X = Math.Abs(dot.X - (D_X + (int)(dotOffset * 0.5f)));
+            int Out_Diameter_Y = Math.Abs(dot.Y - (D_Y + (int)(dotOffset * 0.5f)));
             double length = Math.Sqrt(Out_Diameter_X * Out_Diameter_X + Out_Diameter_Y * Out_Diameter_Y);
             dotOffset = 12;
             int position_x = 0;
@@ -1270,7 +1270,7 @@ namespace Advance.View
             else
             {
 
-                int posss = (int)(proportion * 100);
+                int percent = (int)(proportion * 100);
                 int scope = 1;//有效范围，以中间位置为中心的范围
 
                 int Checkcenter = 127;
@@ -1299,11 +1299,11 @@ namespace Advance.View
 
                 // A zero percentage means the stick is inside the dead zone (proportion never left
                 // 0) or under 1%. No label is drawn then.
-                if (posss == 0)
+                if (percent == 0)
                 {
                     return;
                 }
-                percentageString = posss + "%";
+                percentageString = percent + "%";
 
 
 
@@ -1393,8 +1393,8 @@ namespace Advance.View
             e.Graphics.CompositingQuality = CompositingQuality.HighQuality;
             paintDot(e, M_LeftDot, M_LeftUseDiameter, M_LeftNoUseDiameter);
             paintDot(e, M_RightDot, M_RightUseDiameter, M_RightNoUseDiameter);
-            paintLine(e, M_LeftDot, h_l_l_o_x, h_l_l_o_y, "", M_LeftUseDiameter, M_LeftNoUseDiameter, true);
-            paintLine(e, M_RightDot, h_r_l_o_x, h_r_l_o_y, "", M_RightUseDiameter, M_RightNoUseDiameter, false);
+            paintLine(e, M_LeftDot, leftOffsetX, leftOffsetY, "", M_LeftUseDiameter, M_LeftNoUseDiameter, true);
+            paintLine(e, M_RightDot, rightOffsetX, rightOffsetY, "", M_RightUseDiameter, M_RightNoUseDiameter, false);
 
         }
 
@@ -1426,12 +1426,12 @@ namespace Advance.View
             }
             else
             {
-                int LELE_X = M_LeftUseDiameter;
-                int LELE_y = M_LeftNoUseDiameter;
+                int tempLeftUseDiameter = M_LeftUseDiameter;
+                int tempLeftNoUseDiameter = M_LeftNoUseDiameter;
                 M_LeftUseDiameter = M_RightUseDiameter;
                 M_LeftNoUseDiameter = M_RightNoUseDiameter;
-                M_RightUseDiameter = LELE_X;
-                M_RightNoUseDiameter = LELE_y;
+                M_RightUseDiameter = tempLeftUseDiameter;
+                M_RightNoUseDiameter = tempLeftNoUseDiameter;
                 this.Invalidate();
             }
 

@@ -654,8 +654,8 @@ namespace Advance.View
         /// </summary>
         private void changePlatformThread(object platform)
         {
-            UltmateAdvanceUI.USB_GAMEPAD_MODE platform1 = (UltmateAdvanceUI.USB_GAMEPAD_MODE)platform;
-            UltmateAdvance.Instance.setPlatform((byte)platform1);
+            UltmateAdvanceUI.USB_GAMEPAD_MODE gamepadMode = (UltmateAdvanceUI.USB_GAMEPAD_MODE)platform;
+            UltmateAdvance.Instance.setPlatform((byte)gamepadMode);
         }
 
         private void rePairClick()
@@ -880,19 +880,19 @@ namespace Advance.View
                 {
                     return;
                 }
-                UltmateAdvance.ConnectStatus c_G = UltmateAdvance.Instance.getConnectingGamepad();
-                if (c_G.gamepad_type_connecting == 0)
+                UltmateAdvance.ConnectStatus connectStatus = UltmateAdvance.Instance.getConnectingGamepad();
+                if (connectStatus.gamepad_type_connecting == 0)
                 {
                     return;
                 }
-                if (c_G.gamepad_type_connecting == c_G.gamepad_type_lastconnect)
+                if (connectStatus.gamepad_type_connecting == connectStatus.gamepad_type_lastconnect)
                 {
-                    if (UltmateAdvance.Instance.isUltmateSupportedGamepad(c_G.gamepad_type_connecting))
+                    if (UltmateAdvance.Instance.isUltmateSupportedGamepad(connectStatus.gamepad_type_connecting))
                     {
                         backConnectBlack.Invoke(BackConnectStatus.BackConnectStatus_Self);
                     }
                 }
-                else if (UltmateAdvance.Instance.isUltmateSupportedGamepad(c_G.gamepad_type_connecting))
+                else if (UltmateAdvance.Instance.isUltmateSupportedGamepad(connectStatus.gamepad_type_connecting))
                 {
                     backConnectBlack.Invoke(BackConnectStatus.BackConnectStatus_NotSelf);
                 }
@@ -931,12 +931,12 @@ namespace Advance.View
             {
                 return false;
             }
-            UltmateAdvance.ConnectStatus c_G = UltmateAdvance.Instance.getConnectingGamepad();
-            if (c_G.gamepad_type_connecting != 0)
+            UltmateAdvance.ConnectStatus connectStatus = UltmateAdvance.Instance.getConnectingGamepad();
+            if (connectStatus.gamepad_type_connecting != 0)
             {
-                if (c_G.gamepad_type_connecting == UltmateAdvanceUI.Instance.GAMEPAD_PS4 || c_G.gamepad_type_connecting == UltmateAdvanceUI.Instance.GAMEPAD_XBOX_WIRELESS_CONTROLLER || c_G.gamepad_type_connecting == UltmateAdvanceUI.Instance.GAMEPAD_SWITCH_PRO)
+                if (connectStatus.gamepad_type_connecting == UltmateAdvanceUI.Instance.GAMEPAD_PS4 || connectStatus.gamepad_type_connecting == UltmateAdvanceUI.Instance.GAMEPAD_XBOX_WIRELESS_CONTROLLER || connectStatus.gamepad_type_connecting == UltmateAdvanceUI.Instance.GAMEPAD_SWITCH_PRO)
                 {
-                    if (selectGamepad != c_G.gamepad_type_connecting)
+                    if (selectGamepad != connectStatus.gamepad_type_connecting)
                     {
                         return this.showDig();
                     }
@@ -960,13 +960,13 @@ namespace Advance.View
             dig.StartPosition = FormStartPosition.Manual;
             dig.setMessage(S_Strings.getDisconnect());
             //获取激活窗口位置
-            IntPtr form2 = Tools.Tools.GetForegroundWindow();
-            Tools.Tools.RECT Buttom2 =new Tools.Tools.RECT();
-            Tools.Tools.GetWindowRect(form2, ref Buttom2);
-            int w = Buttom2.Right - Buttom2.Left;
-            int h = Buttom2.Bottom - Buttom2.Top;
-            int dlgX = Buttom2.Left;
-            int dlgY = Buttom2.Top;
+            IntPtr hwnd = Tools.Tools.GetForegroundWindow();
+            Tools.Tools.RECT rect =new Tools.Tools.RECT();
+            Tools.Tools.GetWindowRect(hwnd, ref rect);
+            int w = rect.Right - rect.Left;
+            int h = rect.Bottom - rect.Top;
+            int dlgX = rect.Left;
+            int dlgY = rect.Top;
             dig.Location = new System.Drawing.Point(dlgX + (int)((w - dig.Width) * 0.5f), dlgY + (int)((h - dig.Height) * 0.5f));
             dig.ShowDialog();
 
