@@ -88,8 +88,8 @@ namespace Advance.Tools
         public static void saveAdvanceConfigure()
         {
             List<S_KeyMapping> temp = S_KeyMappingsTools.getSwitchModeS_KeyMappings();
-            m_Readswitch_KeyMapping = (List<S_KeyMapping>)Tools.DeepCopyByXml(S_KeyMappingsTools.getSwitchModeS_KeyMappings());
-            m_Readxinput_KeyMapping = (List<S_KeyMapping>)Tools.DeepCopyByXml(S_KeyMappingsTools.getXinputModeS_KeyMappings());
+            m_Readswitch_KeyMapping = Tools.DeepCopyByXml(S_KeyMappingsTools.getSwitchModeS_KeyMappings());
+            m_Readxinput_KeyMapping = Tools.DeepCopyByXml(S_KeyMappingsTools.getXinputModeS_KeyMappings());
 
             STICKS_Left_Start = S_STICKS.LeftStart_value;
             STICKS_Left_End = S_STICKS.LeftEnd_value;
@@ -118,8 +118,8 @@ namespace Advance.Tools
 
             // Deep copies keep the baseline apart from the live objects. Later edits on the
             // screens then cannot alter what compare and undo measure against.
-            m_readDefineData = (List<S_DefineData>)Tools.DeepCopyByXml(S_Define.DefineDatas);
-            m_read_file_name = (byte[])Tools.DeepCopyByXml(S_AdvanceName.file_name);
+            m_readDefineData = Tools.DeepCopyByXml(S_Define.DefineDatas);
+            m_read_file_name = Tools.DeepCopyByXml(S_AdvanceName.file_name);
         }
         /// <summary>
         /// 检测是不是和现在的一样，true为不一样
@@ -335,10 +335,10 @@ namespace Advance.Tools
             // The default lists are cached and returned as the same instance every time. They are
             // deep-copied before saving so later edits to live mappings never leak into the cached
             // defaults.
-            List<S_KeyMapping> six = (List<S_KeyMapping>)Tools.DeepCopyByXml(getEmptyswitch_KeyMapping());
+            List<S_KeyMapping> six = Tools.DeepCopyByXml(getEmptyswitch_KeyMapping());
             S_KeyMappingsTools.saveSwitchModeKeyMapping(six);
 
-            List<S_KeyMapping> four = (List<S_KeyMapping>)Tools.DeepCopyByXml(getEmptyxinputKeyMapping());
+            List<S_KeyMapping> four = Tools.DeepCopyByXml(getEmptyxinputKeyMapping());
             S_KeyMappingsTools.saveXinputModeKeyMapping(four);
 
             // Each mode's list is saved separately, so the active Keymappings is re-pointed to the
@@ -494,8 +494,8 @@ namespace Advance.Tools
             {
                 // The snapshot is copied again rather than handed over, so it stays intact for a
                 // further undo.
-                List<S_KeyMapping> six = (List<S_KeyMapping>)Tools.DeepCopyByXml(m_Readswitch_KeyMapping);
-                List<S_KeyMapping> four = (List<S_KeyMapping>)Tools.DeepCopyByXml(m_Readxinput_KeyMapping);
+                List<S_KeyMapping> six = Tools.DeepCopyByXml(m_Readswitch_KeyMapping);
+                List<S_KeyMapping> four = Tools.DeepCopyByXml(m_Readxinput_KeyMapping);
 
                 S_KeyMappingsTools.saveSwitchModeKeyMapping(six);
                 S_KeyMappingsTools.saveXinputModeKeyMapping(four);
@@ -542,7 +542,7 @@ namespace Advance.Tools
 
             if (compareType == 5)
             {
-                S_Define.DefineDatas = (List<S_DefineData>)Tools.DeepCopyByXml(m_readDefineData);
+                S_Define.DefineDatas = Tools.DeepCopyByXml(m_readDefineData);
             }
         }
         /// <summary>
@@ -602,7 +602,7 @@ namespace Advance.Tools
             if (m_Emptyswitch_KeyMapping == null)
             {
                 List<S_KeyMapping> temp = S_KeyMappingsTools.empty(m_Emptyswitch_KeyMapping, false);
-                m_Emptyswitch_KeyMapping = (List<S_KeyMapping>)Tools.DeepCopyByXml(temp);
+                m_Emptyswitch_KeyMapping = Tools.DeepCopyByXml(temp);
             }
             return m_Emptyswitch_KeyMapping;
         }
@@ -615,7 +615,7 @@ namespace Advance.Tools
             if (m_Emptyxinput_KeyMapping == null)
             {
                 List<S_KeyMapping> temp = S_KeyMappingsTools.empty(m_Emptyxinput_KeyMapping, true);
-                m_Emptyxinput_KeyMapping = (List<S_KeyMapping>)Tools.DeepCopyByXml(temp);
+                m_Emptyxinput_KeyMapping = Tools.DeepCopyByXml(temp);
             }
             return m_Emptyxinput_KeyMapping;
         }
