@@ -1307,9 +1307,9 @@ namespace Advance.Tools
         {
             int p = index;
             float float_Left = (SN30PlusAdvance.Instance.read_info_record_t.rumble[p].zoom_out[0]);
-            int left = (int)BasicAdvanceUIData.skakeLvWithFloat(float_Left);
+            int left = BasicAdvanceUIData.skakeLvWithFloat(float_Left);
             float float_Right = SN30PlusAdvance.Instance.read_info_record_t.rumble[p].zoom_out[1];
-            int right = (int)BasicAdvanceUIData.skakeLvWithFloat(float_Right);
+            int right = BasicAdvanceUIData.skakeLvWithFloat(float_Right);
 
 
 
