@@ -183,7 +183,7 @@ namespace Advance.Tools
                             && STICKS_isRightX_Flip == S_STICKS.isRightX_Flip && STICKS_isRightY_Flip == S_STICKS.isRightY_Flip
                             && STICKS_isLR_Filp == S_STICKS.isLR_Filp) || !(TRIGGER_isLR_Filp == S_TRIGGER.isLR_Filp))
                 return true;
-            if (!UINTCompare(m_read_file_name, S_AdvanceName.file_name, 32))
+            if (!UINTCompare(m_read_file_name, S_AdvanceName.file_name, S_AdvanceName.AdvanceName_LengthMax))
                 return true;
 
             return false;
@@ -383,7 +383,7 @@ namespace Advance.Tools
             S_TRIGGER.isLR_Filp = false;
 
             // 32 bytes, the length compared by UINTCompare.
-            S_AdvanceName.file_name = new byte[32];
+            S_AdvanceName.file_name = new byte[S_AdvanceName.AdvanceName_LengthMax];
         }
 
         /// <summary>
