@@ -73,9 +73,9 @@ namespace Advance.Tests
     }
 
     /// <summary>
-    /// The update jobs against the server stand-in: the program's own check at start (J20), the
-    /// firmware check after a controller connects (J21), the beta setting of the About box (J22)
-    /// and the updater's download check.
+    /// The update jobs against the server stand-in: the program's own check at start, the
+    /// firmware check after a controller connects, the beta setting of the About box and the
+    /// updater's download check.
     /// </summary>
     public class UpdateTests : IClassFixture<UpdateServer>, IDisposable
     {
