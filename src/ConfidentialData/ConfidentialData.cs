@@ -114,7 +114,7 @@ namespace Advance.ConfidentialData
             KEY_B_MAP | KEY_X_MAP,
         };
 
-        public static macro_key_record_t[] s5;
+        public static macro_key_record_t[] macroRecords;
         /// <summary>
         /// The arrays are passed to the native code as uint arrays whose length the native side
         /// assumes, 18 for the key tables.
@@ -147,7 +147,7 @@ namespace Advance.ConfidentialData
             float leftRumble = skakeFloatWithLv(S_SHAKE.Left_lv_value);
             float rightRumble = skakeFloatWithLv(S_SHAKE.Right_lv_value);
             Handle_MARCRO_KEY1_1();
-            // The macro index is always 0. Macro steps travel in s5, and the three MARCRO_KEY1_1
+            // The macro index is always 0. Macro steps travel in macroRecords, and the three MARCRO_KEY1_1
             // arguments are all the same array.
             return start(Switch_pro_key_map, Xinput_key_map,
                                                 leftRumble,
@@ -157,7 +157,7 @@ namespace Advance.ConfidentialData
                                                 S_TRIGGER.LeftStart_value, S_TRIGGER.LeftEnd_value,
                                                 S_TRIGGER.RightStart_value, S_TRIGGER.RightEnd_value,
                                                 0, S_Define.DefineDatas.Count > 4 ? 4 : S_Define.DefineDatas.Count,
-                                                s5,
+                                                macroRecords,
                                                 MARCRO_KEY1_1,
                                                 MARCRO_KEY1_1,
                                                 MARCRO_KEY1_1,
@@ -682,10 +682,10 @@ namespace Advance.ConfidentialData
             // All four records get an 18-element key_index, even when fewer than four macros
             // exist. The native call always receives four records with arrays of the size declared
             // in macro_key_record_t.
-            s5 = new macro_key_record_t[4];
+            macroRecords = new macro_key_record_t[4];
             for (int z = 0; z < 4; z++)
             {
-                s5[z].key_index = new uint[18];
+                macroRecords[z].key_index = new uint[18];
             }
             if (S_Define.DefineDatas.Count > 0)
             {
@@ -733,7 +733,7 @@ namespace Advance.ConfidentialData
                     // deineShowData later reads back.
                     data.max_index = records;
 
-                    s5[i] = data;
+                    macroRecords[i] = data;
 
                 }
             }
