@@ -959,13 +959,13 @@ namespace Advance.ConfidentialData
         /// For each of the first max_index masks, this appends the decoded keys followed by End.
         /// This is the same step format that Handle_MARCRO_KEY1_1 consumes.
         /// </summary>
-        public static List<S_DefineData.S_DefineMapKey> deineShowData(int MARCRO_KEY1_max_index, uint[] MARCRO_KEY1_key_index)
+        public static List<S_DefineData.S_DefineMapKey> deineShowData(int maxIndex, uint[] keyIndex)
         {
             List<S_DefineData.S_DefineMapKey> tempList = new List<S_DefineData.S_DefineMapKey>();
-            for (int i = 0; i < MARCRO_KEY1_max_index; i++)
+            for (int i = 0; i < maxIndex; i++)
             {
                 S_DefineData.S_DefineMapKey lastType = S_DefineData.S_DefineMapKey.End;
-                uint currentMapKey = MARCRO_KEY1_key_index[i];
+                uint currentMapKey = keyIndex[i];
                 // This loop always ends, because every non-End result clears at least one bit from
                 // currentMapKey.
                 while (true)
