@@ -642,7 +642,7 @@ namespace Advance.ConfidentialData
 
         public static void setRumab(int left, int right)
         {
-            uint temp = (ushort)(1000);
+            uint lowWord = (ushort)(1000);
             // Packs the rumble command into one uint. The low 16 bits hold 1000, bits 16 to 23 the
             // left strength and bits 24 to 31 the right strength, each scaled from level 0..5 to
             // 0..255. For example, left = 3 gives (uint)(3 / 5.0 * 255) = 153, which is then
@@ -650,10 +650,10 @@ namespace Advance.ConfidentialData
             // field.
             uint leftU = (uint)(left / 5.0f * 255) << 16;
             uint rightU = (uint)(right / 5.0f * 255) << 24;
-            uint tt = rightU | leftU | temp;
+            uint command = rightU | leftU | lowWord;
             // The native call runs on its own thread, so the caller is not held up while it runs.
             Thread thread = new Thread(new ParameterizedThreadStart(RumThread));
-            thread.Start(tt);
+            thread.Start(command);
         }
 
         private static void RumThread(Object o)
