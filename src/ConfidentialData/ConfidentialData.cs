@@ -995,57 +995,40 @@ namespace Advance.ConfidentialData
         public static List<S_KeyMapping> swtichData(uint[] key_maps, bool isSwitch)
         {
             List<S_KeyMapping> keyMappings = new List<S_KeyMapping>();
-            S_KeyMapping mapkey6 = dataWithMapKey(key_maps[6], S_Const.S_ButtonKeyType.L2);
-            keyMappings.Add(mapkey6);
-            S_KeyMapping mapkey4 = dataWithMapKey(key_maps[4], S_Const.S_ButtonKeyType.L);
-            keyMappings.Add(mapkey4);
-            S_KeyMapping mapkey14 = dataWithMapKey(key_maps[14], S_Const.S_ButtonKeyType.Up);
-            keyMappings.Add(mapkey14);
+            keyMappings.Add(dataWithMapKey(key_maps[6], S_Const.S_ButtonKeyType.L2));
+            keyMappings.Add(dataWithMapKey(key_maps[4], S_Const.S_ButtonKeyType.L));
+            keyMappings.Add(dataWithMapKey(key_maps[14], S_Const.S_ButtonKeyType.Up));
 
-            S_KeyMapping mapkey16 = dataWithMapKey(key_maps[16], S_Const.S_ButtonKeyType.Left);
-            keyMappings.Add(mapkey16);
-            S_KeyMapping mapkey17 = dataWithMapKey(key_maps[17], S_Const.S_ButtonKeyType.Right);
-            keyMappings.Add(mapkey17);
+            keyMappings.Add(dataWithMapKey(key_maps[16], S_Const.S_ButtonKeyType.Left));
+            keyMappings.Add(dataWithMapKey(key_maps[17], S_Const.S_ButtonKeyType.Right));
 
-            S_KeyMapping mapkey15 = dataWithMapKey(key_maps[15], S_Const.S_ButtonKeyType.Down);
-            keyMappings.Add(mapkey15);
+            keyMappings.Add(dataWithMapKey(key_maps[15], S_Const.S_ButtonKeyType.Down));
 
             // Both branches currently map slot 12 to Share in the same way.
             if (isSwitch)
             {
-                S_KeyMapping mapkey77 = dataWithMapKey(key_maps[12], S_Const.S_ButtonKeyType.Share);
-                keyMappings.Add(mapkey77);
+                keyMappings.Add(dataWithMapKey(key_maps[12], S_Const.S_ButtonKeyType.Share));
             }
             else
             {
-                S_KeyMapping mapkey77 = dataWithMapKey(key_maps[12], S_Const.S_ButtonKeyType.Share);
-                keyMappings.Add(mapkey77);
+                keyMappings.Add(dataWithMapKey(key_maps[12], S_Const.S_ButtonKeyType.Share));
             }
 
 
-            S_KeyMapping mapkey7 = dataWithMapKey(key_maps[7], S_Const.S_ButtonKeyType.R2);
-            keyMappings.Add(mapkey7);
-            S_KeyMapping mapkey5 = dataWithMapKey(key_maps[5], S_Const.S_ButtonKeyType.R);
-            keyMappings.Add(mapkey5);
+            keyMappings.Add(dataWithMapKey(key_maps[7], S_Const.S_ButtonKeyType.R2));
+            keyMappings.Add(dataWithMapKey(key_maps[5], S_Const.S_ButtonKeyType.R));
 
 
-            S_KeyMapping mapkey2 = dataWithMapKey(key_maps[2], S_Const.S_ButtonKeyType.X);
-            keyMappings.Add(mapkey2);
-            S_KeyMapping mapkey0 = dataWithMapKey(key_maps[0], S_Const.S_ButtonKeyType.A);
-            keyMappings.Add(mapkey0);
+            keyMappings.Add(dataWithMapKey(key_maps[2], S_Const.S_ButtonKeyType.X));
+            keyMappings.Add(dataWithMapKey(key_maps[0], S_Const.S_ButtonKeyType.A));
 
-            S_KeyMapping mapkey3 = dataWithMapKey(key_maps[3], S_Const.S_ButtonKeyType.Y);
-            keyMappings.Add(mapkey3);
-            S_KeyMapping mapkey1 = dataWithMapKey(key_maps[1], S_Const.S_ButtonKeyType.B);
-            keyMappings.Add(mapkey1);
+            keyMappings.Add(dataWithMapKey(key_maps[3], S_Const.S_ButtonKeyType.Y));
+            keyMappings.Add(dataWithMapKey(key_maps[1], S_Const.S_ButtonKeyType.B));
 
-            S_KeyMapping mapkey13 = dataWithMapKey(key_maps[13], S_Const.S_ButtonKeyType.Home);
-            keyMappings.Add(mapkey13);
+            keyMappings.Add(dataWithMapKey(key_maps[13], S_Const.S_ButtonKeyType.Home));
 
-            S_KeyMapping mapkey8 = dataWithMapKey(key_maps[8], S_Const.S_ButtonKeyType.L3);
-            keyMappings.Add(mapkey8);
-            S_KeyMapping mapkey9 = dataWithMapKey(key_maps[9], S_Const.S_ButtonKeyType.R3);
-            keyMappings.Add(mapkey9);
+            keyMappings.Add(dataWithMapKey(key_maps[8], S_Const.S_ButtonKeyType.L3));
+            keyMappings.Add(dataWithMapKey(key_maps[9], S_Const.S_ButtonKeyType.R3));
 
             for (int i = 0; i < keyMappings.Count; i++)
             {
