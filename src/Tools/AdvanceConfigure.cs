@@ -335,11 +335,11 @@ namespace Advance.Tools
             // The default lists are cached and returned as the same instance every time. They are
             // deep-copied before saving so later edits to live mappings never leak into the cached
             // defaults.
-            List<S_KeyMapping> six = Tools.DeepCopyByXml(getEmptyswitch_KeyMapping());
-            S_KeyMappingsTools.saveSwitchModeKeyMapping(six);
+            List<S_KeyMapping> switchMappings = Tools.DeepCopyByXml(getEmptyswitch_KeyMapping());
+            S_KeyMappingsTools.saveSwitchModeKeyMapping(switchMappings);
 
-            List<S_KeyMapping> four = Tools.DeepCopyByXml(getEmptyxinputKeyMapping());
-            S_KeyMappingsTools.saveXinputModeKeyMapping(four);
+            List<S_KeyMapping> xinputMappings = Tools.DeepCopyByXml(getEmptyxinputKeyMapping());
+            S_KeyMappingsTools.saveXinputModeKeyMapping(xinputMappings);
 
             // Each mode's list is saved separately, so the active Keymappings is re-pointed to the
             // list for the current controller mode. A mode other than Xinput or Switch leaves it
@@ -494,11 +494,11 @@ namespace Advance.Tools
             {
                 // The snapshot is copied again rather than handed over, so it stays intact for a
                 // further undo.
-                List<S_KeyMapping> six = Tools.DeepCopyByXml(m_Readswitch_KeyMapping);
-                List<S_KeyMapping> four = Tools.DeepCopyByXml(m_Readxinput_KeyMapping);
+                List<S_KeyMapping> switchMappings = Tools.DeepCopyByXml(m_Readswitch_KeyMapping);
+                List<S_KeyMapping> xinputMappings = Tools.DeepCopyByXml(m_Readxinput_KeyMapping);
 
-                S_KeyMappingsTools.saveSwitchModeKeyMapping(six);
-                S_KeyMappingsTools.saveXinputModeKeyMapping(four);
+                S_KeyMappingsTools.saveSwitchModeKeyMapping(switchMappings);
+                S_KeyMappingsTools.saveXinputModeKeyMapping(xinputMappings);
 
                 // As in a reset, the active Keymappings is re-pointed to the restored list for the
                 // current controller mode.
