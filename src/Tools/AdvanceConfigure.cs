@@ -277,16 +277,10 @@ namespace Advance.Tools
                 }
             }
             //keymapping
-            List<S_KeyMapping> temp = S_KeyMappingsTools.getSwitchModeS_KeyMappings();
-            List<S_KeyMapping> temp2 = getEmptyswitch_KeyMapping();
-
-            if (!compare1KeyMapping(temp2, temp))
+            if (!compare1KeyMapping(getEmptyswitch_KeyMapping(), S_KeyMappingsTools.getSwitchModeS_KeyMappings()))
                 return true;
 
-            List<S_KeyMapping> temp3 = S_KeyMappingsTools.getXinputModeS_KeyMappings();
-            List<S_KeyMapping> temp4 = getEmptyxinputKeyMapping();
-
-            if (!compare1KeyMapping(temp4, temp3))
+            if (!compare1KeyMapping(getEmptyxinputKeyMapping(), S_KeyMappingsTools.getXinputModeS_KeyMappings()))
                 return true;
 
             // Factory stick range is 0 to 128 on both sides. For example, a left end of 127 counts
