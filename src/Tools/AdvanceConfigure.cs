@@ -87,7 +87,6 @@ namespace Advance.Tools
         /// </summary>
         public static void saveAdvanceConfigure()
         {
-            List<S_KeyMapping> temp = S_KeyMappingsTools.getSwitchModeS_KeyMappings();
             m_Readswitch_KeyMapping = Tools.DeepCopyByXml(S_KeyMappingsTools.getSwitchModeS_KeyMappings());
             m_Readxinput_KeyMapping = Tools.DeepCopyByXml(S_KeyMappingsTools.getXinputModeS_KeyMappings());
 
