@@ -594,8 +594,7 @@ namespace Advance.Tools
         {
             if (m_Emptyswitch_KeyMapping == null)
             {
-                List<S_KeyMapping> temp = S_KeyMappingsTools.empty(m_Emptyswitch_KeyMapping, false);
-                m_Emptyswitch_KeyMapping = Tools.DeepCopyByXml(temp);
+                m_Emptyswitch_KeyMapping = Tools.DeepCopyByXml(S_KeyMappingsTools.empty(m_Emptyswitch_KeyMapping, false));
             }
             return m_Emptyswitch_KeyMapping;
         }
@@ -607,8 +606,7 @@ namespace Advance.Tools
         {
             if (m_Emptyxinput_KeyMapping == null)
             {
-                List<S_KeyMapping> temp = S_KeyMappingsTools.empty(m_Emptyxinput_KeyMapping, true);
-                m_Emptyxinput_KeyMapping = Tools.DeepCopyByXml(temp);
+                m_Emptyxinput_KeyMapping = Tools.DeepCopyByXml(S_KeyMappingsTools.empty(m_Emptyxinput_KeyMapping, true));
             }
             return m_Emptyxinput_KeyMapping;
         }
