@@ -199,7 +199,7 @@ namespace Advance.Tools
             {
                 if (!HIDManage.isSN30PlusOldHid())
                 {
-                    int current_xinput_index = (int)SN30PlusAdvanceUI.Instance.platform;
+                    int platformIndex = (int)SN30PlusAdvanceUI.Instance.platform;
                     Advances.new_user_custom_info_record_t readInfo = Advances.SN30PlusAdvance.Instance.read_info_record_t;
                     uint[] empty = new uint[18];
                     // The factory order depends on the platform. XINPUT_M swaps A with B and X
@@ -270,7 +270,7 @@ namespace Advance.Tools
                     {
                         // The platform value, cast to int, selects which device record to compare.
                         // All 18 slots must equal the factory codes for that platform.
-                        if (readInfo.map_key[current_xinput_index].mode.key[i] != empty[i])
+                        if (readInfo.map_key[platformIndex].mode.key[i] != empty[i])
                             return true;
                     }
                 }
