@@ -621,17 +621,17 @@ namespace Advance.Tools
                 return false;
             for (int i = 0; i < m_readDefineData.Count; i++)
             {
-                S_DefineData s_DefineData = m_readDefineData[i];
-                S_DefineData s_DefineData_1 = S_Define.DefineDatas[i];
-                if (!(s_DefineData.defineKey == s_DefineData_1.defineKey))
+                S_DefineData saved = m_readDefineData[i];
+                S_DefineData current = S_Define.DefineDatas[i];
+                if (!(saved.defineKey == current.defineKey))
                     return false;
-                if (!(s_DefineData.defineMapKeys.Count == s_DefineData_1.defineMapKeys.Count))
+                if (!(saved.defineMapKeys.Count == current.defineMapKeys.Count))
                     return false;
-                for (int j = 0; j < s_DefineData.defineMapKeys.Count; j++)
+                for (int j = 0; j < saved.defineMapKeys.Count; j++)
                 {
-                    S_DefineData.S_DefineMapKey ss = s_DefineData.defineMapKeys[j];
-                    S_DefineData.S_DefineMapKey ss2 = s_DefineData_1.defineMapKeys[j];
-                    if (!(ss == ss2))
+                    S_DefineData.S_DefineMapKey savedKey = saved.defineMapKeys[j];
+                    S_DefineData.S_DefineMapKey currentKey = current.defineMapKeys[j];
+                    if (!(savedKey == currentKey))
                     {
                         return false;
                     }
