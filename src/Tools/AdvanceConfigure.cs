@@ -646,13 +646,13 @@ namespace Advance.Tools
         /// </summary>
         public static bool UINTCompare(byte[] o1, byte[] o2, int length)
         {
-            bool isChange = true;
+            bool isEqual = true;
             for (int i = 0; i < length; i++)
             {
                 if (o1[i] != o2[i])
                     return false;
             }
-            return isChange;
+            return isEqual;
         }
         /// <summary>
         /// Recreates the default profile from scratch. The folder is created if needed, and any
