@@ -233,7 +233,7 @@ namespace Advance.Tools
                 string keyName = INIlpStringWithS_ButtonKeyType(keyMappings[i].Type);
                 string buttonKeyT = INIlpStringWithS_ButtonKeyType(keyMappings[i].Mapping);
                 // The result of the write is not checked.
-                bool aD = WritePrivateProfileString(ApplicationName, keyName, buttonKeyT, lpFileName);
+                WritePrivateProfileString(ApplicationName, keyName, buttonKeyT, lpFileName);
             }
         }
         /// <summary>
