@@ -913,8 +913,7 @@ namespace Advance.Tools
                 // the timer count.
                 try
                 {
-                    int a = int.Parse(ss1);
-                    time.Add(a);
+                    time.Add(int.Parse(ss1));
                 }
                 catch
                 {
