@@ -1206,18 +1206,14 @@ namespace Advance.Tools
         private static string INIlpKeyNameWithIndex(int i)
         {
 
-            string name = ((INI_Mapping_KeyName)i).ToString();
-
-            return name;
+            return ((INI_Mapping_KeyName)i).ToString();
 
         }
 
         private static string INIlpStringWithS_ButtonKeyType(S_Const.S_ButtonKeyType mapping)
         {
 
-            string name = mapping.ToString();
-
-            return name;
+            return mapping.ToString();
 
         }
         #region new
