@@ -296,14 +296,12 @@ namespace Advance.Tools
 
                 for (int k = 0; k < S_Define.DefineDatas[i].defineMapKeys.Count; k++)
                 {
-                    string aa = "index_" + k.ToString();
-                    WritePrivateProfileString(m_sectionName, aa, S_Define.DefineDatas[i].defineMapKeys[k].ToString(), lpFileName);
+                    WritePrivateProfileString(m_sectionName, "index_" + k.ToString(), S_Define.DefineDatas[i].defineMapKeys[k].ToString(), lpFileName);
                 }
                 WritePrivateProfileString(m_sectionName, "timer", S_Define.DefineDatas[i].timer.Count.ToString(), lpFileName);
                 for (int k = 0; k < S_Define.DefineDatas[i].timer.Count; k++)
                 {
-                    string aa = "timer_" + k.ToString();
-                    WritePrivateProfileString(m_sectionName, aa, S_Define.DefineDatas[i].timer[k].ToString(), lpFileName);
+                    WritePrivateProfileString(m_sectionName, "timer_" + k.ToString(), S_Define.DefineDatas[i].timer[k].ToString(), lpFileName);
                 }
 
                 // Adds a line break after each macro section.
@@ -1364,14 +1362,12 @@ namespace Advance.Tools
 
                 for (int k = 0; k < define[i].defineMapKeys.Count; k++)
                 {
-                    string aa = "index_" + k.ToString();
-                    WritePrivateProfileString(section, aa, define[i].defineMapKeys[k].ToString(), lpFileName);
+                    WritePrivateProfileString(section, "index_" + k.ToString(), define[i].defineMapKeys[k].ToString(), lpFileName);
                 }
                 WritePrivateProfileString(section, "timer", S_Define.DefineDatas[i].timer.Count.ToString(), lpFileName);
                 for (int k = 0; k < define[i].timer.Count; k++)
                 {
-                    string aa = "timer_" + k.ToString();
-                    WritePrivateProfileString(section, aa, S_Define.DefineDatas[i].timer[k].ToString(), lpFileName);
+                    WritePrivateProfileString(section, "timer_" + k.ToString(), S_Define.DefineDatas[i].timer[k].ToString(), lpFileName);
                 }
 
                 writeFile(lpFileName, "");
