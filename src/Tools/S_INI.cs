@@ -1160,10 +1160,10 @@ namespace Advance.Tools
         /// </summary>
         public static S_Const.S_ButtonKeyType ButtonKeyWithvalue(string value)
         {
-            S_Const.S_ButtonKeyType b1 = S_Const.S_ButtonKeyType.N;
+            S_Const.S_ButtonKeyType key = S_Const.S_ButtonKeyType.N;
             try
             {
-                b1 = (S_Const.S_ButtonKeyType)Enum.Parse(typeof(S_Const.S_ButtonKeyType), value);
+                key = (S_Const.S_ButtonKeyType)Enum.Parse(typeof(S_Const.S_ButtonKeyType), value);
 
             }
             catch
@@ -1172,7 +1172,7 @@ namespace Advance.Tools
             }
 
 
-            return b1;
+            return key;
 
         }
         /// <summary>
@@ -1183,10 +1183,10 @@ namespace Advance.Tools
         {
 
 
-            S_DefineData.S_DefineMapKey b1 = S_DefineData.S_DefineMapKey.N;
+            S_DefineData.S_DefineMapKey mapKey = S_DefineData.S_DefineMapKey.N;
             try
             {
-                b1 = (S_DefineData.S_DefineMapKey)Enum.Parse(typeof(S_DefineData.S_DefineMapKey), value);
+                mapKey = (S_DefineData.S_DefineMapKey)Enum.Parse(typeof(S_DefineData.S_DefineMapKey), value);
 
             }
             catch
@@ -1194,7 +1194,7 @@ namespace Advance.Tools
 
             }
 
-            return b1;
+            return mapKey;
 
         }
         /// <summary>
