@@ -1961,10 +1961,9 @@ namespace Advance.Tools
         {
             Stream  myStream = new FileStream(fileName, System.IO.FileMode.OpenOrCreate);
             
-            BinaryWriter w1 = new BinaryWriter(myStream);
-            Byte[] b1 = SBytes.StructureToByte(structure);
-            w1.Write(b1);
-            w1.Close();
+            BinaryWriter writer = new BinaryWriter(myStream);
+            writer.Write(SBytes.StructureToByte(structure));
+            writer.Close();
 
             myStream.Close();
         }
