@@ -1976,13 +1976,13 @@ namespace Advance.Tools
         private static byte[] readBytesFile<T>(string fileName, T structure)
         {
             Stream myStream = new FileStream(fileName, System.IO.FileMode.OpenOrCreate);
-            BinaryReader w1 = new BinaryReader(myStream);
+            BinaryReader reader = new BinaryReader(myStream);
             
 
             int byteNumber = Marshal.SizeOf((object)structure);
             byte[] b = new byte[byteNumber];
-            w1.Read(b,0,byteNumber);
-            w1.Close();
+            reader.Read(b,0,byteNumber);
+            reader.Close();
             myStream.Close();
 
             return b;
