@@ -1656,19 +1656,19 @@ namespace Advance.Tools
             // The feature word is rebuilt here and then assigned whole, so any bit not set from
             // these flags ends up clear. Example: L_X_Flip=1, LR_Filp=1, Four=1 and the rest 0
             // give 1|16|8192 = 8209.
-            int mm = 0;
-            mm |= (STICKS_isLeftX_Flip > 0 ? 1 : 0);
-            mm |= (STICKS_isLeftY_Flip > 0 ? 2 : 0);
-            mm |= (STICKS_isRightX_Flip > 0 ? 4 : 0);
-            mm |= (STICKS_isRightY_Flip > 0 ? 8 : 0);
-            mm |= (STICKS_isLR_Filp > 0 ? 16 : 0);
-            mm |= (STICKS_isDpad_Filp > 0 ? 256 : 0);
+            int featureBits = 0;
+            featureBits |= (STICKS_isLeftX_Flip > 0 ? 1 : 0);
+            featureBits |= (STICKS_isLeftY_Flip > 0 ? 2 : 0);
+            featureBits |= (STICKS_isRightX_Flip > 0 ? 4 : 0);
+            featureBits |= (STICKS_isRightY_Flip > 0 ? 8 : 0);
+            featureBits |= (STICKS_isLR_Filp > 0 ? 16 : 0);
+            featureBits |= (STICKS_isDpad_Filp > 0 ? 256 : 0);
 
-            mm |= (STICKS_isDEADZORE > 0 ? 4096 : 0);
-            mm |= (STICKS_isFour > 0 ? 8192 : 0);
+            featureBits |= (STICKS_isDEADZORE > 0 ? 4096 : 0);
+            featureBits |= (STICKS_isFour > 0 ? 8192 : 0);
 
 
-            read_info_record_t_ini.special_feature[p].featrue = (uint)mm;
+            read_info_record_t_ini.special_feature[p].featrue = (uint)featureBits;
 
             return isOk;
         }
@@ -1736,13 +1736,13 @@ namespace Advance.Tools
 
 
 
-            // With both flags set, mm is 128|512 = 640.
-            int mm = 0;
-            mm |= (TRIGGER_isLR_Filp > 0 ? 128 : 0);
-            mm |= (TRIGGER_andoird > 0 ? 512 : 0);
+            // With both flags set, featureBits is 128|512 = 640.
+            int featureBits = 0;
+            featureBits |= (TRIGGER_isLR_Filp > 0 ? 128 : 0);
+            featureBits |= (TRIGGER_andoird > 0 ? 512 : 0);
             // This ORs into the word readSticksNew just assigned. Triggers must therefore be read
             // after sticks; in the other order, the sticks assignment would wipe these bits.
-            read_info_record_t_ini.special_feature[p].featrue |= (uint)mm;
+            read_info_record_t_ini.special_feature[p].featrue |= (uint)featureBits;
             return isOk;
         }
         /// <summary>
