@@ -527,8 +527,7 @@ namespace Advance.Tools
             // with no macro sections clears all macros.
             S_Define.DefineDatas = m_readDefineData;
             // The profile's file name without its extension becomes the stored config name.
-            string filename = System.IO.Path.GetFileNameWithoutExtension(fileName);
-            S_AdvanceName.unicodeFileName(filename);
+            S_AdvanceName.unicodeFileName(System.IO.Path.GetFileNameWithoutExtension(fileName));
 
 
             return true;
@@ -1500,8 +1499,7 @@ namespace Advance.Tools
             //讀取宏
             readMacrosNew(iniFileName, "Macros", index);
 
-            string filename = System.IO.Path.GetFileNameWithoutExtension(fileName);
-            S_AdvanceName.unicodeFileName(filename);
+            S_AdvanceName.unicodeFileName(System.IO.Path.GetFileNameWithoutExtension(fileName));
 
             // The loaded file's name becomes the name of this slot.
             read_info_record_t_ini.file_name[index].name = Tools.DeepCopyByXml(S_AdvanceName.file_name);
@@ -2007,8 +2005,7 @@ namespace Advance.Tools
         {
             byte[] b = readBytesFile(fileName, UltmateAdvance.Instance.read_info_record_t);
             UltmateAdvance.Instance.read_info_record_t = SBytes.ByteToStructure<UltmateAdvance.ultimate_adator_info_record_t_new>(b);
-            string filename = System.IO.Path.GetFileNameWithoutExtension(fileName);
-            S_AdvanceName.unicodeFileName(filename);
+            S_AdvanceName.unicodeFileName(System.IO.Path.GetFileNameWithoutExtension(fileName));
             UltmateAdvance.Instance.read_info_record_t.record.file_name = Tools.DeepCopyByXml(S_AdvanceName.file_name);
 
 
