@@ -68,8 +68,7 @@ namespace Advance.Data
         /// Label from the enum name, e.g. P1 gives "HotKey P1".
         /// </summary>
         public static string hotKeyNameWith(S_Const.S_ButtonKeyType type) {
-            string keyTypeString = "HotKey " + type.ToString();
-            return keyTypeString;
+            return "HotKey " + type.ToString();
         }
     }
 
