@@ -100,10 +100,7 @@ namespace Advance.Data
         /// </summary>
         public static int getFile_name_length(String name)
         {
-            int nameLength = 0;
-            byte[] nameBuffe = Encoding.Unicode.GetBytes(name);
-            nameLength = nameBuffe.Length;
-            return nameLength;
+            return Encoding.Unicode.GetBytes(name).Length;
         }
 
         /// <summary>
