@@ -263,9 +263,7 @@ namespace Advance.Data
             // the loop also run. An exception in one stops the rest.
             for (int i = 0; i < listsDelegate.Count; i++)
             {
-                S_AdvanceNameDelegate d = listsDelegate[i];
-
-                d();
+                listsDelegate[i]();
 
 
             }
