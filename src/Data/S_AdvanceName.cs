@@ -145,7 +145,7 @@ namespace Advance.Data
           
             Boolean found = false;
 
-            byte[] file_nametmp1;
+            byte[] nameBytes;
 
             // Both empty patterns are compared over the first 32 bytes.
             if ((AdvanceConfigure.UINTCompare(file_nametmp, file_name_Empty, S_AdvanceName.AdvanceName_LengthMax))
@@ -202,16 +202,16 @@ namespace Advance.Data
                 lengthBytes--;
             }
 
-            file_nametmp1 = new byte[lengthBytes];
+            nameBytes = new byte[lengthBytes];
 
             for (int i = 0; i < lengthBytes; i++)
             {
-                file_nametmp1[i] = file_nametmp[i];
+                nameBytes[i] = file_nametmp[i];
             }
 
 
 
-            fileName = Encoding.Unicode.GetString(file_nametmp1);
+            fileName = Encoding.Unicode.GetString(nameBytes);
            
 
             return fileName;
