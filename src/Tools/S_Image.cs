@@ -268,55 +268,43 @@ namespace Advance.Tools
         /// </summary>
         public static Image getDefineSettingImageWith_edit(int tag)
         {
-            Image image = null;
             string str = "MacrosList_Highlight_" + tag.ToString();
             str = isArcadeStickDefineImage(str, tag);
-            image = getImageWithName(str);
-            return image;
+            return getImageWithName(str);
         }
 
         public static Image getDefineSettingImageWith_focus(int tag)
         {
-            Image image = null;
             string str = "MacrosList_Focus_" + tag.ToString();
-            image = getImageWithName(str);
-            return image;
+            return getImageWithName(str);
         }
 
         public static Image getDefineSettingImageWith_h(int tag)
         {
-            Image image = null;
             string str = "MacrosList_Selection_" + tag.ToString();
             str = isArcadeStickDefineImage(str, tag);
-            image = getImageWithName(str);
-            return image;
+            return getImageWithName(str);
         }
 
         public static Image getDefineSettingImageWith_LoseSelection(int tag)
         {
-            Image image = null;
             string str = "MacrosList_LoseSelection_" + tag.ToString();
             str = isArcadeStickDefineImage(str, tag);
-            image = getImageWithName(str);
-            return image;
+            return getImageWithName(str);
         }
 
         public static  Image getDefineSettingImageWith(int tag)
         {
-            Image image = null;
             string str = "MacrosList_Normal_" + tag.ToString();
             str = isArcadeStickDefineImage(str, tag);
-            image = getImageWithName(str);
-            return image;
+            return getImageWithName(str);
         }
 
         public static Image getDefineEditImageWith(int tag)
         {
-            Image image = null;
             string str = "MacrosEditCenter_" + tag.ToString();
             str = isArcadeStickDefineImage(str, tag);
-            image = getImageWithName(str);
-            return image;
+            return getImageWithName(str);
         }
 
         /// <summary>
@@ -358,7 +346,6 @@ namespace Advance.Tools
         /// </summary>
         public static Image getAddNormal(S_Const.S_ButtonKeyType tag)
         {
-            Image image = null;
             string str = "AddMacros_Mapping_";
             if (tag == S_Const.S_ButtonKeyType.A)
             {
@@ -417,13 +404,11 @@ namespace Advance.Tools
                 str = str + "P2";
             }
 
-            image = getImageWithName(str);
-            return image;
+            return getImageWithName(str);
         }
 
         public static Image getAddFocus(S_Const.S_ButtonKeyType tag)
         {
-            Image image = null;
             string str = "AddMacros_Mapping_";
             if (tag == S_Const.S_ButtonKeyType.A)
             {
@@ -485,8 +470,7 @@ namespace Advance.Tools
             // Capital "_Focus" here, unlike the "_focus" added by the three-argument overload. For
             // example, AS_P1 becomes "AddMacros_Mapping_P1_Focus".
             str = str + "_Focus";
-            image = getImageWithName(str);
-            return image;
+            return getImageWithName(str);
         }
 
 
