@@ -40,9 +40,7 @@ namespace Advance.Hid
             while (count > 0)
             {
                 count--;
-                uint result = 0;
-                result = WriteHidData(totalbuf, 64);
-                if (result == 1)
+                if (WriteHidData(totalbuf, 64) == 1)
                 {
                     int count1 = 100;
                     while (count1 > 0)
@@ -110,9 +108,7 @@ namespace Advance.Hid
             while (count > 0)
             {
                 count--;
-                uint result = 0;
-                result = WriteHidData(totalbuf, 64);
-                if (result == 1)
+                if (WriteHidData(totalbuf, 64) == 1)
                 {
                     int count1 = 100;
                     while (count1 > 0)
