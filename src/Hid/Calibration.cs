@@ -228,8 +228,7 @@ namespace Advance.Hid
         {
             int Offset = 2;
             byte[] buf = new byte[64];
-            bool re = DinputHid.loadVersion(ref buf);
-            if (re)
+            if (DinputHid.loadVersion(ref buf))
             {
                 gamePadVersion = (float)((buf[Offset] | ((buf[Offset + 1] << 8) & 0xFF00))) / 100.0f;
                 beta = buf[Offset + 2];
