@@ -272,8 +272,7 @@ namespace Advance.Hid
             {
                 dialog = new S_Dialogbox();
                 dialog.StartPosition = FormStartPosition.Manual;
-                String cstr = "USB Classes 不支持精英软件";
-                dialog.setMessage(cstr);
+                dialog.setMessage("USB Classes 不支持精英软件");
                 IntPtr ptr = Tools.Tools.GetForegroundWindow();
                 Tools.Tools.RECT win;
                 win = new Tools.Tools.RECT();
