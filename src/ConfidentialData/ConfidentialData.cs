@@ -114,7 +114,7 @@ namespace Advance.ConfidentialData
             KEY_B_MAP | KEY_X_MAP,
         };
 
-        public static macro_key_record_t[] s5;
+        public static macro_key_record_t[] macroRecords;
         /// <summary>
         /// The arrays are passed to the native code as uint arrays whose length the native side
         /// assumes, 18 for the key tables.
@@ -147,7 +147,7 @@ namespace Advance.ConfidentialData
             float leftRumble = skakeFloatWithLv(S_SHAKE.Left_lv_value);
             float rightRumble = skakeFloatWithLv(S_SHAKE.Right_lv_value);
             Handle_MARCRO_KEY1_1();
-            // The macro index is always 0. Macro steps travel in s5, and the three MARCRO_KEY1_1
+            // The macro index is always 0. Macro steps travel in macroRecords, and the three MARCRO_KEY1_1
             // arguments are all the same array.
             return start(Switch_pro_key_map, Xinput_key_map,
                                                 leftRumble,
@@ -157,7 +157,7 @@ namespace Advance.ConfidentialData
                                                 S_TRIGGER.LeftStart_value, S_TRIGGER.LeftEnd_value,
                                                 S_TRIGGER.RightStart_value, S_TRIGGER.RightEnd_value,
                                                 0, S_Define.DefineDatas.Count > 4 ? 4 : S_Define.DefineDatas.Count,
-                                                s5,
+                                                macroRecords,
                                                 MARCRO_KEY1_1,
                                                 MARCRO_KEY1_1,
                                                 MARCRO_KEY1_1,
@@ -642,7 +642,7 @@ namespace Advance.ConfidentialData
 
         public static void setRumab(int left, int right)
         {
-            uint temp = (ushort)(1000);
+            uint lowWord = (ushort)(1000);
             // Packs the rumble command into one uint. The low 16 bits hold 1000, bits 16 to 23 the
             // left strength and bits 24 to 31 the right strength, each scaled from level 0..5 to
             // 0..255. For example, left = 3 gives (uint)(3 / 5.0 * 255) = 153, which is then
@@ -650,10 +650,10 @@ namespace Advance.ConfidentialData
             // field.
             uint leftU = (uint)(left / 5.0f * 255) << 16;
             uint rightU = (uint)(right / 5.0f * 255) << 24;
-            uint tt = rightU | leftU | temp;
+            uint command = rightU | leftU | lowWord;
             // The native call runs on its own thread, so the caller is not held up while it runs.
             Thread thread = new Thread(new ParameterizedThreadStart(RumThread));
-            thread.Start(tt);
+            thread.Start(command);
         }
 
         private static void RumThread(Object o)
@@ -682,10 +682,10 @@ namespace Advance.ConfidentialData
             // All four records get an 18-element key_index, even when fewer than four macros
             // exist. The native call always receives four records with arrays of the size declared
             // in macro_key_record_t.
-            s5 = new macro_key_record_t[4];
+            macroRecords = new macro_key_record_t[4];
             for (int z = 0; z < 4; z++)
             {
-                s5[z].key_index = new uint[18];
+                macroRecords[z].key_index = new uint[18];
             }
             if (S_Define.DefineDatas.Count > 0)
             {
@@ -733,7 +733,7 @@ namespace Advance.ConfidentialData
                     // deineShowData later reads back.
                     data.max_index = records;
 
-                    s5[i] = data;
+                    macroRecords[i] = data;
 
                 }
             }
@@ -959,13 +959,13 @@ namespace Advance.ConfidentialData
         /// For each of the first max_index masks, this appends the decoded keys followed by End.
         /// This is the same step format that Handle_MARCRO_KEY1_1 consumes.
         /// </summary>
-        public static List<S_DefineData.S_DefineMapKey> deineShowData(int MARCRO_KEY1_max_index, uint[] MARCRO_KEY1_key_index)
+        public static List<S_DefineData.S_DefineMapKey> deineShowData(int maxIndex, uint[] keyIndex)
         {
             List<S_DefineData.S_DefineMapKey> tempList = new List<S_DefineData.S_DefineMapKey>();
-            for (int i = 0; i < MARCRO_KEY1_max_index; i++)
+            for (int i = 0; i < maxIndex; i++)
             {
                 S_DefineData.S_DefineMapKey lastType = S_DefineData.S_DefineMapKey.End;
-                uint currentMapKey = MARCRO_KEY1_key_index[i];
+                uint currentMapKey = keyIndex[i];
                 // This loop always ends, because every non-End result clears at least one bit from
                 // currentMapKey.
                 while (true)
@@ -995,57 +995,40 @@ namespace Advance.ConfidentialData
         public static List<S_KeyMapping> swtichData(uint[] key_maps, bool isSwitch)
         {
             List<S_KeyMapping> keyMappings = new List<S_KeyMapping>();
-            S_KeyMapping mapkey6 = dataWithMapKey(key_maps[6], S_Const.S_ButtonKeyType.L2);
-            keyMappings.Add(mapkey6);
-            S_KeyMapping mapkey4 = dataWithMapKey(key_maps[4], S_Const.S_ButtonKeyType.L);
-            keyMappings.Add(mapkey4);
-            S_KeyMapping mapkey14 = dataWithMapKey(key_maps[14], S_Const.S_ButtonKeyType.Up);
-            keyMappings.Add(mapkey14);
+            keyMappings.Add(dataWithMapKey(key_maps[6], S_Const.S_ButtonKeyType.L2));
+            keyMappings.Add(dataWithMapKey(key_maps[4], S_Const.S_ButtonKeyType.L));
+            keyMappings.Add(dataWithMapKey(key_maps[14], S_Const.S_ButtonKeyType.Up));
 
-            S_KeyMapping mapkey16 = dataWithMapKey(key_maps[16], S_Const.S_ButtonKeyType.Left);
-            keyMappings.Add(mapkey16);
-            S_KeyMapping mapkey17 = dataWithMapKey(key_maps[17], S_Const.S_ButtonKeyType.Right);
-            keyMappings.Add(mapkey17);
+            keyMappings.Add(dataWithMapKey(key_maps[16], S_Const.S_ButtonKeyType.Left));
+            keyMappings.Add(dataWithMapKey(key_maps[17], S_Const.S_ButtonKeyType.Right));
 
-            S_KeyMapping mapkey15 = dataWithMapKey(key_maps[15], S_Const.S_ButtonKeyType.Down);
-            keyMappings.Add(mapkey15);
+            keyMappings.Add(dataWithMapKey(key_maps[15], S_Const.S_ButtonKeyType.Down));
 
             // Both branches currently map slot 12 to Share in the same way.
             if (isSwitch)
             {
-                S_KeyMapping mapkey77 = dataWithMapKey(key_maps[12], S_Const.S_ButtonKeyType.Share);
-                keyMappings.Add(mapkey77);
+                keyMappings.Add(dataWithMapKey(key_maps[12], S_Const.S_ButtonKeyType.Share));
             }
             else
             {
-                S_KeyMapping mapkey77 = dataWithMapKey(key_maps[12], S_Const.S_ButtonKeyType.Share);
-                keyMappings.Add(mapkey77);
+                keyMappings.Add(dataWithMapKey(key_maps[12], S_Const.S_ButtonKeyType.Share));
             }
 
 
-            S_KeyMapping mapkey7 = dataWithMapKey(key_maps[7], S_Const.S_ButtonKeyType.R2);
-            keyMappings.Add(mapkey7);
-            S_KeyMapping mapkey5 = dataWithMapKey(key_maps[5], S_Const.S_ButtonKeyType.R);
-            keyMappings.Add(mapkey5);
+            keyMappings.Add(dataWithMapKey(key_maps[7], S_Const.S_ButtonKeyType.R2));
+            keyMappings.Add(dataWithMapKey(key_maps[5], S_Const.S_ButtonKeyType.R));
 
 
-            S_KeyMapping mapkey2 = dataWithMapKey(key_maps[2], S_Const.S_ButtonKeyType.X);
-            keyMappings.Add(mapkey2);
-            S_KeyMapping mapkey0 = dataWithMapKey(key_maps[0], S_Const.S_ButtonKeyType.A);
-            keyMappings.Add(mapkey0);
+            keyMappings.Add(dataWithMapKey(key_maps[2], S_Const.S_ButtonKeyType.X));
+            keyMappings.Add(dataWithMapKey(key_maps[0], S_Const.S_ButtonKeyType.A));
 
-            S_KeyMapping mapkey3 = dataWithMapKey(key_maps[3], S_Const.S_ButtonKeyType.Y);
-            keyMappings.Add(mapkey3);
-            S_KeyMapping mapkey1 = dataWithMapKey(key_maps[1], S_Const.S_ButtonKeyType.B);
-            keyMappings.Add(mapkey1);
+            keyMappings.Add(dataWithMapKey(key_maps[3], S_Const.S_ButtonKeyType.Y));
+            keyMappings.Add(dataWithMapKey(key_maps[1], S_Const.S_ButtonKeyType.B));
 
-            S_KeyMapping mapkey13 = dataWithMapKey(key_maps[13], S_Const.S_ButtonKeyType.Home);
-            keyMappings.Add(mapkey13);
+            keyMappings.Add(dataWithMapKey(key_maps[13], S_Const.S_ButtonKeyType.Home));
 
-            S_KeyMapping mapkey8 = dataWithMapKey(key_maps[8], S_Const.S_ButtonKeyType.L3);
-            keyMappings.Add(mapkey8);
-            S_KeyMapping mapkey9 = dataWithMapKey(key_maps[9], S_Const.S_ButtonKeyType.R3);
-            keyMappings.Add(mapkey9);
+            keyMappings.Add(dataWithMapKey(key_maps[8], S_Const.S_ButtonKeyType.L3));
+            keyMappings.Add(dataWithMapKey(key_maps[9], S_Const.S_ButtonKeyType.R3));
 
             for (int i = 0; i < keyMappings.Count; i++)
             {

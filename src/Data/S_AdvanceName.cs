@@ -100,10 +100,7 @@ namespace Advance.Data
         /// </summary>
         public static int getFile_name_length(String name)
         {
-            int nameLength = 0;
-            byte[] nameBuffe = Encoding.Unicode.GetBytes(name);
-            nameLength = nameBuffe.Length;
-            return nameLength;
+            return Encoding.Unicode.GetBytes(name).Length;
         }
 
         /// <summary>
@@ -148,7 +145,7 @@ namespace Advance.Data
           
             Boolean found = false;
 
-            byte[] file_nametmp1;
+            byte[] nameBytes;
 
             // Both empty patterns are compared over the first 32 bytes.
             if ((AdvanceConfigure.UINTCompare(file_nametmp, file_name_Empty, S_AdvanceName.AdvanceName_LengthMax))
@@ -205,16 +202,16 @@ namespace Advance.Data
                 lengthBytes--;
             }
 
-            file_nametmp1 = new byte[lengthBytes];
+            nameBytes = new byte[lengthBytes];
 
             for (int i = 0; i < lengthBytes; i++)
             {
-                file_nametmp1[i] = file_nametmp[i];
+                nameBytes[i] = file_nametmp[i];
             }
 
 
 
-            fileName = Encoding.Unicode.GetString(file_nametmp1);
+            fileName = Encoding.Unicode.GetString(nameBytes);
            
 
             return fileName;
@@ -266,9 +263,7 @@ namespace Advance.Data
             // the loop also run. An exception in one stops the rest.
             for (int i = 0; i < listsDelegate.Count; i++)
             {
-                S_AdvanceNameDelegate d = listsDelegate[i];
-
-                d();
+                listsDelegate[i]();
 
 
             }

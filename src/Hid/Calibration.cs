@@ -40,9 +40,7 @@ namespace Advance.Hid
             while (count > 0)
             {
                 count--;
-                uint result = 0;
-                result = WriteHidData(totalbuf, 64);
-                if (result == 1)
+                if (WriteHidData(totalbuf, 64) == 1)
                 {
                     int count1 = 100;
                     while (count1 > 0)
@@ -110,9 +108,7 @@ namespace Advance.Hid
             while (count > 0)
             {
                 count--;
-                uint result = 0;
-                result = WriteHidData(totalbuf, 64);
-                if (result == 1)
+                if (WriteHidData(totalbuf, 64) == 1)
                 {
                     int count1 = 100;
                     while (count1 > 0)
@@ -232,8 +228,7 @@ namespace Advance.Hid
         {
             int Offset = 2;
             byte[] buf = new byte[64];
-            bool re = DinputHid.loadVersion(ref buf);
-            if (re)
+            if (DinputHid.loadVersion(ref buf))
             {
                 gamePadVersion = (float)((buf[Offset] | ((buf[Offset + 1] << 8) & 0xFF00))) / 100.0f;
                 beta = buf[Offset + 2];
@@ -277,8 +272,7 @@ namespace Advance.Hid
             {
                 dialog = new S_Dialogbox();
                 dialog.StartPosition = FormStartPosition.Manual;
-                String cstr = "USB Classes 不支持精英软件";
-                dialog.setMessage(cstr);
+                dialog.setMessage("USB Classes 不支持精英软件");
                 IntPtr ptr = Tools.Tools.GetForegroundWindow();
                 Tools.Tools.RECT win;
                 win = new Tools.Tools.RECT();

@@ -87,9 +87,8 @@ namespace Advance.Tools
         /// </summary>
         public static void saveAdvanceConfigure()
         {
-            List<S_KeyMapping> temp = S_KeyMappingsTools.getSwitchModeS_KeyMappings();
-            m_Readswitch_KeyMapping = (List<S_KeyMapping>)Tools.DeepCopyByXml(S_KeyMappingsTools.getSwitchModeS_KeyMappings());
-            m_Readxinput_KeyMapping = (List<S_KeyMapping>)Tools.DeepCopyByXml(S_KeyMappingsTools.getXinputModeS_KeyMappings());
+            m_Readswitch_KeyMapping = Tools.DeepCopyByXml(S_KeyMappingsTools.getSwitchModeS_KeyMappings());
+            m_Readxinput_KeyMapping = Tools.DeepCopyByXml(S_KeyMappingsTools.getXinputModeS_KeyMappings());
 
             STICKS_Left_Start = S_STICKS.LeftStart_value;
             STICKS_Left_End = S_STICKS.LeftEnd_value;
@@ -118,8 +117,8 @@ namespace Advance.Tools
 
             // Deep copies keep the baseline apart from the live objects. Later edits on the
             // screens then cannot alter what compare and undo measure against.
-            m_readDefineData = (List<S_DefineData>)Tools.DeepCopyByXml(S_Define.DefineDatas);
-            m_read_file_name = (byte[])Tools.DeepCopyByXml(S_AdvanceName.file_name);
+            m_readDefineData = Tools.DeepCopyByXml(S_Define.DefineDatas);
+            m_read_file_name = Tools.DeepCopyByXml(S_AdvanceName.file_name);
         }
         /// <summary>
         /// 检测是不是和现在的一样，true为不一样
@@ -183,7 +182,7 @@ namespace Advance.Tools
                             && STICKS_isRightX_Flip == S_STICKS.isRightX_Flip && STICKS_isRightY_Flip == S_STICKS.isRightY_Flip
                             && STICKS_isLR_Filp == S_STICKS.isLR_Filp) || !(TRIGGER_isLR_Filp == S_TRIGGER.isLR_Filp))
                 return true;
-            if (!UINTCompare(m_read_file_name, S_AdvanceName.file_name, 32))
+            if (!UINTCompare(m_read_file_name, S_AdvanceName.file_name, S_AdvanceName.AdvanceName_LengthMax))
                 return true;
 
             return false;
@@ -200,7 +199,7 @@ namespace Advance.Tools
             {
                 if (!HIDManage.isSN30PlusOldHid())
                 {
-                    int current_xinput_index = (int)SN30PlusAdvanceUI.Instance.platform;
+                    int platformIndex = (int)SN30PlusAdvanceUI.Instance.platform;
                     Advances.new_user_custom_info_record_t readInfo = Advances.SN30PlusAdvance.Instance.read_info_record_t;
                     uint[] empty = new uint[18];
                     // The factory order depends on the platform. XINPUT_M swaps A with B and X
@@ -271,22 +270,16 @@ namespace Advance.Tools
                     {
                         // The platform value, cast to int, selects which device record to compare.
                         // All 18 slots must equal the factory codes for that platform.
-                        if (readInfo.map_key[current_xinput_index].mode.key[i] != empty[i])
+                        if (readInfo.map_key[platformIndex].mode.key[i] != empty[i])
                             return true;
                     }
                 }
             }
             //keymapping
-            List<S_KeyMapping> temp = S_KeyMappingsTools.getSwitchModeS_KeyMappings();
-            List<S_KeyMapping> temp2 = getEmptyswitch_KeyMapping();
-
-            if (!compare1KeyMapping(temp2, temp))
+            if (!compare1KeyMapping(getEmptyswitch_KeyMapping(), S_KeyMappingsTools.getSwitchModeS_KeyMappings()))
                 return true;
 
-            List<S_KeyMapping> temp3 = S_KeyMappingsTools.getXinputModeS_KeyMappings();
-            List<S_KeyMapping> temp4 = getEmptyxinputKeyMapping();
-
-            if (!compare1KeyMapping(temp4, temp3))
+            if (!compare1KeyMapping(getEmptyxinputKeyMapping(), S_KeyMappingsTools.getXinputModeS_KeyMappings()))
                 return true;
 
             // Factory stick range is 0 to 128 on both sides. For example, a left end of 127 counts
@@ -335,11 +328,11 @@ namespace Advance.Tools
             // The default lists are cached and returned as the same instance every time. They are
             // deep-copied before saving so later edits to live mappings never leak into the cached
             // defaults.
-            List<S_KeyMapping> six = (List<S_KeyMapping>)Tools.DeepCopyByXml(getEmptyswitch_KeyMapping());
-            S_KeyMappingsTools.saveSwitchModeKeyMapping(six);
+            List<S_KeyMapping> switchMappings = Tools.DeepCopyByXml(getEmptyswitch_KeyMapping());
+            S_KeyMappingsTools.saveSwitchModeKeyMapping(switchMappings);
 
-            List<S_KeyMapping> four = (List<S_KeyMapping>)Tools.DeepCopyByXml(getEmptyxinputKeyMapping());
-            S_KeyMappingsTools.saveXinputModeKeyMapping(four);
+            List<S_KeyMapping> xinputMappings = Tools.DeepCopyByXml(getEmptyxinputKeyMapping());
+            S_KeyMappingsTools.saveXinputModeKeyMapping(xinputMappings);
 
             // Each mode's list is saved separately, so the active Keymappings is re-pointed to the
             // list for the current controller mode. A mode other than Xinput or Switch leaves it
@@ -383,7 +376,7 @@ namespace Advance.Tools
             S_TRIGGER.isLR_Filp = false;
 
             // 32 bytes, the length compared by UINTCompare.
-            S_AdvanceName.file_name = new byte[32];
+            S_AdvanceName.file_name = new byte[S_AdvanceName.AdvanceName_LengthMax];
         }
 
         /// <summary>
@@ -494,11 +487,11 @@ namespace Advance.Tools
             {
                 // The snapshot is copied again rather than handed over, so it stays intact for a
                 // further undo.
-                List<S_KeyMapping> six = (List<S_KeyMapping>)Tools.DeepCopyByXml(m_Readswitch_KeyMapping);
-                List<S_KeyMapping> four = (List<S_KeyMapping>)Tools.DeepCopyByXml(m_Readxinput_KeyMapping);
+                List<S_KeyMapping> switchMappings = Tools.DeepCopyByXml(m_Readswitch_KeyMapping);
+                List<S_KeyMapping> xinputMappings = Tools.DeepCopyByXml(m_Readxinput_KeyMapping);
 
-                S_KeyMappingsTools.saveSwitchModeKeyMapping(six);
-                S_KeyMappingsTools.saveXinputModeKeyMapping(four);
+                S_KeyMappingsTools.saveSwitchModeKeyMapping(switchMappings);
+                S_KeyMappingsTools.saveXinputModeKeyMapping(xinputMappings);
 
                 // As in a reset, the active Keymappings is re-pointed to the restored list for the
                 // current controller mode.
@@ -542,7 +535,7 @@ namespace Advance.Tools
 
             if (compareType == 5)
             {
-                S_Define.DefineDatas = (List<S_DefineData>)Tools.DeepCopyByXml(m_readDefineData);
+                S_Define.DefineDatas = Tools.DeepCopyByXml(m_readDefineData);
             }
         }
         /// <summary>
@@ -601,8 +594,7 @@ namespace Advance.Tools
         {
             if (m_Emptyswitch_KeyMapping == null)
             {
-                List<S_KeyMapping> temp = S_KeyMappingsTools.empty(m_Emptyswitch_KeyMapping, false);
-                m_Emptyswitch_KeyMapping = (List<S_KeyMapping>)Tools.DeepCopyByXml(temp);
+                m_Emptyswitch_KeyMapping = Tools.DeepCopyByXml(S_KeyMappingsTools.empty(m_Emptyswitch_KeyMapping, false));
             }
             return m_Emptyswitch_KeyMapping;
         }
@@ -614,8 +606,7 @@ namespace Advance.Tools
         {
             if (m_Emptyxinput_KeyMapping == null)
             {
-                List<S_KeyMapping> temp = S_KeyMappingsTools.empty(m_Emptyxinput_KeyMapping, true);
-                m_Emptyxinput_KeyMapping = (List<S_KeyMapping>)Tools.DeepCopyByXml(temp);
+                m_Emptyxinput_KeyMapping = Tools.DeepCopyByXml(S_KeyMappingsTools.empty(m_Emptyxinput_KeyMapping, true));
             }
             return m_Emptyxinput_KeyMapping;
         }
@@ -630,17 +621,17 @@ namespace Advance.Tools
                 return false;
             for (int i = 0; i < m_readDefineData.Count; i++)
             {
-                S_DefineData s_DefineData = m_readDefineData[i];
-                S_DefineData s_DefineData_1 = S_Define.DefineDatas[i];
-                if (!(s_DefineData.defineKey == s_DefineData_1.defineKey))
+                S_DefineData saved = m_readDefineData[i];
+                S_DefineData current = S_Define.DefineDatas[i];
+                if (!(saved.defineKey == current.defineKey))
                     return false;
-                if (!(s_DefineData.defineMapKeys.Count == s_DefineData_1.defineMapKeys.Count))
+                if (!(saved.defineMapKeys.Count == current.defineMapKeys.Count))
                     return false;
-                for (int j = 0; j < s_DefineData.defineMapKeys.Count; j++)
+                for (int j = 0; j < saved.defineMapKeys.Count; j++)
                 {
-                    S_DefineData.S_DefineMapKey ss = s_DefineData.defineMapKeys[j];
-                    S_DefineData.S_DefineMapKey ss2 = s_DefineData_1.defineMapKeys[j];
-                    if (!(ss == ss2))
+                    S_DefineData.S_DefineMapKey savedKey = saved.defineMapKeys[j];
+                    S_DefineData.S_DefineMapKey currentKey = current.defineMapKeys[j];
+                    if (!(savedKey == currentKey))
                     {
                         return false;
                     }
@@ -655,13 +646,13 @@ namespace Advance.Tools
         /// </summary>
         public static bool UINTCompare(byte[] o1, byte[] o2, int length)
         {
-            bool isChange = true;
+            bool isEqual = true;
             for (int i = 0; i < length; i++)
             {
                 if (o1[i] != o2[i])
                     return false;
             }
-            return isChange;
+            return isEqual;
         }
         /// <summary>
         /// Recreates the default profile from scratch. The folder is created if needed, and any

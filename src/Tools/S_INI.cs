@@ -233,7 +233,7 @@ namespace Advance.Tools
                 string keyName = INIlpStringWithS_ButtonKeyType(keyMappings[i].Type);
                 string buttonKeyT = INIlpStringWithS_ButtonKeyType(keyMappings[i].Mapping);
                 // The result of the write is not checked.
-                bool aD = WritePrivateProfileString(ApplicationName, keyName, buttonKeyT, lpFileName);
+                WritePrivateProfileString(ApplicationName, keyName, buttonKeyT, lpFileName);
             }
         }
         /// <summary>
@@ -296,14 +296,12 @@ namespace Advance.Tools
 
                 for (int k = 0; k < S_Define.DefineDatas[i].defineMapKeys.Count; k++)
                 {
-                    string aa = "index_" + k.ToString();
-                    WritePrivateProfileString(m_sectionName, aa, S_Define.DefineDatas[i].defineMapKeys[k].ToString(), lpFileName);
+                    WritePrivateProfileString(m_sectionName, "index_" + k.ToString(), S_Define.DefineDatas[i].defineMapKeys[k].ToString(), lpFileName);
                 }
                 WritePrivateProfileString(m_sectionName, "timer", S_Define.DefineDatas[i].timer.Count.ToString(), lpFileName);
                 for (int k = 0; k < S_Define.DefineDatas[i].timer.Count; k++)
                 {
-                    string aa = "timer_" + k.ToString();
-                    WritePrivateProfileString(m_sectionName, aa, S_Define.DefineDatas[i].timer[k].ToString(), lpFileName);
+                    WritePrivateProfileString(m_sectionName, "timer_" + k.ToString(), S_Define.DefineDatas[i].timer[k].ToString(), lpFileName);
                 }
 
                 // Adds a line break after each macro section.
@@ -529,8 +527,7 @@ namespace Advance.Tools
             // with no macro sections clears all macros.
             S_Define.DefineDatas = m_readDefineData;
             // The profile's file name without its extension becomes the stored config name.
-            string filename = System.IO.Path.GetFileNameWithoutExtension(fileName);
-            S_AdvanceName.unicodeFileName(filename);
+            S_AdvanceName.unicodeFileName(System.IO.Path.GetFileNameWithoutExtension(fileName));
 
 
             return true;
@@ -913,8 +910,7 @@ namespace Advance.Tools
                 // the timer count.
                 try
                 {
-                    int a = int.Parse(ss1);
-                    time.Add(a);
+                    time.Add(int.Parse(ss1));
                 }
                 catch
                 {
@@ -1163,10 +1159,10 @@ namespace Advance.Tools
         /// </summary>
         public static S_Const.S_ButtonKeyType ButtonKeyWithvalue(string value)
         {
-            S_Const.S_ButtonKeyType b1 = S_Const.S_ButtonKeyType.N;
+            S_Const.S_ButtonKeyType key = S_Const.S_ButtonKeyType.N;
             try
             {
-                b1 = (S_Const.S_ButtonKeyType)Enum.Parse(typeof(S_Const.S_ButtonKeyType), value);
+                key = (S_Const.S_ButtonKeyType)Enum.Parse(typeof(S_Const.S_ButtonKeyType), value);
 
             }
             catch
@@ -1175,7 +1171,7 @@ namespace Advance.Tools
             }
 
 
-            return b1;
+            return key;
 
         }
         /// <summary>
@@ -1186,10 +1182,10 @@ namespace Advance.Tools
         {
 
 
-            S_DefineData.S_DefineMapKey b1 = S_DefineData.S_DefineMapKey.N;
+            S_DefineData.S_DefineMapKey mapKey = S_DefineData.S_DefineMapKey.N;
             try
             {
-                b1 = (S_DefineData.S_DefineMapKey)Enum.Parse(typeof(S_DefineData.S_DefineMapKey), value);
+                mapKey = (S_DefineData.S_DefineMapKey)Enum.Parse(typeof(S_DefineData.S_DefineMapKey), value);
 
             }
             catch
@@ -1197,7 +1193,7 @@ namespace Advance.Tools
 
             }
 
-            return b1;
+            return mapKey;
 
         }
         /// <summary>
@@ -1207,18 +1203,14 @@ namespace Advance.Tools
         private static string INIlpKeyNameWithIndex(int i)
         {
 
-            string name = ((INI_Mapping_KeyName)i).ToString();
-
-            return name;
+            return ((INI_Mapping_KeyName)i).ToString();
 
         }
 
         private static string INIlpStringWithS_ButtonKeyType(S_Const.S_ButtonKeyType mapping)
         {
 
-            string name = mapping.ToString();
-
-            return name;
+            return mapping.ToString();
 
         }
         #region new
@@ -1307,9 +1299,9 @@ namespace Advance.Tools
         {
             int p = index;
             float float_Left = (SN30PlusAdvance.Instance.read_info_record_t.rumble[p].zoom_out[0]);
-            int left = (int)BasicAdvanceUIData.skakeLvWithFloat(float_Left);
+            int left = BasicAdvanceUIData.skakeLvWithFloat(float_Left);
             float float_Right = SN30PlusAdvance.Instance.read_info_record_t.rumble[p].zoom_out[1];
-            int right = (int)BasicAdvanceUIData.skakeLvWithFloat(float_Right);
+            int right = BasicAdvanceUIData.skakeLvWithFloat(float_Right);
 
 
 
@@ -1369,14 +1361,12 @@ namespace Advance.Tools
 
                 for (int k = 0; k < define[i].defineMapKeys.Count; k++)
                 {
-                    string aa = "index_" + k.ToString();
-                    WritePrivateProfileString(section, aa, define[i].defineMapKeys[k].ToString(), lpFileName);
+                    WritePrivateProfileString(section, "index_" + k.ToString(), define[i].defineMapKeys[k].ToString(), lpFileName);
                 }
                 WritePrivateProfileString(section, "timer", S_Define.DefineDatas[i].timer.Count.ToString(), lpFileName);
                 for (int k = 0; k < define[i].timer.Count; k++)
                 {
-                    string aa = "timer_" + k.ToString();
-                    WritePrivateProfileString(section, aa, S_Define.DefineDatas[i].timer[k].ToString(), lpFileName);
+                    WritePrivateProfileString(section, "timer_" + k.ToString(), S_Define.DefineDatas[i].timer[k].ToString(), lpFileName);
                 }
 
                 writeFile(lpFileName, "");
@@ -1509,8 +1499,7 @@ namespace Advance.Tools
             //讀取宏
             readMacrosNew(iniFileName, "Macros", index);
 
-            string filename = System.IO.Path.GetFileNameWithoutExtension(fileName);
-            S_AdvanceName.unicodeFileName(filename);
+            S_AdvanceName.unicodeFileName(System.IO.Path.GetFileNameWithoutExtension(fileName));
 
             // The loaded file's name becomes the name of this slot.
             read_info_record_t_ini.file_name[index].name = Tools.DeepCopyByXml(S_AdvanceName.file_name);
@@ -1665,19 +1654,19 @@ namespace Advance.Tools
             // The feature word is rebuilt here and then assigned whole, so any bit not set from
             // these flags ends up clear. Example: L_X_Flip=1, LR_Filp=1, Four=1 and the rest 0
             // give 1|16|8192 = 8209.
-            int mm = 0;
-            mm |= (STICKS_isLeftX_Flip > 0 ? 1 : 0);
-            mm |= (STICKS_isLeftY_Flip > 0 ? 2 : 0);
-            mm |= (STICKS_isRightX_Flip > 0 ? 4 : 0);
-            mm |= (STICKS_isRightY_Flip > 0 ? 8 : 0);
-            mm |= (STICKS_isLR_Filp > 0 ? 16 : 0);
-            mm |= (STICKS_isDpad_Filp > 0 ? 256 : 0);
+            int featureBits = 0;
+            featureBits |= (STICKS_isLeftX_Flip > 0 ? 1 : 0);
+            featureBits |= (STICKS_isLeftY_Flip > 0 ? 2 : 0);
+            featureBits |= (STICKS_isRightX_Flip > 0 ? 4 : 0);
+            featureBits |= (STICKS_isRightY_Flip > 0 ? 8 : 0);
+            featureBits |= (STICKS_isLR_Filp > 0 ? 16 : 0);
+            featureBits |= (STICKS_isDpad_Filp > 0 ? 256 : 0);
 
-            mm |= (STICKS_isDEADZORE > 0 ? 4096 : 0);
-            mm |= (STICKS_isFour > 0 ? 8192 : 0);
+            featureBits |= (STICKS_isDEADZORE > 0 ? 4096 : 0);
+            featureBits |= (STICKS_isFour > 0 ? 8192 : 0);
 
 
-            read_info_record_t_ini.special_feature[p].featrue = (uint)mm;
+            read_info_record_t_ini.special_feature[p].featrue = (uint)featureBits;
 
             return isOk;
         }
@@ -1745,13 +1734,13 @@ namespace Advance.Tools
 
 
 
-            // With both flags set, mm is 128|512 = 640.
-            int mm = 0;
-            mm |= (TRIGGER_isLR_Filp > 0 ? 128 : 0);
-            mm |= (TRIGGER_andoird > 0 ? 512 : 0);
+            // With both flags set, featureBits is 128|512 = 640.
+            int featureBits = 0;
+            featureBits |= (TRIGGER_isLR_Filp > 0 ? 128 : 0);
+            featureBits |= (TRIGGER_andoird > 0 ? 512 : 0);
             // This ORs into the word readSticksNew just assigned. Triggers must therefore be read
             // after sticks; in the other order, the sticks assignment would wipe these bits.
-            read_info_record_t_ini.special_feature[p].featrue |= (uint)mm;
+            read_info_record_t_ini.special_feature[p].featrue |= (uint)featureBits;
             return isOk;
         }
         /// <summary>
@@ -1970,10 +1959,9 @@ namespace Advance.Tools
         {
             Stream  myStream = new FileStream(fileName, System.IO.FileMode.OpenOrCreate);
             
-            BinaryWriter w1 = new BinaryWriter(myStream);
-            Byte[] b1 = SBytes.StructureToByte(structure);
-            w1.Write(b1);
-            w1.Close();
+            BinaryWriter writer = new BinaryWriter(myStream);
+            writer.Write(SBytes.StructureToByte(structure));
+            writer.Close();
 
             myStream.Close();
         }
@@ -1986,13 +1974,13 @@ namespace Advance.Tools
         private static byte[] readBytesFile<T>(string fileName, T structure)
         {
             Stream myStream = new FileStream(fileName, System.IO.FileMode.OpenOrCreate);
-            BinaryReader w1 = new BinaryReader(myStream);
+            BinaryReader reader = new BinaryReader(myStream);
             
 
             int byteNumber = Marshal.SizeOf((object)structure);
             byte[] b = new byte[byteNumber];
-            w1.Read(b,0,byteNumber);
-            w1.Close();
+            reader.Read(b,0,byteNumber);
+            reader.Close();
             myStream.Close();
 
             return b;
@@ -2017,8 +2005,7 @@ namespace Advance.Tools
         {
             byte[] b = readBytesFile(fileName, UltmateAdvance.Instance.read_info_record_t);
             UltmateAdvance.Instance.read_info_record_t = SBytes.ByteToStructure<UltmateAdvance.ultimate_adator_info_record_t_new>(b);
-            string filename = System.IO.Path.GetFileNameWithoutExtension(fileName);
-            S_AdvanceName.unicodeFileName(filename);
+            S_AdvanceName.unicodeFileName(System.IO.Path.GetFileNameWithoutExtension(fileName));
             UltmateAdvance.Instance.read_info_record_t.record.file_name = Tools.DeepCopyByXml(S_AdvanceName.file_name);
 
 
