@@ -140,7 +140,6 @@ namespace Advance.PanelView
 
             if(VIDPID.isProWired())
             {
-                // The flag is cast to UInt32 so it compares with enableFlag as an unsigned value.
                 result = Pro2WiredAdvance.Instance.read_info_record_t.flag[index];
                 if(result != AdvancesUI.Pro2WiredAdvanceUI.Instance.enableFlag)
                 {
