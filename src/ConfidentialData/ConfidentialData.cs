@@ -147,8 +147,8 @@ namespace Advance.ConfidentialData
             float leftRumble = skakeFloatWithLv(S_SHAKE.Left_lv_value);
             float rightRumble = skakeFloatWithLv(S_SHAKE.Right_lv_value);
             Handle_MARCRO_KEY1_1();
-            // The macro index is always 0. Macro steps travel in macroRecords, and the three MARCRO_KEY1_1
-            // arguments are all the same array.
+            // The macro index is always 0. Macro steps travel in macroRecords, and the three
+            // MARCRO_KEY1_1 arguments are all the same array.
             return start(Switch_pro_key_map, Xinput_key_map,
                                                 leftRumble,
                                                 rightRumble,
