@@ -60,8 +60,7 @@ namespace Advance.View
        FontStyle.Bold
     );
         /// <summary>
-        /// The constructor computes the angles directly, then calls Swap so that isLR_Filp is
-        /// applied.
+        /// The constructor computes the angles through Swap, so that isLR_Filp is applied.
         /// </summary>
         public ControllerTRIGGERView()
         {
@@ -71,14 +70,8 @@ namespace Advance.View
 
             S_TRIGGER.ListsDelegate.Add(S_TRIGGERDelegate);
 
-            // compute it
-            //排除位，小圆点位置
-            M_LeftUseDiameter = (int)(S_TRIGGER.LeftEnd_value / 255.0f * 90);//圆点
             // Example: start 51 and end 255 give (int)(51/255*90) = 18 and 90, so the highlight
             // spans 18 to 90 degrees.
-            M_LeftNoUseDiameter = (int)(S_TRIGGER.LeftStart_value / 255.0f * 90);//圆点
-            M_RightUseDiameter = (int)(S_TRIGGER.RightEnd_value / 255.0f * 90);//圆点
-            M_RightNoUseDiameter = (int)(S_TRIGGER.RightStart_value / 255.0f * 90);//圆点
             Swap();
 
 
