@@ -854,7 +854,7 @@ namespace Advance.Tools
             S_Const.S_ButtonKeyType hotKey_buttonT = ButtonKeyWithvalue(ss);
 
 
-            if (hotKey_buttonT == S_Const.S_ButtonKeyType.N)
+            if (hotKey_buttonT == S_Const.S_ButtonKeyType.N || hotKey_buttonT == S_Const.S_ButtonKeyType.loadIniError)
             {
                 Errors.Error("Can't find [" + section + "]  key : HotKey  value: is invalid");
                 return false;
@@ -862,7 +862,7 @@ namespace Advance.Tools
             macroDefineData.defineKey = hotKey_buttonT;
 
             int indexCount = 0;
-            // The count is capped at 1000. A missing or non-numeric count leaves indexCount at 0,
+            // A missing or non-numeric count, or one outside 0 to 1000, leaves indexCount at 0,
             // so the macro gets no steps.
             Sticks(section, "index", filePath, ref indexCount, 1000);
             List<S_DefineData.S_DefineMapKey> define = new List<S_DefineData.S_DefineMapKey>();
@@ -992,8 +992,8 @@ namespace Advance.Tools
 
         /// <summary>
         /// Reads one key as an integer into start_end. A missing key or a non-number reports an
-        /// error and returns false, leaving start_end unchanged. maxnumber is the upper end of the
-        /// range named in the messages.
+        /// error and returns false, leaving start_end unchanged, as does a value outside 0 to
+        /// maxnumber.
         /// </summary>
         private static bool Sticks(string section, string key, string filePath, ref int start_end, int maxnumber)
         {
@@ -1059,6 +1059,7 @@ namespace Advance.Tools
             if (interval < 0 || interval > maxnumber)
             {
                 Errors.Error("Can't find [" + section + "]  key : " + key + " value : " + interval.ToString() + " is invalid. (Interval: 0 - "+ maxnumber.ToString() + " )");
+                isOk = false;
             }
             return isOk;
         }
@@ -1549,7 +1550,8 @@ namespace Advance.Tools
         private static bool readSticksNew(string filePath, string name, int index)
         {
 
-            // Same checks as readSticks, plus three more keys: Dpad_Filp, DeadZore and Four.
+            // Same checks as readSticks, plus four more keys: Dpad_Filp, RS_Trigger_Filp, DeadZore
+            // and Four.
             int p = index;
             bool isOk = true;
 
@@ -1620,6 +1622,11 @@ namespace Advance.Tools
             {
                 return false;
             }
+            isOk = Sticks(section, "RS_Trigger_Filp", filePath, ref STICK_isRS_Trigger, 128);
+            if (!isOk)
+            {
+                return false;
+            }
             isOk = Sticks(section, "DeadZore", filePath, ref STICKS_isDEADZORE, 128);
             if (!isOk)
             {
@@ -1661,7 +1668,7 @@ namespace Advance.Tools
             featureBits |= (STICKS_isRightY_Flip > 0 ? 8 : 0);
             featureBits |= (STICKS_isLR_Filp > 0 ? 16 : 0);
             featureBits |= (STICKS_isDpad_Filp > 0 ? 256 : 0);
-
+            featureBits |= (STICK_isRS_Trigger > 0 ? 1024 : 0);
             featureBits |= (STICKS_isDEADZORE > 0 ? 4096 : 0);
             featureBits |= (STICKS_isFour > 0 ? 8192 : 0);
 
@@ -1766,7 +1773,13 @@ namespace Advance.Tools
             {
                 return false;
             }
-
+            isOk = Sticks(section, "isEnhancedMotion", filePath, ref STICK_isEnhanceMotion, 5);
+            if (!isOk)
+            {
+                return false;
+            }
+            // Bit 2048 is ORed into the word readSticksNew assigned, as readTriggersNew does.
+            read_info_record_t_ini.special_feature[p].featrue |= (uint)(STICK_isEnhanceMotion > 0 ? 2048 : 0);
 
             // Levels are turned back into the float strength the record holds.
             read_info_record_t_ini.rumble[p].zoom_out[0] = SN30PlusAdvanceUI.Instance.skakeFloatWithLv(SHAKE_left_lv_value);

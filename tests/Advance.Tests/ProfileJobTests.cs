@@ -278,6 +278,8 @@ namespace Advance.Tests
             // A new SN30 Pro+: nothing was ever written to the platform's slot.
             connect("pid = 6002\nversion = 4.05\n");
             change(S_Const.S_ButtonKeyType.L3);
+            S_STICKS.isRS_Triggers = true;
+            S_SHAKE.isMotion_Enhance = true;
             createProfile("Race");
             string saved = settings();
 
@@ -285,6 +287,7 @@ namespace Advance.Tests
             ViewTests.click(row("Race"));
             Assert.Equal(saved, settings());
             Assert.Equal("Race", mainView.m_MenuBar.profileNameLabel.Text);
+            Assert.True(S_STICKS.isRS_Triggers && S_SHAKE.isMotion_Enhance);
         }
 
         [Fact]
@@ -349,6 +352,15 @@ namespace Advance.Tests
             Assert.Equal(saved, settings());
             Assert.Equal("Shared", mainView.m_MenuBar.profileNameLabel.Text);
             Assert.Single(openList(), r => r.profileName.Text == "Shared");
+
+            // A stick end past its range is not applied, and a macro whose hot key names no button
+            // is left out.
+            File.WriteAllText(Path.Combine(dir, "Wide.ini"), File.ReadAllText(shared).Replace("L_End=100", "L_End=200"));
+            Assert.Equal(new[] { "Can't find [Sticks]  key : L_End value : 200 is invalid. (Interval: 0 - 128 )" }, importFile(Path.Combine(dir, "Wide.ini")));
+            Assert.Equal(saved, settings());
+            File.WriteAllText(Path.Combine(dir, "Hot.ini"), System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(shared), "HotKey=\\w+", "HotKey=Bogus"));
+            Assert.Equal(new[] { "Can't find [Macros 0]  key : HotKey  value: is invalid" }, importFile(Path.Combine(dir, "Hot.ini")));
+            Assert.Empty(S_Define.DefineDatas);
         }
 
         [Fact]
